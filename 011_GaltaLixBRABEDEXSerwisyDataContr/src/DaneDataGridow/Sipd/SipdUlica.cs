@@ -1,0 +1,20 @@
+using System;
+using System.Runtime.Serialization;
+using GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Spd;
+
+namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Sipd
+{
+    /// <summary>
+    /// The street id is nullable, so the street data can travel without an id.
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    public class SipdUlica
+    {
+        [DataMember]
+        public long? IdUlicy { get; set; }
+
+        [DataMember]
+        public SipdDaneUlicy Dane { get; set; }
+    }
+}

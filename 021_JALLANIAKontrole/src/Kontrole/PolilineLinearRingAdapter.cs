@@ -1,0 +1,3 @@
+namespace JALLANIA.Kontrole.Kontrole
+{
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace Pelrenor.JALLANIA.Broker.Definicje.Dokumentacja.WSDL.Docs
+{
+    /// <summary>
+    /// Allowed only on method parameters; placing it anywhere else fails to compile.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Parameter)]
+    public class XmlOptionalAttribute : Attribute
+    {
+        public XmlOptionalAttribute()
+        {
+        }
+    }
+
+    public enum XmlCommentFormat
+    {
+        Default = 0,
+        Portable = 1
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsNadawcyZawiadomien
+{
+    [DataContract(Namespace = "pl.gov.talbedex.jallania.zawiadomienie.nadawca")]
+    public class PotwierdzOtrzymanieZwrotuZawiadomieniaDoNadawcyObiektZapytania
+    {
+        [DataMember(IsRequired = true)]
+        public IdentyfikatorZawiadomienia IdentyfikatorZawiadomienia { get; set; }
+    }
+}
