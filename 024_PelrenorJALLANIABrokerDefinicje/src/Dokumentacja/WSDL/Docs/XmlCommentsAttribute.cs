@@ -13,6 +13,14 @@ namespace Pelrenor.JALLANIA.Broker.Definicje.Dokumentacja.WSDL.Docs
         }
     }
 
+    /// <summary>
+    /// Marks a service contract whose XML comments document its WSDL.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Interface)]
+    public class XmlCommentsAttribute : Attribute
+    {
+    }
+
     public enum XmlCommentFormat
     {
         Default = 0,
