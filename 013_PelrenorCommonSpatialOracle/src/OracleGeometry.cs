@@ -823,19 +823,19 @@ namespace Pelrenor.Common.Spatial.Oracle
 
 			switch (lTextPoint.Format)
 			{
-                case TextPointGeometry.EFormat.Utf8:
+                case TextPointGeometry.EFormat.RichText:
                     lTextPoint.RichText = new string(mAsciiCoding.GetChars(byteArray)); 
 					break;
 				case TextPointGeometry.EFormat.Unicode:
 					lTextPoint.Text	 =  new string(mUnicoddingBigEndian.GetChars(byteArray));
 					break;
-				case TextPointGeometry.EFormat.UnicodeLittleEndian:
+				case TextPointGeometry.EFormat.Unformatted:
 					lTextPoint.Text  = new string(mUnicodding.GetChars(byteArray));
 					break;
 			}
 				
 			// RichText format is not supported by Oracle spatial
-			if (lTextPoint.Format == TextPointGeometry.EFormat.Utf8)
+			if (lTextPoint.Format == TextPointGeometry.EFormat.RichText)
 				lTextPoint.RichText = lTextPoint.Text; 
 							
 			// text origin point
@@ -1138,21 +1138,21 @@ namespace Pelrenor.Common.Spatial.Oracle
                 {
                     switch (pGeometryCollection.Geometries[i].GeometryType)
                     {
-                        case(EGeometryType.Polygon):
-                        case (EGeometryType.Boundary):
-                        case (EGeometryType.CompositeSurface):
+                        case(EGeometryType.PolygonGeometry):
+                        case (EGeometryType.BoundaryGeometry):
+                        case (EGeometryType.CompositePolygonGeometry):
                             lMultiPolygon++;
                             break;
 
-                        case (EGeometryType.Point):
-                        case (EGeometryType.OrientedPoint):
-                        case (EGeometryType.TextPoint):
+                        case (EGeometryType.PointGeometry):
+                        case (EGeometryType.OrientedPointGeometry):
+                        case (EGeometryType.TextPointGeometry):
                             lMultiPoint++;
                             break;
 
-                        case (EGeometryType.PolyLine):
-                        case (EGeometryType.Arc):
-                        case (EGeometryType.CompositeCurve):
+                        case (EGeometryType.PolylineGeometry):
+                        case (EGeometryType.ArcGeometry):
+                        case (EGeometryType.CompositePolylineGeometry):
                             lMultiLine++;
                             break;
 
@@ -1184,37 +1184,37 @@ namespace Pelrenor.Common.Spatial.Oracle
 			//Set geometry gtype code
 			switch(pGeometryWcf.GeometryType)
 			{
-				case(EGeometryType.Arc):
+				case(EGeometryType.ArcGeometry):
 					lGtype = lGtype + "02";
 					break;
 
-                case (EGeometryType.Boundary):
+                case (EGeometryType.BoundaryGeometry):
 					lGtype = lGtype + "03";
 					break;					
-				case(EGeometryType.CompositeSurface):
+				case(EGeometryType.CompositePolygonGeometry):
 					lGtype = lGtype + "03";
 					break;
 
-                case (EGeometryType.CompositeCurve):
+                case (EGeometryType.CompositePolylineGeometry):
 					lGtype = lGtype + "02";
 					break;
 
 				case (EGeometryType.GeometryCollection):
 					lGtype = lGtype + GetCollectionGeometryType((GeometryCollection) pGeometryWcf);
 					break;
-				case (EGeometryType.OrientedPoint):
+				case (EGeometryType.OrientedPointGeometry):
 					lGtype = lGtype + "01";
 					break;
-				case (EGeometryType.Point):
+				case (EGeometryType.PointGeometry):
 					lGtype = lGtype + "01";
 					break;
-				case (EGeometryType.Polygon):
+				case (EGeometryType.PolygonGeometry):
 					lGtype = lGtype + "03";
 					break;
-				case(EGeometryType.PolyLine):
+				case(EGeometryType.PolylineGeometry):
 					lGtype = lGtype + "02";
 					break;
-				case(EGeometryType.TextPoint):
+				case(EGeometryType.TextPointGeometry):
 					lGtype = lGtype + "01";
 					break;
 			}
@@ -1243,7 +1243,7 @@ namespace Pelrenor.Common.Spatial.Oracle
                 this.FillElemetInfoArrayOra(pGeometryWcf);
                 this.FillOrdinatesArrayOfElement(pGeometryWcf);
 			}
-			else if (pGeometryWcf.GeometryType == EGeometryType.CompositeSurface)
+			else if (pGeometryWcf.GeometryType == EGeometryType.CompositePolygonGeometry)
 			{
 				// The compound header records the current ordinate count + 1 as its start and the
 				// number of parts. Its parts are then appended after it.
@@ -1253,7 +1253,7 @@ namespace Pelrenor.Common.Spatial.Oracle
                 for (int i = 0; i < lGeometry.Geometries.Count; i++)
                     this.CreateOracleGeometry(lGeometry.Geometries[i]);
  			}
-			else if (pGeometryWcf.GeometryType == EGeometryType.CompositeCurve)
+			else if (pGeometryWcf.GeometryType == EGeometryType.CompositePolylineGeometry)
 			{
 				this.FillElemetInfoArrayOra(pGeometryWcf);
                 CompositePolylineGeometry lGeometry = (CompositePolylineGeometry)pGeometryWcf;
@@ -1293,7 +1293,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 			switch(pGeometryWcf.GeometryType)
 			{
 					//ARC STRING
-				case(EGeometryType.Arc) :
+				case(EGeometryType.ArcGeometry) :
                     Array.Resize(ref lElemInfoArray, lElemInfoArray.Length + 3);
                     this.SDO_ELEM_INFO.Value = lElemInfoArray;
 
@@ -1303,7 +1303,7 @@ namespace Pelrenor.Common.Spatial.Oracle
                     
 					break;
 					//POLYGON
-				case(EGeometryType.Boundary): 
+				case(EGeometryType.BoundaryGeometry): 
                     BoundaryGeometry lBoundary = (BoundaryGeometry) pGeometryWcf;
 					// One triplet for the exterior plus one per hole. For example, 2 holes add 9
 					// values.
@@ -1324,7 +1324,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					
 					break;
 					//COMPOUND POLYGON
-				case(EGeometryType.CompositeSurface) :
+				case(EGeometryType.CompositePolygonGeometry) :
 				    CompositePolygonGeometry lCompPoly = (CompositePolygonGeometry) pGeometryWcf;
 
                     Array.Resize(ref lElemInfoArray, lElemInfoArray.Length + 3);
@@ -1336,7 +1336,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 
 					break;
 					//COMPOUND POLYLINE
-				case (EGeometryType.CompositeCurve):
+				case (EGeometryType.CompositePolylineGeometry):
                     CompositePolylineGeometry lCompLine = (CompositePolylineGeometry) pGeometryWcf;
 					
                     Array.Resize(ref lElemInfoArray, lElemInfoArray.Length + 3);
@@ -1348,7 +1348,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 
 					break;
 					//TEXTPOINT
-				case (EGeometryType.TextPoint):
+				case (EGeometryType.TextPointGeometry):
 					#region TEXTPOINT
 					// Text labels are written with a 3D origin, so the label forces 3D output for
 					// the whole geometry.
@@ -1370,7 +1370,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					break;
 					#endregion
 					//POINT
-				case (EGeometryType.Point):
+				case (EGeometryType.PointGeometry):
 					#region POINT
                     Array.Resize(ref lElemInfoArray, lElemInfoArray.Length + 3);
                     this.SDO_ELEM_INFO.Value = lElemInfoArray;
@@ -1382,7 +1382,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					break;
 					#endregion
 					//POLYGON
-				case (EGeometryType.Polygon):
+				case (EGeometryType.PolygonGeometry):
 					#region POLYGON
                     Array.Resize(ref lElemInfoArray, lElemInfoArray.Length + 3);
                     this.SDO_ELEM_INFO.Value = lElemInfoArray;
@@ -1394,7 +1394,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					break;
 					#endregion
 					//ORIENTED POINT
-				case (EGeometryType.OrientedPoint):
+				case (EGeometryType.OrientedPointGeometry):
 					#region ORIENTED POINT
                     // Two triplets: the point, then (1, 0) for the orientation vector that follows
                     // its coordinates.
@@ -1412,7 +1412,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					break;
 					#endregion
 					//RECTANGLE
-				case (EGeometryType.Rectangle):
+				case (EGeometryType.RectangleGeometry):
 					#region  RECTANGLE
                     Array.Resize(ref lElemInfoArray, lElemInfoArray.Length + 3);
                     this.SDO_ELEM_INFO.Value = lElemInfoArray;
@@ -1423,7 +1423,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					#endregion
 					break;
 					//LINE STRING
-				case (EGeometryType.PolyLine):
+				case (EGeometryType.PolylineGeometry):
 					#region LINE STRING
                     Array.Resize(ref lElemInfoArray, lElemInfoArray.Length + 3);
                     this.SDO_ELEM_INFO.Value = lElemInfoArray;
@@ -1503,7 +1503,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 			switch (pGeometryWcf.GeometryType)
 			{
 						//ARC STRING
-				case(EGeometryType.Arc):
+				case(EGeometryType.ArcGeometry):
 					#region ARC STRING
 					ArcGeometry pArcWcf = (ArcGeometry) pGeometryWcf;
 					int lSDO_ORDINAESCounter = this.SDO_ORDINATES.Value.Length;
@@ -1557,7 +1557,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					break;
 					#endregion
 					//POLYGON
-				case (EGeometryType.Boundary):
+				case (EGeometryType.BoundaryGeometry):
 					#region BOUNDARY
                     BoundaryGeometry lBoundaryWcf = (BoundaryGeometry)pGeometryWcf;
 					
@@ -1586,7 +1586,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					break;
 					#endregion
 					//ORIENTED POINT
-				case (EGeometryType.OrientedPoint):
+				case (EGeometryType.OrientedPointGeometry):
 					#region ORIENTED POINT
 					OrientedPointGeometry lOrientedPointWcf = (OrientedPointGeometry) pGeometryWcf;
 					lSDO_ORDINAESCounter = this.SDO_ORDINATES.Value.Length;
@@ -1626,7 +1626,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					break;
 					#endregion
 					//POINT
-				case (EGeometryType.Point):
+				case (EGeometryType.PointGeometry):
 					#region POINT
 					PointGeometry lPointWcf = (PointGeometry) pGeometryWcf;
 					lSDO_ORDINAESCounter = this.SDO_ORDINATES.Value.Length;
@@ -1657,7 +1657,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					break;
 					#endregion
 					//RECTANGLE
-				case (EGeometryType.Rectangle):
+				case (EGeometryType.RectangleGeometry):
 					#region RECTANGLE
 					RectangleGeometry lRectangleWcf = (RectangleGeometry) pGeometryWcf;
                     lArray = this.SDO_ORDINATES.Value;
@@ -1696,7 +1696,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					break;
 					#endregion
 					//POLYGON
-				case (EGeometryType.Polygon):
+				case (EGeometryType.PolygonGeometry):
 					#region POLYGON
                     lArray = this.SDO_ORDINATES.Value;
 					lSDO_ORDINAESCounter = this.SDO_ORDINATES.Value.Length;
@@ -1725,7 +1725,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					break;
 					#endregion
 					//POLYLINE
-				case (EGeometryType.PolyLine):
+				case (EGeometryType.PolylineGeometry):
 					#region POLYLINE
 					PolyLineGeometry lPolylineWcf = (PolyLineGeometry) pGeometryWcf;
                     lArray = this.SDO_ORDINATES.Value;
@@ -1770,7 +1770,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 
 					break;
 					#endregion
-				case (EGeometryType.TextPoint):
+				case (EGeometryType.TextPointGeometry):
 					#region TEXTPOINT
 					TextPointGeometry lTextPointWcf = (TextPointGeometry) pGeometryWcf;
 					int lLabelTextNumberOfBytes = 0;
@@ -1779,14 +1779,14 @@ namespace Pelrenor.Common.Spatial.Oracle
 
 					// RichText is written only in the Utf8 format. Otherwise the plain Text is
 					// written as little-endian Unicode.
-					if(lTextPointWcf.RichText != null && lTextPointWcf.Format == TextPointGeometry.EFormat.Utf8)
+					if(lTextPointWcf.RichText != null && lTextPointWcf.Format == TextPointGeometry.EFormat.RichText)
 					{
 						lLabelFormatRepresentation = this.GetLabelFormatRepresentation(lTextPointWcf.Alignment, lTextPointWcf.Format);
                         this.GetLabelTextRepresentation(lTextPointWcf.RichText, out lLabelTextNumberOfBytes, out lLabelTextInt32);
 					}
 					else
 					{
-						lLabelFormatRepresentation = this.GetLabelFormatRepresentation(lTextPointWcf.Alignment, TextPointGeometry.EFormat.UnicodeLittleEndian);
+						lLabelFormatRepresentation = this.GetLabelFormatRepresentation(lTextPointWcf.Alignment, TextPointGeometry.EFormat.Unformatted);
 						this.GetLabelTextRepresentation(lTextPointWcf.Text, out  lLabelTextNumberOfBytes, out lLabelTextInt32);
 					}
 

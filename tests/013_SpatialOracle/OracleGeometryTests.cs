@@ -1,0 +1,49 @@
+using System.IO;
+using System.Runtime.Serialization;
+using Pelrenor.Common.Spatial.Geometry;
+using Pelrenor.Common.Spatial.Oracle;
+using Xunit;
+
+namespace JALLANIA.Tests.SpatialOracle
+{
+    public class OracleGeometryTests
+    {
+        private static PolygonGeometry Ring(params double[] xy)
+        {
+            var ring = new PolygonGeometry();
+            for (int i = 0; i < xy.Length; i += 2)
+                ring.Points.Add(new Point(xy[i], xy[i + 1]));
+            return ring;
+        }
+
+        public static TheoryData<Geometry> Geometries()
+        {
+            var polygon = new BoundaryGeometry { Exterior = Ring(0, 0, 10, 0, 10, 10, 0, 10, 0, 0) };
+            polygon.Holes.Add(Ring(2, 2, 4, 2, 4, 4, 2, 4, 2, 2));
+            var point = new OrientedPointGeometry { Origin = new Point(7.5, 3.25), Orientation = new Vector(0, 1) };
+            var line = new PolyLineGeometry();
+            line.Points.Add(new Point(1, 1));
+            line.Points.Add(new Point(5, 2.5));
+            line.Points.Add(new Point(9, 1));
+            return new TheoryData<Geometry> { polygon, point, line };
+        }
+
+        private static string Xml(Geometry geometry)
+        {
+            var writer = new StringWriter();
+            using (var xml = System.Xml.XmlWriter.Create(writer))
+                new DataContractSerializer(typeof(Geometry)).WriteObject(xml, geometry);
+            return writer.ToString();
+        }
+
+        [Theory]
+        [MemberData(nameof(Geometries))]
+        public void GeometryGoesToSdoAndBackUnchanged(Geometry geometry)
+        {
+            var sdo = new OracleGeometry();
+            sdo.CreateOracleGeometry(geometry);
+
+            Assert.Equal(Xml(geometry), Xml(sdo.CreateGeometry()));
+        }
+    }
+}
