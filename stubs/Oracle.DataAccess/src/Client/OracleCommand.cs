@@ -1,7 +1,7 @@
 // Stand-in for ODP.NET's Oracle.DataAccess.Client.OracleCommand (see stubs/Oracle.DataAccess,
 // README.md). The statement text stays as the caller wrote it; on the way to PostgreSQL the stand-in
-// rewrites only what is driver syntax: ":name" placeholders (bound by position), "seq.NEXTVAL", and
-// "RETURNING ... INTO :out" (whose row fills the output parameters).
+// rewrites only what PostgreSQL has no form for: ":name" placeholders (bound by position),
+// "seq.NEXTVAL", SYSDATE, and "RETURNING ... INTO :out" (whose row fills the output parameters).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -116,7 +116,7 @@ namespace Oracle.DataAccess.Client
         }
 
         /// <summary>
-        /// Rewrites placeholders and NEXTVAL outside quoted text and comments; names are compared
+        /// Rewrites placeholders, NEXTVAL and SYSDATE outside quoted text and comments; names are compared
         /// case-insensitively, as Oracle does for unquoted bind names.
         /// </summary>
         internal static string Translate(string sql, List<string> names)
@@ -165,6 +165,8 @@ namespace Oracle.DataAccess.Client
                     var word = sql.Substring(i, end - i);
                     if (word.EndsWith(".NEXTVAL", StringComparison.OrdinalIgnoreCase))
                         result.Append("nextval('").Append(word, 0, word.Length - 8).Append("')");
+                    else if (word.Equals("SYSDATE", StringComparison.OrdinalIgnoreCase))
+                        result.Append("LOCALTIMESTAMP(0)");
                     else
                         result.Append(word);
                 }
