@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Data;
 using System.Xml;
 using System.Linq;
 using System.Threading;
@@ -746,6 +747,42 @@ namespace GaltaLix.SKD.Common.BusinessLogic.Control
 	}
 
 	/// <summary>
+	/// Wykonawca sterowania z konektorami danych typu DataConnector&lt;TProcessor, TExecutor&gt;
+	/// </summary>
+	/// <typeparam name="TProcessor">Typ bazowy wykonawców sprawdzenia</typeparam>
+	/// <typeparam name="TExecutor">Typ wykonawcy sterowania</typeparam>
+	/// <typeparam name="TDataLotElement">Typ elementu danych, dla którego wykonywane jest sterowanie</typeparam>
+	public abstract class ExecutorBase<TProcessor, TExecutor, TDataLotElement> : ExecutorBase
+		where TProcessor : ControlProcessorBase
+		where TExecutor : ExecutorBase
+		where TDataLotElement : DataLotElementBase
+	{
+		protected ExecutorBase(string id, string dataLotElementDefinitionId)
+			:
+			base(id, dataLotElementDefinitionId)
+		{
+		}
+
+		protected ExecutorBase(XmlElement executorDefinitionElement)
+			:
+			base(executorDefinitionElement)
+		{
+		}
+
+		/// <summary>
+		/// Konektory danych wykonawcy; każdy jest typu DataConnectorType, czyli
+		/// DataConnector&lt;TProcessor, TExecutor&gt; lub pochodnego.
+		/// </summary>
+		public new ReadOnlyCollection<DataConnector<TProcessor, TExecutor>> DataConnectors
+		{
+			get
+			{
+				return base.DataConnectors.Cast<DataConnector<TProcessor, TExecutor>>().ToList().AsReadOnly();
+			}
+		}
+	}
+
+	/// <summary>
 	/// Klasa abstrakcyjna dla konektorów danych
 	/// </summary>
 	public abstract class DataConnectorBase : XmlConfiguredClass, IChild<ExecutorBase>
@@ -779,5 +816,48 @@ namespace GaltaLix.SKD.Common.BusinessLogic.Control
 			get { return parent; }
 			set { parent = value; }
 		}
+	}
+	/// <summary>
+	/// Konektor danych dla wykonawców typu TExecutor z wykonawcami sprawdzenia typu TProcessor
+	/// </summary>
+	public abstract class DataConnector<TProcessor, TExecutor> : DataConnectorBase
+		where TProcessor : ControlProcessorBase
+		where TExecutor : ExecutorBase
+	{
+		/// <summary>
+		/// Names of the tables to read, comma separated, e.g. "EGB_DzialkaEwidencyjna,EGB_Budynek".
+		/// </summary>
+		[DefinitionXmlAttributeName("tableNames")]
+		private string tableNames;
+
+		public DataConnector(XmlElement dataConnectorDefinitionElement)
+			:
+			base(dataConnectorDefinitionElement)
+		{
+		}
+
+		public DataConnector()
+		{
+		}
+
+		/// <summary>
+		/// Nazwy tabel dostarczanych przez konektor; pusta, gdy ich nie podano
+		/// </summary>
+		public IEnumerable<string> TableNames
+		{
+			get
+			{
+				if (string.IsNullOrEmpty(tableNames))
+					return new string[0];
+				return tableNames.Split(',').Select(tableName => tableName.Trim());
+			}
+		}
+
+		/// <summary>
+		/// Pobiera tabele danych dla elementu danych
+		/// </summary>
+		/// <param name="dataLotElement">Element danych, dla którego są dostarczane dane</param>
+		/// <returns>Lista tabel</returns>
+		public abstract List<DataTable> GetDataTables(DataLotElementBase dataLotElement);
 	}
 }

@@ -9,7 +9,7 @@ namespace GaltaLix.SKD.Common.BusinessLogic.Control
     /// Base for a control step run by an ExecutorBase. The attributes on the fields below map them
     /// to attributes of the definition XML.
     /// </summary>
-    public abstract class ControlProcessorBase : ControlTemplateElementBase, IChild<ExecutorBase>, IGroupable
+    public abstract class ControlProcessorBase : ControlTemplateElementBase, IChild<ExecutorBase>, IGroupable, IControlProcessor
     {
         private bool isAborted;
         protected bool IsAborted

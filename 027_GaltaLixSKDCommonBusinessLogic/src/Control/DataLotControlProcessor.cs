@@ -2,7 +2,6 @@ using System;
 using GaltaLix.SKD.Common.BusinessLogic.Data;
 using System.Xml;
 using GaltaLix.SKD.Common.BusinessLogic.Properties;
-using GaltaLix.SKD.Common.BusinessLogic.Misc;
 using GaltaLix.SKD.Common.Util;
 using GaltaLix.SKD.Common.BusinessLogic.Control;
 using System.Collections;

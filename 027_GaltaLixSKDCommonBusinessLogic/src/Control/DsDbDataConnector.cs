@@ -6,6 +6,7 @@ using GaltaLix.SKD.Common.Util;
 
 namespace GaltaLix.SKD.Common.BusinessLogic.Control
 {
+    using DsDataConnector = DataConnector<DataSetControlProcessorBase, DataSetExecutor>;
     /// <summary>
     /// 	Соединитель от источника данных - базы данных к XML-элементу с описанием типа DataLot
     /// </summary>

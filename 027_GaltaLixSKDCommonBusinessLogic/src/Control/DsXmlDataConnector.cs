@@ -10,6 +10,7 @@ using GaltaLix.SKD.Common.BusinessLogic.Data;
 using log4net;
 
 namespace GaltaLix.SKD.Common.BusinessLogic.Control {
+    using DsDataConnector = DataConnector<DataSetControlProcessorBase, DataSetExecutor>;
     /// <summary>
     /// Reads tables from an XML file whose structure comes from an XSD schema; both paths may hold
     /// placeholders resolved per data lot.

@@ -45,11 +45,11 @@ namespace GaltaLix.SKD.Common.BusinessLogic.Control {
         }
 
         /// <summary>
-        /// Null means this executor declares no data connector type; file-system data lots are
-        /// checked without one, unlike executors that name a connector here.
+        /// Connectors of this executor's own family; file-system data lots are usually checked
+        /// without one.
         /// </summary>
         protected override System.Type DataConnectorType {
-            get { return null; }
+            get { return typeof(DataConnector<FileSystemControlProcessorBase, FileSystemExecutor>); }
         }
     }
 }

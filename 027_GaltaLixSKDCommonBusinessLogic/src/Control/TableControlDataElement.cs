@@ -59,9 +59,7 @@ namespace GaltaLix.SKD.Common.BusinessLogic.Control {
         public int TotalRowCount {
             get { return totalRowCount; }
             set {
-                // Checks the current value, not the new one, so a negative value can still be
-                // stored once.
-                if (totalRowCount < 0) {
+                if (value < 0) {
                     throw new ArgumentNullException(Properties.Resources.RowCountCannotBeNegative);
                 }
                 totalRowCount = value;

@@ -55,9 +55,7 @@ namespace GaltaLix.SKD.Common.BusinessLogic.Data
             }
             set
             {
-                // The check tests the current field rather than the new value, so assigning null
-                // here is not rejected.
-                if (path == null)
+                if (value == null)
                     throw new ArgumentNullException("Path");
                 path = value;
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using GaltaLix.SKD.Common.BusinessLogic.Integration;
 
 namespace GaltaLix.SKD.Common.BusinessLogic.Data {
     /// <summary>
