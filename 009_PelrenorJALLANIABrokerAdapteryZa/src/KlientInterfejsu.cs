@@ -1,6 +1,5 @@
 using System.IO;
 using Pelrenor.JALLANIA.Broker.Adaptery.Wspolne;
-using Pelrenor.JALLANIA.Broker.Adaptery.Zawiadomienie.Zawiadomienie;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsZawiadomienia;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.System;

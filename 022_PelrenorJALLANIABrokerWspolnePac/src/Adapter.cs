@@ -28,7 +28,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                    (typZawiadomienia == ETypZawiadomienia.Anz) ||
                    (typZawiadomienia == ETypZawiadomienia.AnuWART) ||
                    (typZawiadomienia == ETypZawiadomienia.AnuDZIEL) ||
-                   (typZawiadomienia == ETypZawiadomienia.EGiB) ||
+                   (typZawiadomienia == ETypZawiadomienia.Egib2Jallania) ||
                    (typZawiadomienia == ETypZawiadomienia.AnuSNP);
         }
 
@@ -61,7 +61,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
             // Preprocessing parameters are built only for EGiB with a non-null namespace. A
             // namespace given for any other type is ignored, and a null teryt is passed through
             // when the namespace is set.
-            ParametryPreprocessing parametry = (newNameSpace != null && typZawiadomienia == ETypZawiadomienia.EGiB)
+            ParametryPreprocessing parametry = (newNameSpace != null && typZawiadomienia == ETypZawiadomienia.Egib2Jallania)
                 ? new ParametryPreprocessing {Namespace = newNameSpace, Teryt = teryt}
                 : null;
 
@@ -104,7 +104,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 if (sekcjaRaportu != null)
                 {
                     listaSekcji.Add(sekcjaRaportu);
-                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
                     {
                         return new RaportNiezgodnosci
                         {
@@ -126,7 +126,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 if (sekcjaRaportu != null)
                 {
                     listaSekcji.Add(sekcjaRaportu);
-                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
                     {
                         return new RaportNiezgodnosci
                         {
@@ -141,7 +141,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 if (sekcjaRaportu != null)
                 {
                     listaSekcji.Add(sekcjaRaportu);
-                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
                     {
                         return new RaportNiezgodnosci
                         {
@@ -161,7 +161,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 if (sekcjaRaportu != null)
                 {
                     listaSekcji.Add(sekcjaRaportu);
-                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
                     {
                         return new RaportNiezgodnosci
                         {
@@ -176,7 +176,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 if (sekcjaRaportu != null)
                 {
                     listaSekcji.Add(sekcjaRaportu);
-                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
                     {
                         return new RaportNiezgodnosci
                         {
@@ -191,7 +191,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 if (sekcjaRaportu != null)
                 {
                     listaSekcji.Add(sekcjaRaportu);
-                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
                     {
                         return new RaportNiezgodnosci
                         {
@@ -206,7 +206,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 if (sekcjaRaportu != null)
                 {
                     listaSekcji.Add(sekcjaRaportu);
-                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+                    if (sekcjaRaportu.ListaKomunikatow.Any(komunikat => komunikat.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
                     {
                         return new RaportNiezgodnosci
                         {
@@ -258,7 +258,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                     {
                         new Komunikat
                         {
-                            TypKomunikatu = ETypKomunikatu.Blad,
+                            TypKomunikatu = ETypKomunikatu.Krytyczny,
                             Tresc = "Wadliwy plik zawiadomienia"
                         }
                     }
@@ -324,14 +324,14 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
             // Subdirectories never pass, since the package is meant to be flat, so each one is
             // reported as an integrity warning. These warnings are not errors, so the caller goes
             // on to schema validation.
-            listaKomunikatow.AddRange(informacjeOTymczasoweLokalizacjaPaczki.GetDirectories().Select(informacjeOPodkatalogu => new Komunikat {Tresc = string.Format("Nadmiarowy katalog [{0}].", informacjeOPodkatalogu.Name), TypKomunikatu = ETypKomunikatu.OstrzezenieIntegralnosci}));
+            listaKomunikatow.AddRange(informacjeOTymczasoweLokalizacjaPaczki.GetDirectories().Select(informacjeOPodkatalogu => new Komunikat {Tresc = string.Format("Nadmiarowy katalog [{0}].", informacjeOPodkatalogu.Name), TypKomunikatu = ETypKomunikatu.Ostrzezenie}));
             // A file is surplus when it is neither Naglowek.xml nor named in the header's file
             // list. Names are compared ignoring case, so "plik.gml" matches an entry "PLIK.GML".
             // The header itself is never listed, so it is excluded here.
             listaKomunikatow.AddRange(informacjeOTymczasoweLokalizacjaPaczki.GetFiles()
                 .Where(informacjeOPliku => !informacjeOPliku.Name.Equals("Naglowek.xml", StringComparison.InvariantCultureIgnoreCase)) // z wyłączeniem pliku Naglowek.xml 
                 .Where(informacjeOPliku => !naglowekZawiadomienia.WykazPlikowZawiadomienia.Any(pozycjaWykazuPlikow => pozycjaWykazuPlikow.NazwaPliku.Equals(informacjeOPliku.Name, StringComparison.InvariantCultureIgnoreCase)))
-                .Select(informacjeOPliku => new Komunikat { Tresc = string.Format("Nadmiarowy plik [{0}].", informacjeOPliku.Name), TypKomunikatu = ETypKomunikatu.OstrzezenieIntegralnosci }));
+                .Select(informacjeOPliku => new Komunikat { Tresc = string.Format("Nadmiarowy plik [{0}].", informacjeOPliku.Name), TypKomunikatu = ETypKomunikatu.Ostrzezenie }));
 
             return listaKomunikatow.Count == 0 ? null : new SekcjaRaportu {Nazwa = "Weryfikacja integralności paczki zawiadomienia",ListaKomunikatow = listaKomunikatow.ToArray()};
         }
@@ -401,7 +401,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                         new Komunikat()
                         {
                             Tresc = "Nieokreślona lokalizacja schematu aplikacyjnego zawiadomienia.",
-                            TypKomunikatu = ETypKomunikatu.Blad
+                            TypKomunikatu = ETypKomunikatu.Krytyczny
                         }
                     }
                 };
@@ -424,7 +424,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 // The object identifier is joined as namespace:localId:version, with the version
                 // in the sortable "s" date-time format.
                 komunikat.Tresc = string.Format("Lokalizacja zdarzenia:[{0}.{1}], identyfikator obiektu {2}, rezultat: {3}", blad.NumerLinii, blad.PozycjaWLinii, string.Format("{0}:{1}:{2:s}", blad.PrzestrzenNazw, blad.LokalnyId, blad.IdWersji), blad.Blad);
-                komunikat.TypKomunikatu = blad.Typ == TypBleduXml.Ostrzezenie ? ETypKomunikatu.Ostrzezenie : ETypKomunikatu.Blad;
+                komunikat.TypKomunikatu = blad.Typ == TypBleduXml.Ostrzezenie ? ETypKomunikatu.Ostrzezenie : ETypKomunikatu.Krytyczny;
                 return komunikat;
             }));
 
@@ -461,7 +461,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                     // "ZawiadomienieAnrZ.xsd". Renaming an enum member changes which schema file
                     // is looked up.
                     return Path.Combine(katalogSchematow, string.Format("Zawiadomienie{0}.xsd", typZawiadomienia));
-                case ETypZawiadomienia.EGiB:
+                case ETypZawiadomienia.Egib2Jallania:
                     {
                         // EGB_EGiB.xsd is preferred, and EGB_OgolnyObiekt.xsd in the same folder
                         // is the fallback. The fallback's existence is not checked.
@@ -481,7 +481,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                         }
                         return schematAplikacyjny;
                     }
-                case ETypZawiadomienia.RCiWN:
+                case ETypZawiadomienia.Rciwn2Jallania:
                     {
                         return Path.Combine(katalogSchematow, "EGiB", "RCW_RCiWN.xsd");
                     }

@@ -59,7 +59,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 komunikaty.Add(new Komunikat
                 {
                     Tresc = string.Format("Liczba dokumentów z treścią zawiadomienia różna jest od '1' [{0}]", liczbaTresci),
-                    TypKomunikatu = ETypKomunikatu.Blad
+                    TypKomunikatu = ETypKomunikatu.Krytyczny
                 });
             }
 
@@ -70,7 +70,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                     komunikaty.Add(new Komunikat
                     {
                         Tresc = string.Format("Zawiadomienie Egib2Nkw zawierać musi przynajmniej jeden wypis [{0}]", liczbaWypisow),
-                        TypKomunikatu = ETypKomunikatu.Blad
+                        TypKomunikatu = ETypKomunikatu.Krytyczny
                     });
                 }
             }
@@ -102,7 +102,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                     komunikaty.Add(new Komunikat
                     {
                         Tresc = string.Format("Składnik zawiadomienia [{0}] nie istnieje", pozycjaWykazuPlikow.NazwaPliku),
-                        TypKomunikatu = ETypKomunikatu.Blad
+                        TypKomunikatu = ETypKomunikatu.Krytyczny
                     });
                 }
             }
@@ -115,7 +115,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                     komunikaty.Add(new Komunikat
                     {
                         Tresc = string.Format("Nadmiarowy plik [{0}]", nazwaPliku),
-                        TypKomunikatu = ETypKomunikatu.Blad
+                        TypKomunikatu = ETypKomunikatu.Krytyczny
                     });
                 }
             }
@@ -146,7 +146,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 komunikaty.Add(new Komunikat
                 {
                     Tresc = "Brak lokalizacji pliku nagłówka zawiadomienia.",
-                    TypKomunikatu = ETypKomunikatu.Blad
+                    TypKomunikatu = ETypKomunikatu.Krytyczny
                 });
             }
             else if (!File.Exists(lokalizacjaPlikuNaglowkaZawiadomienia))
@@ -154,7 +154,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 komunikaty.Add(new Komunikat
                 {
                     Tresc = "Lokalizacja pliku nagłówka zawiadomienia nie istnieje.",
-                    TypKomunikatu = ETypKomunikatu.Blad
+                    TypKomunikatu = ETypKomunikatu.Krytyczny
                 });
             }
             else
@@ -173,7 +173,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 komunikaty.AddRange(walidator.Bledy.Select(blad => new Komunikat
                 {
                     Tresc = string.Format("Lokalizacja zdarzenia:[{0}.{1}], identyfikator obiektu {2}, rezultat: {3}", blad.NumerLinii, blad.PozycjaWLinii, string.Format("{0}:{1}:{2:s}", blad.PrzestrzenNazw, blad.LokalnyId, blad.IdWersji), blad.Blad),
-                    TypKomunikatu = blad.Typ == TypBleduXml.Ostrzezenie ? ETypKomunikatu.Informacja : ETypKomunikatu.Blad
+                    TypKomunikatu = blad.Typ == TypBleduXml.Ostrzezenie ? ETypKomunikatu.Ostrzezenie : ETypKomunikatu.Krytyczny
                 }));
             }
 
@@ -198,7 +198,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 komunikaty.Add(new Komunikat
                 {
                     Tresc = "Brak lokalizacji pliku nagłówka zawiadomienia.",
-                    TypKomunikatu = ETypKomunikatu.Blad
+                    TypKomunikatu = ETypKomunikatu.Krytyczny
                 });
             }
             else if (!File.Exists(lokalizacjaPlikuNaglowkaZawiadomienia))
@@ -206,7 +206,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 komunikaty.Add(new Komunikat
                 {
                     Tresc = "Lokalizacja pliku nagłówka zawiadomienia nie istnieje.",
-                    TypKomunikatu = ETypKomunikatu.Blad
+                    TypKomunikatu = ETypKomunikatu.Krytyczny
                 });
             }
             else
@@ -217,7 +217,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                     komunikaty.Add(new Komunikat
                     {
                         Tresc = "Negatywny wynik weryfikacji podpisu. " + wynikWeryfikacji.Item2,
-                        TypKomunikatu = ETypKomunikatu.Blad
+                        TypKomunikatu = ETypKomunikatu.Krytyczny
                     });
                 }
             }
@@ -254,7 +254,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
             komunikaty.Add(new Komunikat
             {
                 Tresc = "W systemie JALLANIA nie znaleziono klucza publicznego certyfikatu, którym został podpisany plik nagłówkowy zawiadomienia.",
-                TypKomunikatu = ETypKomunikatu.Blad
+                TypKomunikatu = ETypKomunikatu.Krytyczny
             });
 
             return new SekcjaRaportu

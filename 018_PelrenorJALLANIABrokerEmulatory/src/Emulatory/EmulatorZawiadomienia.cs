@@ -1,5 +1,4 @@
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsZawiadomienia;
-using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsZawiadomienia.Wiadomosc;
 using Pelrenor.JALLANIA.Broker.Emulatory.Narzedzia;
 using Pelrenor.JALLANIA.Broker.Emulatory.Narzedzia.Konfiguracja;
 

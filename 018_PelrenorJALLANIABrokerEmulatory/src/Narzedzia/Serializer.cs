@@ -1,6 +1,5 @@
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsNadawcyZawiadomien;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsZawiadomienia;
-using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsZawiadomienia.Wiadomosc;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.System;
 using System.Collections.Generic;
 using System.IO;
@@ -62,7 +61,7 @@ namespace Pelrenor.JALLANIA.Broker.Emulatory.Narzedzia
                 {
                     IdentyfikatorSystemu = new IdentyfikatorSystemu() {IdentyfikatorSystemowy = "JALLANIA"},
                     NazwaSystemu = "JALLANIA",
-                    TypSystemu = ETypSystemu.NadawcaZawiadomien
+                    TypSystemu = ETypSystemu.Jallania
                 }
             };
             return wynik;
@@ -86,7 +85,7 @@ namespace Pelrenor.JALLANIA.Broker.Emulatory.Narzedzia
                         IdentyfikatorSystemowy = "PELRENOR - EmulatorNadawcaZawiadomien"
                     },
                     NazwaSystemu = "PELRENOR - EmulatorNadawcaZawiadomien",
-                    TypSystemu = ETypSystemu.SystemEPuap
+                    TypSystemu = ETypSystemu.EPuap
                 };
             var egib =
                 new SystemEgib()
@@ -98,7 +97,7 @@ namespace Pelrenor.JALLANIA.Broker.Emulatory.Narzedzia
                     NazwaSystemu = "PELRENOR - EmulatorNadawcaZawiadomien",
                     NazwaPowiatu = "Pelrenor",
                     KodTerytPowiatu = "Pelrenor",
-                    TypSystemu = ETypSystemu.SystemEgib
+                    TypSystemu = ETypSystemu.Egib
                 };
             var Ksep =
                 new SystemKsep()
@@ -108,7 +107,7 @@ namespace Pelrenor.JALLANIA.Broker.Emulatory.Narzedzia
                         IdentyfikatorSystemowy = "PELRENOR - EmulatorNadawcaZawiadomien"
                     },
                     NazwaSystemu = "PELRENOR - EmulatorNadawcaZawiadomien",
-                    TypSystemu = ETypSystemu.SystemKsep
+                    TypSystemu = ETypSystemu.Ksep
                 };
 
             // Order in the resulting array is ePuap, egib, Ksep.

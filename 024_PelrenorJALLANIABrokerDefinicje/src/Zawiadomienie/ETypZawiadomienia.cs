@@ -5,7 +5,7 @@ namespace Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie
     /// <summary>
     /// Member names read as source system, the digit 2, then target system, as in Egib2Nkw, from
     /// EGiB to NKW. Several sources have more than one target, e.g. Egib2Nkw, Egib2Op and
-    /// Egib2Jallania, so match the whole member rather than its prefix. Values run 1 to 19 without
+    /// Egib2Jallania, so match the whole member rather than its prefix. Values run 1 to 32 without
     /// gaps, and members travel by name, so a rename breaks clients.
     /// </summary>
     [DataContract(Namespace = "pl.gov.talbedex.jallania.zawiadomienie")]
@@ -114,5 +114,49 @@ namespace Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie
         /// </summary>
         [EnumMember]
         Wypis2Egib = 19,
+
+        // Rodzaje zawiadomień paczek 022 (Ant*, Anz, Anu*: bez pliku treści; Anr*: schemat
+        // ZawiadomienieAnr*.xsd; ERCiWN: schemat EGiB); nazwy jak u wywołujących.
+        [EnumMember]
+        Ant = 20,
+
+        [EnumMember]
+        AntSNP = 21,
+
+        [EnumMember]
+        Anz = 22,
+
+        [EnumMember]
+        AnuWART = 23,
+
+        [EnumMember]
+        AnuDZIEL = 24,
+
+        [EnumMember]
+        AnuSNP = 25,
+
+        [EnumMember]
+        Anr = 26,
+
+        [EnumMember]
+        AnrSNA = 27,
+
+        [EnumMember]
+        AnrZ = 28,
+
+        [EnumMember]
+        AnrDZIEL = 29,
+
+        [EnumMember]
+        AnrWART = 30,
+
+        [EnumMember]
+        ERCiWN = 31,
+
+        /// <summary>
+        /// Inny rodzaj zawiadomienia (np. zapytanie kontrolne CzyDziala adaptera nadawcy)
+        /// </summary>
+        [EnumMember]
+        Inne = 32,
     }
 }
