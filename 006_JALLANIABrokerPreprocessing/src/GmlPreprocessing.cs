@@ -56,6 +56,8 @@ namespace JALLANIA.Broker.Preprocessing
                 catch (Exception ex)
                 {
                     Dziennik.SledzWyjatek(ex, "Wystąpił problem podczas preprocessingu.");
+                    // No copy stands for the source, so Dispose must leave the original in place.
+                    _updatedGmlFilePath = lokalizacjaPlikuZawiadomienia;
                     // Any failure falls back to the unmodified source path, so the import
                     // continues on the original file.
                     return lokalizacjaPlikuZawiadomienia; 

@@ -42,7 +42,7 @@ namespace JALLANIA.Kontrole.Wspolne
                 {
                     ścieżkaKatalogu = Path.Combine(ścieżkaKatalogu, uriRozwiązane.Segments[i]);
                 }
-                ścieżkaKatalogu = ścieżkaKatalogu.Replace("/", "\\");
+                ścieżkaKatalogu = ścieżkaKatalogu.Replace('/', Path.DirectorySeparatorChar);
                 // Falls back to the web address when no local copy exists, so a partial mirror
                 // still works.
                 if (File.Exists(ścieżkaKatalogu))

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.System;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -10,6 +12,9 @@ namespace Pelrenor.JALLANIA.Broker.Emulatory.Narzedzia
     /// </summary>
     internal class Deserializer
     {
+        private static readonly Type[] TypySystemow = typeof(ZarejestrowanySystem).Assembly.GetTypes()
+            .Where(typ => typeof(ZarejestrowanySystem).IsAssignableFrom(typ) && !typ.IsAbstract).ToArray();
+
         #region Metody publiczne
 
         /// <summary>
@@ -25,7 +30,9 @@ namespace Pelrenor.JALLANIA.Broker.Emulatory.Narzedzia
             {
                 string nowaScieraka = NarzedziaPlikow.SprawdzLokalizacjePliku(sciezkaDoPliku, domyslnaSciezka);
 
-                XmlSerializer xml = new XmlSerializer(typeof (T));
+                // Answers may hold registered systems (abstract ZarejestrowanySystem), so the
+                // serializer is told every concrete system type.
+                XmlSerializer xml = new XmlSerializer(typeof (T), TypySystemow);
 
                 // DTDs are prohibited and no resolver is set, so the file cannot pull in external
                 // entities or documents.

@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie;
+using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.Raport;
+using Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia;
+using Xunit;
+
+namespace JALLANIA.Tests.PaczkaZawiadomienia
+{
+    public class PaczkaZawiadomieniaTests : IDisposable
+    {
+        private static readonly X509Certificate2 Certyfikat = CertyfikatTestowy.Utworz("Nadawca testowy");
+        private readonly string _katalog = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        private readonly string _paczka;
+
+        public PaczkaZawiadomieniaTests()
+        {
+            Directory.CreateDirectory(_katalog);
+            var gml = Path.Combine(_katalog, "dzialka.gml");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "022_PaczkaZawiadomienia", "dzialka.gml"), gml);
+            _paczka = Path.Combine(_katalog, "paczka.zip");
+
+            var naglowek = new NaglowekZawiadomienia { Metryka = new Metryka { IdentyfikatorZmiany = "ZM-1", NumerKolejny = 1 } };
+            naglowek.WykazPlikowZawiadomienia.Add(new PozycjaWykazuPlikow { NazwaPliku = gml, RodzajPliku = RodzajPliku.DokumentZawiadomienia });
+            Adapter.GenerujPaczkeZawiadomienia(naglowek, Certyfikat, _paczka);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_katalog, true);
+        }
+
+        private static bool MaBlad(RaportNiezgodnosci raport, string fragmentTresci)
+        {
+            return raport != null && raport.Sekcje.SelectMany(s => s.ListaKomunikatow)
+                .Any(k => k.TypKomunikatu == ETypKomunikatu.Krytyczny && k.Tresc.Contains(fragmentTresci));
+        }
+
+        [Fact]
+        public void PaczkaPrzechodziSprawdzenieINiePrzechodziPoZmianieJednegoBajtu()
+        {
+            Assert.Null(Adapter.SprawdzPaczkeZawiadomienia(_paczka, ETypZawiadomienia.Egib2Jallania));
+
+            using (var archiwum = ZipFile.Open(_paczka, ZipArchiveMode.Update))
+            {
+                var wpis = archiwum.GetEntry("Naglowek.xml");
+                byte[] tresc;
+                using (var strumien = new MemoryStream())
+                {
+                    using (var odczyt = wpis.Open())
+                        odczyt.CopyTo(strumien);
+                    tresc = strumien.ToArray();
+                }
+                var tekst = System.Text.Encoding.UTF8.GetString(tresc);
+                var pozycja = System.Text.Encoding.UTF8.GetByteCount(tekst.Substring(0, tekst.IndexOf("ZM-1", StringComparison.Ordinal) + 3));
+                tresc[pozycja] = (byte)'2';
+                wpis.Delete();
+                using (var zapis = archiwum.CreateEntry("Naglowek.xml").Open())
+                    zapis.Write(tresc, 0, tresc.Length);
+            }
+
+            Assert.True(MaBlad(Adapter.SprawdzPaczkeZawiadomienia(_paczka, ETypZawiadomienia.Egib2Jallania), "weryfikacji podpisu"));
+        }
+
+        [Fact]
+        public void NaglowekPodpisanyKluczemSpozaListyJestOdrzucany()
+        {
+            var innyKlucz = Convert.ToBase64String(CertyfikatTestowy.Utworz("Inny nadawca").RawData);
+            var wlasciwyKlucz = Convert.ToBase64String(Certyfikat.RawData);
+
+            Assert.True(MaBlad(Adapter.SprawdzPaczkeZawiadomienia(_paczka, ETypZawiadomienia.ERCiWN, new[] { innyKlucz }), "klucza publicznego"));
+            Assert.Null(Adapter.SprawdzPaczkeZawiadomienia(_paczka, ETypZawiadomienia.ERCiWN, new[] { innyKlucz, wlasciwyKlucz }));
+        }
+    }
+}
