@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Runtime.CompilerServices;
 using log4net;
 
 namespace JALLANIA.Wspolne.Diagnostyka
@@ -23,6 +24,7 @@ namespace JALLANIA.Wspolne.Diagnostyka
         /// <summary>
         /// Zwraca dziennik nazwany klasą, która go pobiera.
         /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Dziennik DajInstancje()
         {
             lock (Blokada)

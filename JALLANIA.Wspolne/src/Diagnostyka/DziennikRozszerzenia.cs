@@ -1,18 +1,22 @@
 using System;
 using System.Diagnostics;
+using System.Runtime.CompilerServices;
 
 namespace JALLANIA.Wspolne.Diagnostyka
 {
     /// <summary>
-    /// Zakres metody w dzienniku: wejście i wyjście z metody wywołującej, z czasem jej trwania.
+    /// Zakres metody w dzienniku: wejście i wyjście z metody wywołującej, z czasem jej trwania
+    /// (NoInlining: nazwę metody daje ramka stosu wywołującego).
     /// </summary>
     public static class DziennikRozszerzenia
     {
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static ZakresMetody DziennikMetody(this Dziennik dziennik)
         {
             return new ZakresMetody(dziennik, new StackFrame(1, false).GetMethod()?.Name, null);
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static ZakresMetody DziennikMetody(this Dziennik dziennik, string format, params object[] argumenty)
         {
             return new ZakresMetody(dziennik, new StackFrame(1, false).GetMethod()?.Name, Dziennik.Formatuj(format, argumenty));
