@@ -2,7 +2,7 @@ using System.Text;
 using System.Web.UI;
 using Pelrenor.Portal.Core.Platform;
 using ServiceStack.Text;
-using StringExtension = ServiceStack.Text.StringExtensions;
+using StringExtension = ServiceStack.StringExtensions;
 using UserSessionDC = GaltaLix.BRABEDEX.Serwisy.DataContracts.UserRights.UserSession;
 using AjaxControlToolkit;
 
