@@ -53,5 +53,11 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts
         /// </summary>
 		[EnumMember]
 			ETPRDlugiTekst = 6,
+
+		[EnumMember]
+			ETPRTekstowyListaPozycji = 7,
+
+		[EnumMember]
+			ETPRTekstowyListaDlugoscPubliczna = 8,
     }
 }

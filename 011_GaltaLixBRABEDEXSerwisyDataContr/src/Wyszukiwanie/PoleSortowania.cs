@@ -11,6 +11,8 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.Wyszukiwanie
     [EnumMember]
     Nazwa,
     [EnumMember]
-    TERYT
+    TERYT,
+    [EnumMember]
+    Kod
   }
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using PR.Bazy;
-using PR.Bazy.Kalendarze;
 using Pelrenor.Common.Spatial.Geometry;
 using System.Xml.Serialization;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Wspolne;

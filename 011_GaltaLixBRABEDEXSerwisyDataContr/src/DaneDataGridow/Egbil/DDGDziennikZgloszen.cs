@@ -224,7 +224,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
         /// </summary>
         public override object Clone()
         {
-            return new DDGDziennikZgloszen(_idObiektu, _idInstancjiObiektu, _idPowiatu, _status, _dataUtw, _dataWer, _dataArch, _dataStanuNaDzien,
+            return new DDGDziennikZgloszen(_idObiektu, _idInstancjiObiektu, _idPowiatu, _status, _dataUtw, _dataWer, _dataArch, _dataStanNaDzien,
                                            _IdGminy, _NazwaGminy, _NrDziennikaZgl, _RokDziennikaZgl, _DataRejestracji,
                                            _IdRodzZmiany, _OpisRodzZmiany, _OpisDziennikaZgloszen, _OpisZmiany,
                                            _IdTypuWnioskuZmian, _DataAkceptacji, _DataZawOZm, _IdJednProw, _IdDzKorygowany,

@@ -132,7 +132,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
         /// </summary>
         public override object Clone()
         {
-            return new DDGHipotekaNaDz(_idObiektu, _idInstancjiObiektu, _idPowiatu, _status, _dataUtw, _dataWer, _dataArch, _dataStanuNaDzien, _nazwaGminy, _kodTerytGminy, _nazwaObrebu, _kodObrebu, _idHipoteki, _idDzialki, _nrDzialki, _opisNieruchomosci, _oznaczenieNieruchomosci, _uwagi, _powEwid, _powGeod, _geometria, _systemZrodlowy, _dataImportu, 
+            return new DDGHipotekaNaDz(_idObiektu, _idInstancjiObiektu, _idPowiatu, _status, _dataUtw, _dataWer, _dataArch, _dataStanNaDzien, _nazwaGminy, _kodTerytGminy, _nazwaObrebu, _kodObrebu, _idHipoteki, _idDzialki, _nrDzialki, _opisNieruchomosci, _oznaczenieNieruchomosci, _uwagi, _powEwid, _powGeod, _geometria, _systemZrodlowy, _dataImportu, 
                 _iipPrzestrzenNazw, _iipLokalnyId, _iipWersjaId, 
                 _zmianaWerId, _zmianaArchId  
                 );

@@ -400,14 +400,14 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 		public override object Clone()
 		{
 			return new DDGUdzial(
-				Id,
+				IdObiektu,
 				_idInstancjiObiektu,
 				_idPowiatu,
 				Status,
-				DataUtworzenia,
+				DataUtw,
 				DataWer,
 				DataArch,
-				DataStanuNaDzien,
+				DataStanNaDzien,
 				_rodzajUdzialu,
 				_udzial,
 				_idPodmiotuEwid,

@@ -207,7 +207,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
         public override object Clone()
         {
             return new DDGUdzialHip(base._idObiektu, _idInstancjiObiektu, _idPowiatu,
-                base._status, base._dataUtw, base._datawer, base._dataArch, base._dataStanuNaDzien,
+                base._status, base._dataUtw, base._dataWer, base._dataArch, base._dataStanNaDzien,
                 _udzial, _idPodmiotuEwid, _rodzajPodmiotu, _nazwaPodmiotuEwid, 
                 _idHipotekiNaDz, _nazwaGminy, _nazwaObrebu, _systemZrodlowy, _dataImportu,
                 _iipPrzestrzenNazw, _iipLokalnyId, _iipWersjaId,

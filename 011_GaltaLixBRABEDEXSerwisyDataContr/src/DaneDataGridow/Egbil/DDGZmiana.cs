@@ -1,7 +1,6 @@
 using System;
 using Pelrenor.Common.Spatial.Geometry;
 using System.Runtime.Serialization;
-using GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Operaty;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Wspolne;
 
 namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil

@@ -161,7 +161,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Osrodek
         /// </summary>
         public override object Clone()
         {
-            return new DDGPlikDlaRobotyGeodezyjnej(_idObiektu, _idInstancjiObiektu, _idPowiatu, _status, _dataUtw, _datawer, _dataArch, _dataStanuNaDzien, _IdRobotyGeod, _KergRobotyGeod, _NazwaPliku, _IdZglaszajacego, _NazwaZglaszajacego, _typPliku, _statusPliku, _idTrans, _iipPrzestrzenNazw, _iipLokalnyId, _iipWersjaId, _zmianaWerId, _zmianaArchId);
+            return new DDGPlikDlaRobotyGeodezyjnej(_idObiektu, _idInstancjiObiektu, _idPowiatu, _status, _dataUtw, _dataWer, _dataArch, _dataStanNaDzien, _IdRobotyGeod, _KergRobotyGeod, _NazwaPliku, _IdZglaszajacego, _NazwaZglaszajacego, _typPliku, _statusPliku, _idTrans, _iipPrzestrzenNazw, _iipLokalnyId, _iipWersjaId, _zmianaWerId, _zmianaArchId);
         }
 
         #endregion Metody

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Spd;
 
 
 namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Sipd

@@ -1,4 +1,3 @@
-using GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Geometria;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

@@ -228,7 +228,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ServiceContracts.Admin
         [OperationContract]
         string GetSprawWewFile(string pSessionGuid, long idZlecenia);
 
-        [OperationContract]
+        [OperationContract(Name = "GetSprawWewFileZRozszerzeniem")]
         string GetSprawWewFile(string pSessionGuid, long idZlecenia, string rozszerzenie);
 
         /// <summary>
