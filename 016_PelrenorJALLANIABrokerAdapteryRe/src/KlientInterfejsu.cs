@@ -237,7 +237,7 @@ namespace Pelrenor.JALLANIA.Broker.Adaptery.RejestrOperacjiBiznesowych
             return new List<GaltaLix.BRABEDEX.Serwisy.DataContracts.MonitorSystemu.OperacjaNaDanychOsobowych>(operacjeNaDanychOsobowych.Select(odo=>new GaltaLix.BRABEDEX.Serwisy.DataContracts.MonitorSystemu.OperacjaNaDanychOsobowych()
                 {
                     IdOsobyFiz = odo.IdOsobyFiz,
-                    Rodzaj = (GaltaLix.BRABEDEX.Serwisy.DataContracts.MonitorSystemu.RodzajOperacjiNaDanychOsobowych)odo.RodzajOperacji
+                    Rodzaj = (GaltaLix.BRABEDEX.Serwisy.DataContracts.EMRodzajOperacjiNaDanychOsobowych)odo.RodzajOperacji
                 }));
         }
         /// <summary>

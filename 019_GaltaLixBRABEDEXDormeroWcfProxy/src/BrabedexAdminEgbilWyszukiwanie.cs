@@ -18,7 +18,7 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
     /// shared between calls or threads. A failure is logged and then rethrown unchanged to the
     /// caller.
     /// </summary>
-    public class BrabedexAdminEgbilWyszukiwanie : IWyszukiwanie
+    public partial class BrabedexAdminEgbilWyszukiwanie : IWyszukiwanie
     {
         /// <summary>
         /// Built once per instance in the constructor and read-only afterwards, so every method may

@@ -7,7 +7,6 @@ using GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Osrodek;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Egbil;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Osrodek;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.ServiceContracts.Egbil;
-using GaltaLix.BRABEDEX.Serwisy.DataContracts.ServiceContracts.Osrodek;
 using Pelrenor.Common.Spatial.Geometry;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.Wyszukiwanie;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.WyborObiektow;

@@ -1,6 +1,5 @@
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Osrodek;
-using GaltaLix.BRABEDEX.Serwisy.DataContracts.Geometry;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.ParametryZapytan.Egbil;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.ServiceContracts.Egbil;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.UserRights;
