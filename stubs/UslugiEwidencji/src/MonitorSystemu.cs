@@ -56,7 +56,7 @@ namespace UslugiEwidencji
         private Zdarzenie NoweZdarzenie(UserSession sesja, EMKodZdarzenia kod, Dictionary<EMKodParametru, string> parametry,
             List<OperacjaNaDanychOsobowych> operacje, Dictionary<EKlasaObiektu, List<long>> obiekty)
         {
-            var zdarzenie = new Zdarzenie { Uzytkownik = _rejestr.Uzytkownik(sesja), Kod = kod, Rozpoczete = DateTime.Now, Obiekty = obiekty };
+            var zdarzenie = new Zdarzenie { Uzytkownik = _rejestr.Uzytkownik(sesja), Sesja = sesja.SRV_SESSION, Kod = kod, Rozpoczete = DateTime.Now, Obiekty = obiekty };
             zdarzenie.Uzupelnij(operacje, parametry);
             return zdarzenie;
         }

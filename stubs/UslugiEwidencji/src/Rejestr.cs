@@ -63,11 +63,6 @@ namespace UslugiEwidencji
             throw new FaultException("Sesja nie jest otwarta.");
         }
 
-        public int LiczbaSesji
-        {
-            get { lock (_blokada) return _sesje.Count; }
-        }
-
         public long Dodaj(Zdarzenie zdarzenie)
         {
             lock (_blokada)

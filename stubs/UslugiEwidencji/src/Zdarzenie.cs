@@ -10,6 +10,10 @@ namespace UslugiEwidencji
     {
         public long Id { get; set; }
         public string Uzytkownik { get; set; }
+        /// <summary>
+        /// The server session (SRV_SESSION) the event was registered in.
+        /// </summary>
+        public string Sesja { get; set; }
         public EMKodZdarzenia Kod { get; set; }
         public DateTime Rozpoczete { get; set; }
         /// <summary>
