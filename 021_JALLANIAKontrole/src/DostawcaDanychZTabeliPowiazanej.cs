@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
+using JALLANIA.Kontrole.PolaczeniaTabel;
 
 namespace JALLANIA.Kontrole
 {

@@ -38,7 +38,7 @@ namespace JALLANIA.Kontrole
 
             // Defaults to the shared mapping; setting it to null makes the raw table name the
             // object kind.
-            MapowanieNazw = Kontrole.MapowanieNazw.Domyslne;
+            MapowanieNazw = JALLANIA.Kontrole.MapowanieNazw.Domyslne;
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace JALLANIA.Kontrole
         /// </summary>
         /// <param name="dataSet">Zbiór danych, na przykład załadowany za pomocą <see cref="GmlZbiorDanych" />.</param>
         /// <param name="filtr">Filtr na cykl życia obiektu (EGB).</param>
-        public DostawcaTabel(DataSet dataSet, FiltrNaPodstawieCykluZycia filtr = Kontrole.FiltrNaPodstawieCykluZycia.Aktualne)
+        public DostawcaTabel(DataSet dataSet, FiltrNaPodstawieCykluZycia filtr = JALLANIA.Kontrole.FiltrNaPodstawieCykluZycia.Aktualne)
         {
             DataSet = dataSet;
             FiltrNaPodstawieCykluZycia = filtr;

@@ -1,6 +1,5 @@
 using System.Xml;
 using GaltaLix.SKD.Common.BusinessLogic.Control;
-using GaltaLix.SKD.Common.BusinessLogic.Control.Collections;
 
 namespace JALLANIA.Kontrole
 {

@@ -182,7 +182,7 @@ namespace JALLANIA.Kontrole.Kontrole
 
             var interpretation   = ControlResultInterpretation.GetInterpretation(controlResult, nonApplicable);
             
-            if (controlResult.Result == EControlResult.Failure && !nonApplicable)
+            if (controlResult.Result == EControlResult.Performed && !nonApplicable)
             { // jesli wynik kontroli zwrócił niepowodzenie
 
                 // Only the first precision result is described in the phrase.

@@ -267,7 +267,7 @@ namespace JALLANIA.Kontrole.Kontrole
             // An empty result list means no errors.
             var bezBledow = controlResult.ControlDataElements.Count == 0;
             var interpretacja = ControlResultInterpretation.GetInterpretation(controlResult, bezBledow);
-            if (controlResult.Result == EControlResult.Failed && !bezBledow)
+            if (controlResult.Result == EControlResult.Performed && !bezBledow)
             {
                 // przetwarzanie elementów powrotu kontroli dla aktualnej tabeli
                 foreach (var wynik in controlResult.ControlDataElements.OfType<TextControlDataElement>())

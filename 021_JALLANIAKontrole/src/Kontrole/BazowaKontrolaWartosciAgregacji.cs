@@ -7,7 +7,6 @@ using System.Xml;
 using GaltaLix.SKD.Common.BusinessLogic;
 using GaltaLix.SKD.Common.BusinessLogic.Control;
 using GaltaLix.SKD.Common.BusinessLogic.Data;
-using GaltaLix.SKD.Common.BusinessLogic.DateVersion;
 using GaltaLix.SKD.Common.Util;
 using JALLANIA.Kontrole.Properties;
 
@@ -443,7 +442,7 @@ namespace JALLANIA.Kontrole.Kontrole
 			ControlResultInterpretation interpretacja = ControlResultInterpretation.GetInterpretation(controlResult, czyPustaInterpretacja);
 
 			// A phrase is added only for a failed result that carries elements.
-			if (controlResult.Result == EControlResult.Failure && !czyPustaInterpretacja)
+			if (controlResult.Result == EControlResult.Performed && !czyPustaInterpretacja)
 			{
 				string bazowaFraza;
 				if (string.IsNullOrEmpty(this.ErrorPhrase))

@@ -432,7 +432,7 @@ namespace JALLANIA.Kontrole.Kontrole
 
             var interpretation = ControlResultInterpretation.GetInterpretation(controlResult, nonApplicable);
 
-            if (controlResult.Result == EControlResult.Failure && !nonApplicable)
+            if (controlResult.Result == EControlResult.Performed && !nonApplicable)
             { // jesli wynik kontroli zwrócił niepowodzenie
                 // ustaw blad
                 string blad = string.IsNullOrEmpty(ErrorPhrase) ? Resources.KontrolaZaleznosci_Format : ErrorPhrase;

@@ -220,7 +220,7 @@ namespace JALLANIA.Kontrole.Kontrole
                     throw;
                 }
 
-                wynikKontroli.Result = EControlResult.InvalidFilter;
+                wynikKontroli.Result = EControlResult.UnableToPerform;
                 wynikKontroli.ControlDataElements.Clear();
                 wynikKontroli.ControlDataElements.Add(new TextControlDataElement(blad.WiadomoscBledu));
 
@@ -281,7 +281,7 @@ namespace JALLANIA.Kontrole.Kontrole
 
             ControlResultInterpretation interpretation = ControlResultInterpretation.GetInterpretation(controlResult, succeded);
 
-            if (controlResult.Result == EControlResult.Finished)
+            if (controlResult.Result == EControlResult.Performed)
             {
                 AddPhrases(interpretation, controlResult.ControlDataElements);
             }

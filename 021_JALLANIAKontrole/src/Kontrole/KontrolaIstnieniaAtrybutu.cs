@@ -6,7 +6,6 @@ using System.Xml;
 using GaltaLix.SKD.Common.BusinessLogic.Control;
 using GaltaLix.SKD.Common.Util;
 using JALLANIA.Kontrole.PolaczeniaTabel;
-using JALLANIA.Kontrole.SqlGenerator;
 
 namespace JALLANIA.Kontrole.Kontrole
 {

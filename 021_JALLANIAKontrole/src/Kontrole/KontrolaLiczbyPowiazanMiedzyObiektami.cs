@@ -216,7 +216,7 @@ namespace JALLANIA.Kontrole.Kontrole
             // Success means ZapiszWynik recorded nothing.
             bool controlOk = controlResult.ControlDataElements.Count == 0;
             ControlResultInterpretation interpretation = ControlResultInterpretation.GetInterpretation(controlResult, controlOk);
-            if ((controlResult.Result == EControlResult.Fail) && !controlOk)
+            if ((controlResult.Result == EControlResult.Performed) && !controlOk)
             {
                 // generate message about the error
                 string komunikat;

@@ -260,7 +260,7 @@ namespace JALLANIA.Kontrole.Kontrole
             bool succeded = controlResult.ControlDataElements.Count == 0;
 
             ControlResultInterpretation interpretation = ControlResultInterpretation.GetInterpretation(controlResult, succeded);
-            if (controlResult.Result == EControlResult.Finished)
+            if (controlResult.Result == EControlResult.Performed)
             {
                 UtworzFrazyInterpretacji(interpretation.Phrases, controlResult);
             }

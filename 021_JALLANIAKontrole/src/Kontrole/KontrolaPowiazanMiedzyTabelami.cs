@@ -9,16 +9,9 @@ using GaltaLix.SKD.Common.Util;
 using GaltaLix.SKD.Common.BusinessLogic;
 using GaltaLix.SKD.Common.BusinessLogic.Control;
 using GaltaLix.SKD.Common.BusinessLogic.Data;
-using GaltaLix.SKD.Common.BusinessLogic.RecordID;
-using GaltaLix.SKD.Common.DAL.Miscellaneous;
 using log4net;
-using GaltaLix.SKD.Common.BusinessLogic.ConfigurationAssistance;
-using GaltaLix.SKD.Common.BusinessLogic.Control.Configuration;
-using GaltaLix.SKD.Common.Miscellaneous;
-using GaltaLix.SKD.Common.DAL.Data;
-using GaltaLix.SKD.Common.BusinessLogic.BatchProcessing;
-using GaltaLix.SKD.Common.Miscellaneous.Implementation;
 using JALLANIA.Kontrole.Properties;
+using JALLANIA.Kontrole.PolaczeniaTabel;
 
 namespace JALLANIA.Kontrole.Kontrole
 {
@@ -357,7 +350,7 @@ namespace JALLANIA.Kontrole.Kontrole
 			bool odpowiedzTechnicznie = controlResult.ControlDataElements.Count == 0;
 			ControlResultInterpretation interpretacja =
 				ControlResultInterpretation.GetInterpretation(controlResult, odpowiedzTechnicznie);
-			if (controlResult.Result == EControlResult.Error && !odpowiedzTechnicznie)
+			if (controlResult.Result == EControlResult.Performed && !odpowiedzTechnicznie)
 			{
 				string fraza;
 				if (String.IsNullOrEmpty(ErrorPhrase))

@@ -318,7 +318,7 @@ namespace JALLANIA.Kontrole.Kontrole
         {
             var bezBledow = controlResult.ControlDataElements.Count == 0;
             var interpretacja = ControlResultInterpretation.GetInterpretation(controlResult, bezBledow);
-            if (controlResult.Result == EControlResult.Failed && !bezBledow)
+            if (controlResult.Result == EControlResult.Performed && !bezBledow)
             {
                 var wynik = controlResult.ControlDataElements.OfType<WynikKontroliPrecyzjiZapisu>().FirstOrDefault();
                 if (wynik != null)

@@ -355,7 +355,7 @@ namespace JALLANIA.Kontrole.Kontrole
 			bool isCorrect = controlResult.ControlDataElements.Count == 0;
 			ControlResultInterpretation interpretation = ControlResultInterpretation.GetInterpretation(controlResult, isCorrect);
 
-			if (controlResult.Result == EControlResult.Failure)
+			if (controlResult.Result == EControlResult.Performed)
 			{
 				foreach (TableControlDataElement next in controlResult.ControlDataElements.OfType<TableControlDataElement>())
 				{

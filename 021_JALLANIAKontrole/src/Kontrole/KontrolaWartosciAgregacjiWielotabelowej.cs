@@ -274,14 +274,14 @@ namespace JALLANIA.Kontrole.Kontrole
             {
                 // A difference equal to the tolerance still passes, e.g. expected 10.0, sum 10.05,
                 // tolerance 0.05 gives no error.
-                if (Math.Abs(Convert.ToDouble(wiersz[this.NazwaKolumnyZWartosciaOczekiwana]) - wynik.SumaWartosci) > this.Tolerancja)
+                if (Math.Abs(Convert.ToDouble(wiersz[NazwaKolumnyZWartosciaOczekiwana]) - wynik.SumaWartosci) > this.Tolerancja)
                 {
                     blad = DaneBledu.Utworz("Wartość zagregowana jest niezgodna z wartością oczekiwaną.", wynik.SumaWartosci);
                 }
             }
             else if (this.TypAgregacji == TypAgregacji.Liczba)
             {
-                if (Convert.ToInt32(wiersz[this.NazwaKolumnyZWartosciaOczekiwana]) != wynik.LiczbaObiektow)
+                if (Convert.ToInt32(wiersz[NazwaKolumnyZWartosciaOczekiwana]) != wynik.LiczbaObiektow)
                 {
                     blad = DaneBledu.Utworz("Liczba obiektów jest niezgodna z oczekiwaną.", wynik.LiczbaObiektow);
                 }
@@ -358,7 +358,7 @@ namespace JALLANIA.Kontrole.Kontrole
             // below always refers to it when present.
             bool result = controlResult.ControlDataElements.Count == 0;
             ControlResultInterpretation interpretation = ControlResultInterpretation.GetInterpretation(controlResult, result);
-            if (controlResult.Result == EControlResult.Rejected && !result)
+            if (controlResult.Result == EControlResult.Performed && !result)
             {
                 string phrase;
                 if (string.IsNullOrEmpty(this.ErrorPhrase))

@@ -144,7 +144,7 @@ namespace JALLANIA.Kontrole.Kontrole
       catch (XmlException)
       {
         // Plik nie jest poprawnym dokumentem XML - zgłaszamy błąd składni.
-        wynikKontroli.Result = EControlResult.Error;
+        wynikKontroli.Result = EControlResult.UnableToPerform;
         // Clearing drops the entries for earlier files, so on a syntax error the result holds only
         // the one syntax message.
         wynikKontroli.ControlDataElements.Clear();
@@ -158,7 +158,7 @@ namespace JALLANIA.Kontrole.Kontrole
       // The check passes only when no file lacked the node and no syntax error was recorded.
       var alright = (controlResult.ControlDataElements.Count == 0);
       var controlResultInterpretation = ControlResultInterpretation.GetInterpretation(controlResult, alright);
-      if (controlResult.Result == EControlResult.Warning)
+      if (controlResult.Result == EControlResult.Performed)
       {
         foreach (var controlDataElement in controlResult.ControlDataElements.OfType<TextControlDataElement>())
         {

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using GaltaLix.SKD.Common.Miscellaneous;
 using GaltaLix.SKD.Common.BusinessLogic.Control;
 using GaltaLix.SKD.Common.Util;
 using System.Data;

@@ -72,7 +72,7 @@ namespace JALLANIA.Kontrole.Kontrole
     protected override XmlElement CreateControlDataElement(XmlDocument reportDocument, ControlResult controlResult)
     {
       // Report data is written only for a Warning result, not for other results.
-      if (controlResult.Result != EControlResult.Warning)
+      if (controlResult.Result != EControlResult.Performed)
       {
         return null;
       }

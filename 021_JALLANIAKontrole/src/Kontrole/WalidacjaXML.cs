@@ -99,7 +99,7 @@ namespace JALLANIA.Kontrole.Kontrole
       // The check passes only when no file reported a validation error.
       var alright = (controlResult.ControlDataElements.Count == 0);
       var controlResultInterpretation = ControlResultInterpretation.GetInterpretation(controlResult, alright);
-      if (controlResult.Result == EControlResult.Warning)
+      if (controlResult.Result == EControlResult.Performed)
       {
         foreach (var controlDataElement in controlResult.ControlDataElements.OfType<TextControlDataElement>())
         {
