@@ -1,10 +1,7 @@
 using System.Configuration;
 
 using JALLANIA.Wspolne.BazaDanych.Schematy.Aplikacyjne;
-using JALLANIA.Wspolne.BazaDanych.Schematy.Aplikacyjne.Nazwy;
-using JALLANIA.Wspolne.BazaDanych.Schematy.Aplikacyjne.Systemowe;
 using JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS00.Pojemniki;
-using JALLANIA.Wspolne.BazaDanych.Walidacja;
 using JALLANIA.Wspolne.Diagnostyka;
 
 namespace JALLANIA.Wspolne.BazaDanych.Klient {
@@ -20,7 +17,7 @@ namespace JALLANIA.Wspolne.BazaDanych.Klient {
 		/// <summary>
 		/// Tekst połączenia dla ODPNET.
 		/// </summary>
-		public static string DajParametryODPNET(this Schemat schemat) {
+		public static string DajParametryODPNET(this Nazwy schemat) {
 			// Logs the schema on entry and wraps the lookup in the method's log scope.
 			using (var scope = Dziennik.DziennikMetody("schemat={0}", schemat)) {
 				return scope.WykonajZWynikiem(() => {

@@ -20,7 +20,7 @@ namespace JALLANIA.Wspolne.BazaDanych.Klient {
         /// <para>Uwaga: przekazany kontekst należy wyrzucić poprzez Dispose.</para>
         /// </summary>
         /// <returns>Obiekt realizujący dostęp do bazy danych.</returns>
-        public static KontekstPolaczenia UtworzKontekst(Nazwy schemat) {
+        public static KontekstPolaczenia UtworzKontekst(this Nazwy schemat) {
             using (Dziennik.DziennikMetody()) {
                 // The connection is opened before the transaction handler is built, because the
                 // handler starts a transaction on it straight away.
@@ -244,7 +244,7 @@ namespace JALLANIA.Wspolne.BazaDanych.Klient {
         /// <param name="dr">Rekord z bazy danych.</param>
         /// <param name="field">Wymienione pole w rekordzie.</param>
         /// <returns>Wartość Enuma przekazana w rekordzie.</returns>
-        public static EnumT OdczytajWyliczenie<EnumT>(OracleDataReader dr, string field) where EnumT : struct {
+        public static EnumT OdczytajWyliczenie<EnumT>(this OracleDataReader dr, string field) where EnumT : struct {
             // NULL is rejected explicitly; otherwise GetString would throw an exception that does
             // not name the field.
             if (dr.IsDBNull(dr.GetOrdinal(field))) {
@@ -269,7 +269,7 @@ namespace JALLANIA.Wspolne.BazaDanych.Klient {
         /// <param name="dr">Rekord z bazy danych.</param>
         /// <param name="fun">Funkcja przekształcająca rekord na wymagany format.</param>
         /// <returns>Odczytany rekord bazy danych.</returns>															
-        public static TWynik OdczytajRekordBazy<TWynik>(OracleDataReader dr, Func<OracleDataReader, TWynik> fun) {
+        public static TWynik OdczytajRekordBazy<TWynik>(this OracleDataReader dr, Func<OracleDataReader, TWynik> fun) {
             // Returns default(TWynik) when there are no rows. A second row is an error, but it is
             // found only after fun has already run on the first.
             if (dr.Read()) {
@@ -290,7 +290,7 @@ namespace JALLANIA.Wspolne.BazaDanych.Klient {
         /// <param name="dr">Rekord z bazy danych.</param>
         /// <param name="fun">Funkcja przekształcająca rekord na wymagany format.</param>
         /// <returns>Lista odczytanych rekordów.</returns>															
-        public static List<TWynik> OdczytajListeRekordowBazy<TWynik>(OracleDataReader dr, Func<OracleDataReader, TWynik> fun) {
+        public static List<TWynik> OdczytajListeRekordowBazy<TWynik>(this OracleDataReader dr, Func<OracleDataReader, TWynik> fun) {
             var lista = new List<TWynik>();
             // Returns an empty list, not null, when there are no rows.
             while (dr.Read()) {

@@ -1,4 +1,4 @@
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy
 {

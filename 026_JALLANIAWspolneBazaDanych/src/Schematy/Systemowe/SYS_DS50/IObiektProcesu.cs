@@ -11,7 +11,7 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50
 	/// <summary>
 	/// Obiekty procesów bazy danych EGiB zawierające odniesienia do obiektów EGiB.
 	/// </summary>
-	public interface IObiektProcesuRef< in TObiektRef > : IObiektProcesuRef, IObiektProcesu where TObiektRef : EGB.Pojemniki.IEGBOgolnyObiekt
+	public interface IObiektProcesuRef< in TObiektRef > : IObiektProcesuRef, IObiektProcesu where TObiektRef : IEGBOgolnyObiekt
 	{
 		/// <summary>
 		/// Write-only and contravariant, so a setter accepting a general EGiB object also serves a

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50
 {

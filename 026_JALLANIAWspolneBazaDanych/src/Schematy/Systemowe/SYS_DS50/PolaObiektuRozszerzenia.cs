@@ -1,4 +1,4 @@
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.Szablony.Ogolne;
 // ReSharper disable RedundantNameQualifier
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50

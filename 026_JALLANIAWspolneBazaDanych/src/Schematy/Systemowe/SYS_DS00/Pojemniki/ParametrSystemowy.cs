@@ -3,7 +3,7 @@ using System.Linq.Expressions;
 using Oracle.DataAccess.Client;
 
 using JALLANIA.Wspolne.BazaDanych.Klient;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS00.Pojemniki {
 	/// <summary>

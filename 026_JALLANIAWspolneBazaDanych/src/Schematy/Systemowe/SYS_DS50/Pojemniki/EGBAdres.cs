@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using Oracle.DataAccess.Client;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.BazaDanych.Klient.UDT.MDSYS;
-using JALLANIA.Wspolne.BazaDanych.Operacje.Systemowe.SYS_DS50.Dane;
 using JALLANIA.Wspolne.Szablony.Ogolne;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki {

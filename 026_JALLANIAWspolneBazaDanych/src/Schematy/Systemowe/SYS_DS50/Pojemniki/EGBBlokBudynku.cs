@@ -3,7 +3,7 @@ using System.Linq.Expressions;
 using System.Collections.Generic;
 
 using JALLANIA.Wspolne.Szablony.Ogolne;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.BazaDanych.Klient.UDT.MDSYS;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki

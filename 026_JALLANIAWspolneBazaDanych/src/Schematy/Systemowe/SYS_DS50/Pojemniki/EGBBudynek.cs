@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using Oracle.DataAccess.Types;
 
 using JALLANIA.Wspolne.Szablony.Ogolne;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.BazaDanych.Klient.UDT.MDSYS;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki

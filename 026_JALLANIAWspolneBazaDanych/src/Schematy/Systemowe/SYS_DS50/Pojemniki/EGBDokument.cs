@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Schematy.UPO_3_0;
-using JALLANIA.Wspolne.BazaDanych.Baza;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
-using JALLANIA.Wspolne.BazaDanych.Operatory;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki;
-using JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.SlownikPolPojemnikow;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {
@@ -19,8 +15,8 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
     /// </summary>
     public const string TABELA = "DOKUMENTY_TMP";
 
-    public long ParentDocumentId { get; set; }
-    public string ChancelleryMark { get; set; }
+    public long IDRODZDOK { get; set; }
+    public string OZNKANCDOK { get; set; }
     public string SYGNATURADOK { get; set; }
     public string OPISDOKUMENTU { get; set; }
     public string NAZWATWORCY { get; set; }
@@ -34,8 +30,8 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
       {
         PolaObiektuRozszerzenia.InicjujPolaEGBOgolnegoObiektu(pola);
  
-        pola.Dodaj(x => x.ParentDocumentId);
-        pola.Dodaj(x => x.ChancelleryMark);
+        pola.Dodaj(x => x.IDRODZDOK);
+        pola.Dodaj(x => x.OZNKANCDOK);
         pola.Dodaj(x => x.SYGNATURADOK);
         pola.Dodaj(x => x.OPISDOKUMENTU);
         pola.Dodaj(x => x.NAZWATWORCY);

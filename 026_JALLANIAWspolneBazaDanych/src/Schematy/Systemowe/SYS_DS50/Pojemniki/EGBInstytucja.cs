@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Schematy.UPO_3_0;
-using JALLANIA.Wspolne.BazaDanych.Baza;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
-using JALLANIA.Wspolne.BazaDanych.Operatory;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki;
-using JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.SlownikPolPojemnikow;
 using JALLANIA.Wspolne.Szablony.Ogolne;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
@@ -21,10 +17,10 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
     public const string TABELA = "INSTYTUCJE_TMP";
 
     public long IDSTATUSUPEW { get; set; }
-    public Nieokreslony<string> ShortName { get; set; }
-    public string Name { get; set; }
+    public Nieokreslony<string> SKROTNAZWY { get; set; }
+    public string NAZWA { get; set; }
     public Nieokreslony<string> REGON { get; set; }
-    public Nieokreslony<string> TaxId { get; set; }
+    public Nieokreslony<string> NIP { get; set; }
     public Nieokreslony<string> REJESTRNAZWA { get; set; }
     public Nieokreslony<string> REJESTRNUMER { get; set; }
 
@@ -37,12 +33,12 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
         PolaObiektuRozszerzenia.InicjujPolaEGBOgolnegoObiektu(pola);
         
         pola.Dodaj(x => x.IDSTATUSUPEW);
-        // Optional Nieokreslony strings use Dodaj_NO; Name and IDSTATUSUPEW are plain fields added
+        // Optional Nieokreslony strings use Dodaj_NO; NAZWA and IDSTATUSUPEW are plain fields added
         // with Dodaj.
-        pola.Dodaj_NO(x => x.ShortName);
-        pola.Dodaj(x => x.Name);
+        pola.Dodaj_NO(x => x.SKROTNAZWY);
+        pola.Dodaj(x => x.NAZWA);
         pola.Dodaj_NO(x => x.REGON);
-        pola.Dodaj_NO(x => x.TaxId);
+        pola.Dodaj_NO(x => x.NIP);
         pola.Dodaj_NO(x => x.REJESTRNAZWA);
         pola.Dodaj_NO(x => x.REJESTRNUMER);
       }

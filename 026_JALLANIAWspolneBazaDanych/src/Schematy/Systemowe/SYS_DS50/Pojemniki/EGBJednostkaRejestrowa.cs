@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Oracle.DataAccess.Client;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 // ReSharper disable RedundantNameQualifier
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {
@@ -32,7 +32,7 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
         /// Built once per type on first use and shared by all instances. Columns are PROC_ID, ID,
         /// JEDNOSTKA_ID and JEDNOSTKA_RODZAJ, in that order.
         /// </summary>
-        private static Lazy<PolaObiektu<EGBJednostkaRejestrowa>> pola = UtworzPola(pola =>
+        private static Lazy<PolaObiektu<EGBJednostkaRejestrowa>> pola = ObiektRozszerzenia.UtworzPola<EGBJednostkaRejestrowa>(pola =>
         {
             pola.InicjujPolaEGBObiektu();
             pola.Dodaj(x => x.JEDNOSTKA_ID);
@@ -73,7 +73,7 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
         /// change IDs. The eight columns below follow them in the order listed. The long?
         /// properties may be null.
         /// </summary>
-        private static Lazy<PolaObiektu<EGBJednostkaRejestrowaObiektu>> pola = UtworzPola(pola =>
+        private static Lazy<PolaObiektu<EGBJednostkaRejestrowaObiektu>> pola = ObiektRozszerzenia.UtworzPola<EGBJednostkaRejestrowaObiektu>(pola =>
         {
             pola.InicjujPolaEGBOgolnegoObiektu();
             pola.Dodaj(x => x.RODZJEDNREJ       );

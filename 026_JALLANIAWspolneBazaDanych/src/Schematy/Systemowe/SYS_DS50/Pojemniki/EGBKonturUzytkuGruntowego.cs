@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using JALLANIA.Wspolne.BazaDanych.Klient;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.BazaDanych.Klient.UDT.MDSYS;
-using JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Obiekty;
 using JALLANIA.Wspolne.Szablony.Ogolne;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki

@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using Oracle.DataAccess.Client;
 using System;
 using System.Linq.Expressions;
-using JALLANIA.Wspolne.BazaDanych.Schematy.Operacyjne.EGB.Zasoby;
 using JALLANIA.Wspolne.BazaDanych.Klient;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki {
 

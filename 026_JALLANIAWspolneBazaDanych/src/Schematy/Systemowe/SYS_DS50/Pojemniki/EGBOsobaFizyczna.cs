@@ -11,10 +11,9 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 	using JALLANIA.Wspolne.Szablony;
 	using JALLANIA.Wspolne.Szablony.Ogolne;
 
-	using ExpBD = JALLANIA.Wspolne.BazaDanych.Klient.BDWYRAZENIA;
 	using MDSYS = JALLANIA.Wspolne.BazaDanych.Klient.UDT.MDSYS;
     using JALLANIA.Wspolne.BazaDanych.Klient;
-    using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+    using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
     /// <summary>
     /// Natural person written as one insert into OSOBYFIZ_TMP.

@@ -10,10 +10,9 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 	using JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe;
 	using JALLANIA.Wspolne.Szablony;
 
-	using ExpBD = JALLANIA.Wspolne.BazaDanych.Klient.BDWYRAZENIA;
 	using MDSYS = JALLANIA.Wspolne.BazaDanych.Klient.UDT.MDSYS;
     using JALLANIA.Wspolne.BazaDanych.Klient;
-    using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+    using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
     /// <summary>
     /// Room belonging to a unit, written as one insert into LOKALEPOMPRZYN_TMP.

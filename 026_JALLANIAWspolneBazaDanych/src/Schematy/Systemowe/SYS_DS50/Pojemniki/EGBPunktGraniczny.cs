@@ -1,7 +1,7 @@
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {
 	using JALLANIA.Wspolne.BazaDanych;
-	using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+	using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 	using JALLANIA.Wspolne.BazaDanych.Klient.UDT.MDSYS;
 	using JALLANIA.Wspolne.Szablony.Ogolne;
 	

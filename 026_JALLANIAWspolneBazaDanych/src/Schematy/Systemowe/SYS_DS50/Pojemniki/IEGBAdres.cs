@@ -3,7 +3,7 @@ using JALLANIA.Wspolne.Szablony.Ogolne;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {
-	public interface IEGBAdres : EGB.Pojemniki.IEGBOgolnyObiekt
+	public interface IEGBAdres : IEGBOgolnyObiekt
 	{
 		string KRAJ { get; }
 		string WOJEWODZTWO { get; }

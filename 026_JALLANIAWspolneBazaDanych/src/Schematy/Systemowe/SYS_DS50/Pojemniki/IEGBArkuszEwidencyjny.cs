@@ -2,7 +2,7 @@ using JALLANIA.Wspolne.BazaDanych.Klient.UDT.MDSYS;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {
-	public interface IEGBArkuszEwidencyjny : EGB.Pojemniki.IEGBOgolnyObiekt
+	public interface IEGBArkuszEwidencyjny : IEGBOgolnyObiekt
 	{
 		/// <summary>
 		/// Required here, while IEGBDzialkaEwidencyjna holds IDOBREBU as nullable.

@@ -2,7 +2,7 @@ using JALLANIA.Wspolne.BazaDanych.Klient.UDT.MDSYS;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {
-	public interface IEGBBlokBudynku : EGB.Pojemniki.IEGBOgolnyObiekt
+	public interface IEGBBlokBudynku : IEGBOgolnyObiekt
 	{
 		long IDBUDYNKU { get; }
 		long IDRODZAJUBLOKUBUD { get; }

@@ -4,7 +4,7 @@ using JALLANIA.Wspolne.Szablony.Ogolne;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {
-	public interface IEGBBudynek : EGB.Pojemniki.IEGBOgolnyObiekt
+	public interface IEGBBudynek : IEGBOgolnyObiekt
 	{
 		string IDENTYFIKATOR { get; }
 		long NREWBUD { get; }

@@ -2,7 +2,7 @@ using System;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {
-	public interface IEGBDokument : EGB.Pojemniki.IEGBOgolnyObiekt
+	public interface IEGBDokument : IEGBOgolnyObiekt
 	{
 		long IDRODZDOK { get; }
 		string OZNKANCDOK { get; }

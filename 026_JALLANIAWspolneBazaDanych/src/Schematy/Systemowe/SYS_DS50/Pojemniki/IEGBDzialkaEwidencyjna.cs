@@ -4,7 +4,7 @@ using JALLANIA.Wspolne.Szablony.Ogolne;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {
-	public interface IEGBDzialkaEwidencyjna : EGB.Pojemniki.IEGBOgolnyObiekt
+	public interface IEGBDzialkaEwidencyjna : IEGBOgolnyObiekt
 	{
 		long? IDOBREBU { get; }
 		long? IDARKUSZA { get; }

@@ -3,7 +3,7 @@ using JALLANIA.Wspolne.Szablony.Ogolne;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {
-	public interface IEGBDzierzawa : EGB.Pojemniki.IEGBOgolnyObiekt
+	public interface IEGBDzierzawa : IEGBOgolnyObiekt
 	{
 		string IDENTYFIKATOR { get; }
 		string OPISPRAWA { get; }

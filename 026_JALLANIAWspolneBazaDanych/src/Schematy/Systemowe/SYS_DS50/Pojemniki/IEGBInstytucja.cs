@@ -2,7 +2,7 @@ using JALLANIA.Wspolne.Szablony.Ogolne;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {
-	public interface IEGBInstytucja : EGB.Pojemniki.IEGBOgolnyObiekt
+	public interface IEGBInstytucja : IEGBOgolnyObiekt
 	{
 		long IDSTATUSUPEW { get; }
 		Nieokreslony< string > SKROTNAZWY { get; }

@@ -2,7 +2,7 @@ using JALLANIA.Wspolne.BazaDanych.Klient.UDT.MDSYS;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {
-	public interface IEGBJednostkaEwidencyjna : EGB.Pojemniki.IEGBOgolnyObiekt
+	public interface IEGBJednostkaEwidencyjna : IEGBOgolnyObiekt
 	{
 		/// <summary>
 		/// The unit code and name are plain strings, with no Nieokreslony wrapper.

@@ -1,6 +1,5 @@
 using System.Linq.Expressions;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
-using JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.Pojemniki;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
 {

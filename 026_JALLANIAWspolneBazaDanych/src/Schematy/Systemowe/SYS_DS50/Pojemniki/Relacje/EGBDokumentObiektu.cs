@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
-using JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.ZbioryObiektow;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using System.Linq.Expressions;
-using RozszerzeniaBDH;
 using Oracle.DataAccess.Client;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki.Relacje

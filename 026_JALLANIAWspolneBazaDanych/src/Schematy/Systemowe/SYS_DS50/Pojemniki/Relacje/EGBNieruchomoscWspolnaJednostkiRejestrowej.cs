@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki;
 using System.Linq.Expressions;
-using RozszerzeniaBDH;
 using Oracle.DataAccess.Client;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki.Relacje
@@ -10,7 +9,7 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki.Rela
     /// <summary>
     /// EGBNieruchomoscWspolnaJednostkiRejestrowej (BZD.JRG.IDBudynkuJednostkiRej)
     /// </summary>
-    public class EGBNieruchomoscWspolnaJednostkiRejestrowej : ObiektProcesuWersjonowanyRefBaza<EGBJednostkaRejestrowaObiektu>, IEGBNieruchomoscWspolnaJednostkiRejestrowej
+    public class EGBNieruchomoscWspolnaJednostkiRejestrowej : ObiektProcesuWersjonowanyRefBaza<Pojemniki.EGBJednostkaRejestrowaObiektu>, IEGBNieruchomoscWspolnaJednostkiRejestrowej
     {
         #region Pola tabeli
 

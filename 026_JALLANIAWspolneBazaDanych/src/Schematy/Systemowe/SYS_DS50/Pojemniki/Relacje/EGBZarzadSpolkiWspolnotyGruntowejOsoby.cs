@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 
-using JALLANIA.Wspolne.BazaDanych.Schematy.Aplikacyjne.Systemowe;
-using JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.Pojemniki;
 using JALLANIA.Wspolne.BazaDanych.Klient;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using Oracle.DataAccess.Client;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki.Relacje {

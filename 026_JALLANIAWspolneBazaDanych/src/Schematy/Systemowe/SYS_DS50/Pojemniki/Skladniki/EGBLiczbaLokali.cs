@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki.Skladniki;
 using System.Linq.Expressions;
-using RozszerzeniaBDH;
 using Oracle.DataAccess.Client;
 
 namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki.Skladniki
