@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Oracle.DataAccess.Client;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Broker
 {
@@ -17,7 +17,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Broker
             //logika operacji pobierz
             return kontekstPolaczenia.Pobierz(new DanePobrania<List<Tuple<long, string, long>>>
                                                   {
-                                                      TypZapytania = TypZapytania.SQL,
+                                                      TypZapytania = TypZapytania.Tekst,
                                                       Zapytanie = "SELECT ID, KOD_NADAWCY,NUMER_KOLEJNY FROM (SELECT Z.*,ROW_NUMBER() OVER (PARTITION BY Z.KOD_NADAWCY ORDER BY Z.NUMER_KOLEJNY) RW FROM ZAWIADOMIENIA Z WHERE Z.KOD_ADRESATA=:P0 AND Z.NUMER_KOLEJNY>1 AND TYP='Egib2Jallania' AND STATUS='ZweryfikowaneSkladniowo')T WHERE T.RW=1 ORDER BY DATA_AKTUALNEGO_STATUSU",
                                                       TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(identyfikatorSystemuJallania),
                                                       ObslugaWynikowZapytania = delegate(OracleDataReader dr)
@@ -41,7 +41,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Broker
             //logika operacji pobierz
             return kontekstPolaczenia.Pobierz(new DanePobrania<List<long>>
             {
-                TypZapytania = TypZapytania.SQL,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT ID FROM (SELECT ID FROM ZAWIADOMIENIA WHERE KOD_ADRESATA=:P0 AND NUMER_KOLEJNY=1 AND STATUS='ZweryfikowaneSkladniowo' ORDER BY DATA_AKTUALNEGO_STATUSU) WHERE ROWNUM=1",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(identyfikatorSystemuJallania),
                 ObslugaWynikowZapytania = delegate(OracleDataReader dr)
@@ -65,7 +65,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Broker
         {
             return kontekstPolaczenia.Pobierz(new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.SQL,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "UPDATE SUBSKRYPCJA_PESEL SET STATUS=:P0 WHERE STATUS=:P1",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(-2,kodOperacji),
                 ObslugaWynikowZapytania = dr=>dr.RecordsAffected
@@ -80,7 +80,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Broker
         {
             return kontekstPolaczenia.Pobierz(new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.SQL,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "update SUBSKRYPCJA_PESEL SET STATUS=:P0 WHERE STATUS=:P1 and rownum<=:P2",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(-1, -2, maksymalnaLiczbaNumerowPesel),
                 ObslugaWynikowZapytania = dr => dr.RecordsAffected
@@ -95,7 +95,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Broker
         {
             return kontekstPolaczenia.Pobierz(new DanePobrania<Dictionary<long,string>>
             {
-                TypZapytania = TypZapytania.SQL,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "select ID, NUMER_PESEL from SUBSKRYPCJA_PESEL WHERE STATUS=:P0",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(-1),
                 ObslugaWynikowZapytania = delegate(OracleDataReader dr)
@@ -120,7 +120,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Broker
         {
             return kontekstPolaczenia.Pobierz(new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.SQL,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "update SUBSKRYPCJA_PESEL SET STATUS=:P0 WHERE STATUS=:P1",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(status, -1),
                 ObslugaWynikowZapytania = dr => dr.RecordsAffected

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Oracle.DataAccess.Client;
 using JALLANIA.Wspolne.BazaDanych;
+using JALLANIA.Wspolne.BazaDanych.Klient;
 using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania;
 using static System.Convert;
@@ -38,7 +39,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
     /// </summary>
     public bool CzyJednostkiEwidencyjneSpojneWRamachPowiatu()
     {
-      return Pobierz(_kontekstPolaczenia,
+      return Polaczenie.Pobierz(_kontekstPolaczenia,
         new DanePobrania<bool>
         {
           Zapytanie = $@"
@@ -61,7 +62,7 @@ SELECT 1
     /// </summary>
     public List<InformacjeONachodzeniu> DajNachodzenieJednostekEwidZJednostkamiZSasiedniegoPowiatu()
     {
-      return Pobierz(_kontekstPolaczenia,
+      return Polaczenie.Pobierz(_kontekstPolaczenia,
         new DanePobrania<List<InformacjeONachodzeniu>>
         {
           Zapytanie = $@"
@@ -79,13 +80,13 @@ SELECT POM.JEDN_EWID1_IIP_PRZESTRZEN, POM.JEDN_EWID1_IIP_ID, POM.JEDN_EWID1_IIP_
        OR
        EXISTS (SELECT * FROM J WHERE J.IDJEDNOSTKIEWID=POM.JEDN_EWID2_KOD)",
           TworzenieParametrowZapytania = () => UtworzParametry(_kodTerytPowiatu, _idSesji),
-          ObslugaWynikowZapytania = dr => OdczytajListeRekordowBazy(dr, OdczytajInformacjeONachodzeniu)
+          ObslugaWynikowZapytania = dr => Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajInformacjeONachodzeniu)
         });
     }
 
     public List<InformacjeONachodzeniu> DajNachodzenieJednostekEwidWRamachPowiatu()
     {
-      return Pobierz(_kontekstPolaczenia,
+      return Polaczenie.Pobierz(_kontekstPolaczenia,
         new DanePobrania<List<InformacjeONachodzeniu>>
         {
           Zapytanie = $@"
@@ -103,7 +104,7 @@ SELECT POM.JEDN_EWID1_IIP_PRZESTRZEN, POM.JEDN_EWID1_IIP_ID, POM.JEDN_EWID1_IIP_
        OR
        EXISTS (SELECT * FROM J WHERE J.IDJEDNOSTKIEWID=POM.JEDN_EWID2_KOD)",
           TworzenieParametrowZapytania = () => UtworzParametry(_kodTerytPowiatu, _idSesji),
-          ObslugaWynikowZapytania = dr => OdczytajListeRekordowBazy(dr, OdczytajInformacjeONachodzeniu)
+          ObslugaWynikowZapytania = dr => Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajInformacjeONachodzeniu)
         });
     }
 
@@ -113,7 +114,7 @@ SELECT POM.JEDN_EWID1_IIP_PRZESTRZEN, POM.JEDN_EWID1_IIP_ID, POM.JEDN_EWID1_IIP_
     /// </summary>
     public List<InformacjeONachodzeniu> DajNachodzenieObrebow()
     {
-      return Pobierz(_kontekstPolaczenia,
+      return Polaczenie.Pobierz(_kontekstPolaczenia,
         new DanePobrania<List<InformacjeONachodzeniu>>
         {
           Zapytanie = $@"
@@ -130,7 +131,7 @@ SELECT POM.OBREB1_IIP_PRZESTRZEN, POM.OBREB1_IIP_ID, POM.OBREB1_IIP_WERSJA,
        OR
        EXISTS (SELECT * FROM O WHERE O.IDOBREBU=POM.OBREB2_IDENTYFIKATOR)",
           TworzenieParametrowZapytania = () => UtworzParametry(_kodTerytPowiatu, _idSesji),
-          ObslugaWynikowZapytania = dr => OdczytajListeRekordowBazy(dr, OdczytajInformacjeONachodzeniu)
+          ObslugaWynikowZapytania = dr => Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajInformacjeONachodzeniu)
         });
     }
 
@@ -140,7 +141,7 @@ SELECT POM.OBREB1_IIP_PRZESTRZEN, POM.OBREB1_IIP_ID, POM.OBREB1_IIP_WERSJA,
     /// </summary>
     public List<ElementWynikuAnalizySpojnosci> DajJednostkiZBrakiemSpojnosciObrebow()
     {
-      return Pobierz(_kontekstPolaczenia,
+      return Polaczenie.Pobierz(_kontekstPolaczenia,
         new DanePobrania<List<ElementWynikuAnalizySpojnosci>>
         {
           Zapytanie = $@"
@@ -153,7 +154,7 @@ SELECT POM.JEDN_EWID_IIP_PRZESTRZEN, POM.JEDN_EWID_IIP_ID, POM.JEDN_EWID_IIP_WER
   FROM {_nazwaSchematu}.POM_OBREBY_SPOJNOSC POM
  WHERE EXISTS (SELECT * FROM O WHERE O.LOKALIZACJAOBREBU_IDOBIEKTU=POM.JEDN_EWID_IDOBIEKTU)",
           TworzenieParametrowZapytania = () => UtworzParametry(_kodTerytPowiatu, _idSesji),
-          ObslugaWynikowZapytania = dr => OdczytajListeRekordowBazy(dr, OdczytajObiekt)
+          ObslugaWynikowZapytania = dr => Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajObiekt)
         });
     }
 
@@ -178,7 +179,7 @@ SELECT POM.JEDN_EWID_IIP_PRZESTRZEN, POM.JEDN_EWID_IIP_ID, POM.JEDN_EWID_IIP_WER
     /// </summary>
     private List<InformacjeOBrakuSpojnosciPktGr> DajPktGr(string tabelaPomocnicza)
     {
-      return Pobierz(_kontekstPolaczenia,
+      return Polaczenie.Pobierz(_kontekstPolaczenia,
         new DanePobrania<List<InformacjeOBrakuSpojnosciPktGr>>
         {
           Zapytanie = $@"
@@ -253,5 +254,47 @@ SELECT POM.NUMER_BLEDU,
         IdentyfikatorEwidObiektu = dr.IsDBNull(indeks + 3) ? "" : dr.GetString(indeks + 3)
       };
     }
+  }
+
+  public class ElementWynikuAnalizySpojnosci
+  {
+    public IdentyfikatorObiektu IdentyfikatorObiektu;
+    public string IdentyfikatorEwidObiektu;
+  }
+
+  /// <summary>
+  /// IdObiektu and Identyfikator are not filled by the readers in this file.
+  /// </summary>
+  public class IdentyfikatorObiektu
+  {
+    public string PrzestrzenNazw;
+    public string LokalnyId;
+    public System.DateTime WersjaId;
+    public string IdObiektu;
+    public string Identyfikator;
+  }
+
+  /// <summary>
+  /// PunktyGr is created with the object and never replaced, so points are added straight to it.
+  /// </summary>
+  public class InformacjeOBrakuSpojnosciPktGr
+  {
+    public long NumerBledu;
+    public readonly System.Collections.Generic.List<ElementWynikuAnalizySpojnosci> PunktyGr =
+      new System.Collections.Generic.List<ElementWynikuAnalizySpojnosci>();
+  }
+
+  public class InformacjeONachodzeniu
+  {
+    public ElementWynikuAnalizySpojnosci Obiekt1;
+    public ElementWynikuAnalizySpojnosci Obiekt2;
+  }
+
+  public class OpcjeKontroliPolozeniaWGranicachKraju
+  {
+    public string IdSesji;
+    public string Schemat;
+    public string Tabela;
+    public System.Collections.Generic.IList<string> Kolumny;
   }
 }

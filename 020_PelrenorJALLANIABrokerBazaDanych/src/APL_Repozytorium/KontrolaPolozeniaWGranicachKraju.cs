@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Oracle.DataAccess.Client;
+using JALLANIA.Wspolne.BazaDanych.Klient;
 using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania;
 
@@ -11,12 +12,12 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
     public static List<Dictionary<string, object>> KontrolujPolozenie(
       KontekstPolaczenia kontekst, OpcjeKontroliPolozeniaWGranicachKraju opcje)
     {
-      var wynik = Pobierz(kontekst,
+      var wynik = Polaczenie.Pobierz(kontekst,
         new DanePobrania<List<Dictionary<string, object>>>
         {
           Zapytanie = ZbudujZapytanie(opcje),
           TworzenieParametrowZapytania = () => UtworzParametry(opcje.IdSesji),
-          ObslugaWynikowZapytania = dr => OdczytajListeRekordowBazy(dr, crdr => OdczytajWiersz(crdr, opcje))
+          ObslugaWynikowZapytania = dr => Polaczenie.OdczytajListeRekordowBazy(dr, crdr => OdczytajWiersz(crdr, opcje))
         });
       return wynik;
     }

@@ -4,7 +4,7 @@ using System.Data.Common;
 using System.Linq;
 using System.Text;
 using Oracle.DataAccess.Client;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using Oracle.DataAccess.Client;
+using JALLANIA.Wspolne.BazaDanych.Klient;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
 {

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using Pelrenor.JALLANIA.Broker.Definicje.Konfiguracja;
 using Pelrenor.JALLANIA.Broker.Definicje.Wspolne;
 
@@ -104,7 +105,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<Dictionary<string, List<string>>>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "select TABLE_NAME, COLUMN_NAME from all_tab_columns where owner=:P0 and data_type='SDO_GEOMETRY' order by TABLE_NAME, COLUMN_NAME",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(nazwaSchematu),
                 ObslugaWynikowZapytania = dr =>
@@ -148,7 +149,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
                     var zapytanie = string.Format("UPDATE {0}.{1} A SET A.{2} = NULL WHERE IDSESJI=:P0 AND A.{2}.SDO_GTYPE is null", nazwaSchematu, nazwaKlasy, metadanaPoluGeometrycznego);
                     Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
                     {
-                        TypZapytania = TypZapytania.ZapytanieSql,
+                        TypZapytania = TypZapytania.Tekst,
                         Zapytanie = zapytanie,
                         TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                         ObslugaWynikowZapytania = dr => Convert.ToInt64(dr.RecordsAffected)
@@ -156,7 +157,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
                     zapytanie = string.Format("UPDATE {0}.{1} A SET A.{2}.SDO_SRID={3} WHERE IDSESJI=:P0 AND A.{2} is not null", nazwaSchematu, nazwaKlasy, metadanaPoluGeometrycznego, sridUkladuWspolrzednych);
                     Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
                     {
-                        TypZapytania = TypZapytania.ZapytanieSql,
+                        TypZapytania = TypZapytania.Tekst,
                         Zapytanie = zapytanie,
                         TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                         ObslugaWynikowZapytania = dr => Convert.ToInt64(dr.RecordsAffected)
@@ -167,7 +168,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
                         zapytanie = string.Format("UPDATE {0}.{1} A SET A.{2}_2180=SDO_CS.TRANSFORM(A.{2},2180) WHERE IDSESJI=:P0 AND A.{2} is not null", nazwaSchematu, nazwaKlasy, metadanaPoluGeometrycznego);
                         Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
                         {
-                            TypZapytania = TypZapytania.ZapytanieSql,
+                            TypZapytania = TypZapytania.Tekst,
                             Zapytanie = zapytanie,
                             TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                             ObslugaWynikowZapytania = dr => Convert.ToInt64(dr.RecordsAffected)
@@ -178,7 +179,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
                         zapytanie = string.Format("UPDATE {0}.{1} A SET A.{2}_2180=SDO_GEOMETRY(A.{2}.sdo_gtype,2180,NULL,A.{2}.sdo_elem_info,SDO_CS.TRANSFORM(SDO_GEOMETRY(2005,A.{2}.sdo_srid,NULL,SDO_ELEM_INFO_ARRAY(1,1,sdo_util.getNumVertices(A.{2})),A.{2}.sdo_ordinates),2180).sdo_ordinates) WHERE IDSESJI=:P0 AND A.{2} is not null", nazwaSchematu, nazwaKlasy, metadanaPoluGeometrycznego);
                         Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
                         {
-                            TypZapytania = TypZapytania.ZapytanieSql,
+                            TypZapytania = TypZapytania.Tekst,
                             Zapytanie = zapytanie,
                             TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                             ObslugaWynikowZapytania = dr => Convert.ToInt64(dr.RecordsAffected)
@@ -213,7 +214,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<Dictionary<string, Dictionary<string, string>>> 
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "select TABLE_NAME, COLUMN_NAME, DATA_TYPE from all_tab_columns where owner=:P0 order by TABLE_NAME, COLUMN_NAME",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(nazwaSchematu),
                 ObslugaWynikowZapytania = dr => 
@@ -250,7 +251,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<List<string>>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "select VIEW_NAME from all_views where owner=:P0 order by VIEW_NAME",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(nazwaSchematu),
                 ObslugaWynikowZapytania = dr =>
@@ -277,7 +278,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = string.Format("select COUNT(1) FROM {0}.{1} WHERE IDSESJI=:P0 AND KONIECOBIEKT IS NOT NULL AND KONIECWERSJAOBIEKT IS NOT NULL", nazwaSchematu, nazwaKlasy),
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -300,7 +301,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = string.Format("select COUNT(1) FROM {0}.{1} WHERE IDSESJI=:P0 AND KONIECOBIEKT IS NULL AND KONIECWERSJAOBIEKT IS NOT NULL", nazwaSchematu, nazwaKlasy),
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -323,7 +324,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = string.Format("select COUNT(1) FROM {0}.{1} WHERE IDSESJI=:P0 AND KONIECOBIEKT IS NULL AND KONIECWERSJAOBIEKT IS NULL AND IDOBIEKTU NOT IN (SELECT IDOBIEKTU FROM {0}.{1} WHERE IDSESJI=:P0 AND KONIECWERSJAOBIEKT IS NOT NULL)", nazwaSchematu, nazwaKlasy),
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -346,7 +347,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = string.Format("select COUNT(1) FROM {0}.{1} WHERE IDSESJI=:P0 AND KONIECOBIEKT IS NULL AND KONIECWERSJAOBIEKT IS NULL AND IDOBIEKTU IN (SELECT IDOBIEKTU FROM {0}.{1} WHERE IDSESJI=:P0 AND KONIECWERSJAOBIEKT IS NOT NULL)", nazwaSchematu, nazwaKlasy),
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -369,7 +370,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = string.Format("select COUNT(1) FROM {0}.{1} WHERE IDSESJI=:P0 AND KONIECOBIEKT IS NULL AND KONIECWERSJAOBIEKT IS NOT NULL AND IDOBIEKTU NOT IN (SELECT IDOBIEKTU FROM {0}.{1} WHERE IDSESJI=:P0 AND KONIECOBIEKT IS NULL AND KONIECWERSJAOBIEKT IS NULL)", nazwaSchematu, nazwaKlasy),
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -392,7 +393,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = string.Format("select COUNT(1) FROM {0}.{1} WHERE IDSESJI=:P0", nazwaSchematu, nazwaKlasy),
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -424,7 +425,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
             var zprf = string.Format(zapytanie, nazwaSchematuZrodlowego, nazwaSchematuDocelowego, nazwaKlasy);
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = zprf,
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -449,7 +450,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
             var zprf = string.Format(@"UPDATE {1}.{2} DST SET (KONIECWERSJAOBIEKT, KONIECOBIEKT, IDSESJI) = (SELECT SRC.KONIECWERSJAOBIEKT, SRC.KONIECOBIEKT, :P0 FROM {0}.{3} SRC WHERE SRC.KONIECWERSJAOBIEKT IS NOT NULL AND SRC.IDOBIEKTU=DST.{3}_IDOBIEKTU AND SRC.STARTWERSJAOBIEKT=DST.STARTWERSJAOBIEKT AND SRC.IDSESJI=:P0) WHERE EXISTS ( SELECT 1 FROM {0}.{3} SRC WHERE SRC.KONIECWERSJAOBIEKT IS NOT NULL AND SRC.IDOBIEKTU=DST.{3}_IDOBIEKTU AND SRC.STARTWERSJAOBIEKT=DST.STARTWERSJAOBIEKT AND SRC.IDSESJI=:P0)", nazwaSchematuZrodlowego, nazwaSchematuDocelowego, nazwaKlasy, nazwaKlasyNadrzednej);
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = zprf,
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -486,7 +487,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
             }
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = zprf,
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -523,7 +524,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
             }
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = zprf,
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -545,7 +546,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
 
             long iloscOperacji = Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = zapytanie,
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -557,7 +558,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
             zapytanie = string.Format("INSERT INTO SUBSKRYPCJA_PESEL(NUMER_PESEL,STATUS) SELECT DISTINCT PESEL,0 FROM {0}.EGB_OsobaFizyczna A WHERE A.IDSESJI=:P0 AND A.PESEL IS NOT NULL AND LENGTH(TRIM(TRANSLATE(A.PESEL, '0123456789', ' '))) IS NULL AND LENGTH(REPLACE(A.PESEL, ' ', '')) = 11 AND MOD(TO_NUMBER(SUBSTR(PESEL, 1, 1)) * 1 + TO_NUMBER(SUBSTR(PESEL, 2, 1)) * 3 + TO_NUMBER(SUBSTR(PESEL, 3, 1)) * 7 + TO_NUMBER(SUBSTR(PESEL, 4, 1)) * 9 + TO_NUMBER(SUBSTR(PESEL, 5, 1)) * 1 + TO_NUMBER(SUBSTR(PESEL, 6, 1)) * 3 + TO_NUMBER(SUBSTR(PESEL, 7, 1)) * 7 + TO_NUMBER(SUBSTR(PESEL, 8, 1)) * 9 + TO_NUMBER(SUBSTR(PESEL, 9, 1)) * 1 + TO_NUMBER(SUBSTR(PESEL, 10, 1)) * 3 + TO_NUMBER(SUBSTR(PESEL, 11, 1)) * 1 , 10) = 0 AND KONIECOBIEKT IS NULL AND A.KONIECWERSJAOBIEKT IS NULL AND NOT EXISTS (SELECT 1 FROM SUBSKRYPCJA_PESEL WHERE NUMER_PESEL=A.PESEL)", nazwaSchematu);
             iloscOperacji += Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = zapytanie,
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -580,7 +581,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = string.Format("UPDATE SUBSKRYPCJA_PESEL SP SET SP.STATUS=2 WHERE SP.NUMER_PESEL IN (SELECT PESEL FROM {0}.EGB_OsobaFizyczna SRC WHERE SRC.IDSESJI=:P0 AND SRC.PESEL IS NOT NULL AND SRC.KONIECOBIEKT IS NOT NULL AND SRC.KONIECWERSJAOBIEKT IS NOT NULL AND NOT EXISTS (SELECT 1 FROM {1}.EGB_OsobaFizyczna DST WHERE SRC.PESEL=DST.PESEL AND DST.KONIECOBIEKT IS NULL AND DST.KONIECWERSJAOBIEKT IS NULL)) AND SP.STATUS IN (0,1)", nazwaZrodlowegoSchematu, nazwaDocelowegoSchematu),
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -600,7 +601,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             Polaczenie.Wykonaj(kontekstPolaczenia, new DaneWykonania
             {
-                TypZapytania = TypZapytania.ZapytanieProcedura,
+                TypZapytania = TypZapytania.Procedura,
                 Zapytanie = string.Format("{0}.ZASILENIE_PKG.ZakonczZasilenie", nazwaSchematu),
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji)
             });
@@ -616,7 +617,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             Polaczenie.Wykonaj(kontekstPolaczenia, new DaneWykonania
             {
-                TypZapytania = TypZapytania.ZapytanieProcedura,
+                TypZapytania = TypZapytania.Procedura,
                 Zapytanie = string.Format("{0}.Dane_pomocnicze_pkg.Aktualizuj", nazwaSchematu),
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji, 1, 0)
             });
@@ -634,7 +635,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
             var zapytanie = string.Format(@"delete from {0}.{1} where IDSESJI=:P0", nazwaSchematu, nazwaKlasy);
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = zapytanie,
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji),
                 ObslugaWynikowZapytania = dr =>
@@ -652,7 +653,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             Polaczenie.Wykonaj(kontekst, new DaneWykonania
             {
-                TypZapytania = TypZapytania.ZapytanieProcedura,
+                TypZapytania = TypZapytania.Procedura,
                 Zapytanie = "SYS_BUFOR.BUFOR_PKG.USUNWSZYSTKIEDANE"
             });
         }
@@ -665,7 +666,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             Polaczenie.Wykonaj(kontekst, new DaneWykonania
             {
-                TypZapytania = TypZapytania.ZapytanieProcedura,
+                TypZapytania = TypZapytania.Procedura,
                 Zapytanie = "SYS_DANE.ZASILENIE_PKG.USUNWSZYSTKIEDANE"
             });
         }
@@ -682,7 +683,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
             var zapytanie = string.Format("SELECT ID, SYSTEM_ID FROM {0}.EGB_OsobaFizyczna WHERE PESEL=:P0 AND KONIECWERSJAOBIEKT IS NULL", nazwaSchematu);
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<List<MetadaneObiektu>>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = zapytanie,
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(numerPesel),
                 ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajOsobe)
@@ -779,7 +780,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             Polaczenie.Wykonaj(kontekstPolaczenia, new DaneWykonania
             {
-                TypZapytania = TypZapytania.ZapytanieProcedura,
+                TypZapytania = TypZapytania.Procedura,
                 Zapytanie = string.Format("{0}.ARCHIWUM_PKG.Archiwizuj_Jedno_Zasilenie", nazwaSchematuArchiwisty),
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(idSesji, 1, 0)
             });
@@ -788,7 +789,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
             //Odnawia dane dla powiatu
             Polaczenie.Wykonaj(kontekstPolaczenia, new DaneWykonania
             {
-                TypZapytania = TypZapytania.ZapytanieProcedura,
+                TypZapytania = TypZapytania.Procedura,
                 Zapytanie = string.Format("{0}.Dane_pomocnicze_pkg.odnowDlaPowiatu", nazwaSchematuDanych),
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(kodTerytPowiatu, zatwierdzoneDaneNadchodzenia ? 1 : 0)
             });
@@ -805,7 +806,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
         {
             return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.ZapytanieSql,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = string.Format(@"select LOCK_PKG.REQUEST (:0,:1, 0) from dual"),
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(kodDanych, nazwaOperacji),
                 ObslugaWynikowZapytania = dr =>
@@ -830,7 +831,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
             {
                 Polaczenie.Wykonaj(kontekstPolaczenia, new DaneWykonania
                 {
-                    TypZapytania = TypZapytania.ZapytanieProcedura,
+                    TypZapytania = TypZapytania.Procedura,
                     Zapytanie = string.Format(@"LOCK_PKG.RELEASE"),
                     TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(id)
                 });

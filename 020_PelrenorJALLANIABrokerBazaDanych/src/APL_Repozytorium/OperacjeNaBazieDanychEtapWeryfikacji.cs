@@ -1,5 +1,5 @@
 using System.Linq;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
 {
@@ -17,7 +17,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
             // is passed as the bind parameter :P0.
             return kontekstPolaczenia.Pobierz<System.Collections.Generic.List<System.Tuple<IdentyfikatorObiektu, System.DateTime?>>>(new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<System.Collections.Generic.List<System.Tuple<IdentyfikatorObiektu, System.DateTime?>>>()
             {
-                TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Diagnosyczne,
+                TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                 Zapytanie = string.Format(@"
 WITH
 BLEDY AS (SELECT SRC.PRZESTRZENNAZW, SRC.LOKALNYID, SRC.WERSJAID, SRC.IDOBIEKTU, SRC.IDENTIFIER
@@ -63,7 +63,7 @@ SELECT BLEDY.PRZESTRZENNAZW, BLEDY.LOKALNYID, BLEDY.WERSJAID, BLEDY.IDOBIEKTU, B
 
             return kontekstPolaczenia.Pobierz<System.Collections.Generic.List<IdentyfikatorObiektu>>(new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<System.Collections.Generic.List<IdentyfikatorObiektu>>()
             {
-                TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Diagnosyczne,
+                TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                 Zapytanie = string.Format("SELECT SRC.PRZESTRZENNAZW, SRC.LOKALNYID, SRC.WERSJAID, SRC.IDOBIEKTU, SRC.IDENTIFIER FROM {0}.{2} SRC WHERE SRC.IDSESJI=:P0 AND SRC.KONIECWERSJAOBIEKT IS NOT NULL AND SRC.KONIECOBIEKT IS NULL AND NOT EXISTS (SELECT 1 FROM {1}.{2} DST WHERE DST.IDOBIEKTU=SRC.IDOBIEKTU AND DST.WERSJAID=SRC.WERSJAID AND DST.KONIECWERSJAOBIEKT IS NULL AND DST.KONIECOBIEKT IS NULL AND {3})",
                     nazwaSchematuZrodlowego, nazwaSchematuDocelowego, nazwaKlasyObiektow, sprawdzanyWarunek),
                 TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry<object>(idSesji),
@@ -80,7 +80,7 @@ SELECT BLEDY.PRZESTRZENNAZW, BLEDY.LOKALNYID, BLEDY.WERSJAID, BLEDY.IDOBIEKTU, B
         {
             return kontekstPolaczenia.Pobierz<System.Collections.Generic.List<System.Tuple<IdentyfikatorObiektu, System.DateTime?>>>(new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<System.Collections.Generic.List<System.Tuple<IdentyfikatorObiektu, System.DateTime?>>>()
             {
-                TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Diagnosyczne,
+                TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                 Zapytanie = string.Format(@"
 WITH
 BLEDY AS (SELECT SRC.PRZESTRZENNAZW, SRC.LOKALNYID, SRC.WERSJAID, SRC.IDOBIEKTU, SRC.IDENTIFIER
@@ -117,7 +117,7 @@ SELECT BLEDY.PRZESTRZENNAZW, BLEDY.LOKALNYID, BLEDY.WERSJAID, BLEDY.IDOBIEKTU, B
 
             return kontekstPolaczenia.Pobierz<System.Collections.Generic.List<IdentyfikatorObiektu>>(new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<System.Collections.Generic.List<IdentyfikatorObiektu>>()
             {
-                TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Diagnosyczne,
+                TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                 Zapytanie = string.Format("SELECT SRC.PRZESTRZENNAZW, SRC.LOKALNYID, SRC.WERSJAID, SRC.IDOBIEKTU, SRC.IDENTIFIER FROM {0}.{2} SRC WHERE SRC.IDSESJI=:P0 AND SRC.KONIECWERSJAOBIEKT IS NOT NULL AND SRC.KONIECOBIEKT IS NOT NULL AND NOT EXISTS (SELECT 1 FROM {1}.{2} DST WHERE DST.IDOBIEKTU=SRC.IDOBIEKTU AND DST.WERSJAID=SRC.WERSJAID AND DST.KONIECWERSJAOBIEKT IS NULL AND DST.KONIECOBIEKT IS NULL AND {3})",
                     nazwaSchematuZrodlowego, nazwaSchematuDocelowego, nazwaKlasyObiektow, sprawdzanyWarunek),
                 TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry<object>(idSesji),
@@ -134,7 +134,7 @@ SELECT BLEDY.PRZESTRZENNAZW, BLEDY.LOKALNYID, BLEDY.WERSJAID, BLEDY.IDOBIEKTU, B
         {
             return kontekstPolaczenia.Pobierz<System.Collections.Generic.List<IdentyfikatorObiektu>>(new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<System.Collections.Generic.List<IdentyfikatorObiektu>>()
             {
-                TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Diagnosyczne,
+                TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                 Zapytanie = string.Format("SELECT SRC.PRZESTRZENNAZW, SRC.LOKALNYID, SRC.WERSJAID, SRC.IDOBIEKTU, SRC.IDENTIFIER FROM {0}.{2} SRC WHERE SRC.IDSESJI=:P0 AND SRC.KONIECWERSJAOBIEKT IS NULL AND EXISTS (SELECT 1 FROM {1}.{2} DST WHERE DST.IDOBIEKTU=SRC.IDOBIEKTU AND DST.WERSJAID=SRC.WERSJAID AND DST.KONIECWERSJAOBIEKT IS NULL)",
                     nazwaSchematuZrodlowego, nazwaSchematuDocelowego, nazwaKlasyObiektow),
                 TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry<object>(idSesji),

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.JALLANIA_EGIB_MAPA;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using Oracle.DataAccess.Client;
 using System.IO;
 

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
 using System.Text;
-using Pelrenor.JALLANIA.Wspolne.BazaDanychWspolne;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using Oracle.DataAccess.Client;
-using Pelrenor.JALLANIA.Wspolne.Miary;
-using Pelrenor.JALLANIA.Wspolne;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Repozytorium
 {

@@ -2,7 +2,8 @@ using System;
 using System.Data;
 using Oracle.DataAccess.Client;
 using Oracle.DataAccess.Types;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS01
 {
@@ -25,7 +26,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS01
 UPDATE ZAS_GRUPA_WERYFIKACJI
 SET NAZWA = :P0
 WHERE ID = :P1",
-            TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(Nazwa, Id)
+            TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(Nazwa, Id)
         });
     }
 
@@ -52,7 +53,7 @@ WHERE ID = :P1",
                 Zapytanie = @"
 SELECT * FROM ZAS_GRUPA_WERYFIKACJI
  WHERE KOD = :P0 AND SZABLON_ID = :P1",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(kod, szablonId),
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(kod, szablonId),
                 ObslugaWynikowZapytania = dr => Polaczenie.OdczytajRekordBazy(dr, OdczytajGrupeWeryfikacji)
             });
     }

@@ -1,5 +1,5 @@
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
-using JALLANIA.Wspolne.BazaDanych.Klient.Schematy;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using Oracle.DataAccess.Client;
 using System;
 

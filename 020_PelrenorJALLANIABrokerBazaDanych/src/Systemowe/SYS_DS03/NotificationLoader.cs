@@ -4,7 +4,8 @@ using System.Linq;
 using System.Text;
 using Pelrenor.JALLANIA.Broker.BazaDanych.ObiektyPomocnicze;
 using Oracle.DataAccess.Client;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using Zawiadomienie = Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
@@ -16,7 +17,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
     public class NotificationLoader : INotificationLoader
     {
         private readonly string _hostIdentifier;
-        private readonly Zawiadomienie.EStatusZawiadomienia _inputStatus;
+        private readonly Definicje.Zawiadomienie.EStatusZawiadomienia _inputStatus;
 
         private const string NextQueryTemplate =
             @"
@@ -41,7 +42,7 @@ SELECT ID
 
         public NotificationLoader(
             string hostIdentifier,
-            Zawiadomienie.EStatusZawiadomienia inputStatus)
+            Definicje.Zawiadomienie.EStatusZawiadomienia inputStatus)
         {
             _hostIdentifier = hostIdentifier;
             _inputStatus = inputStatus;

@@ -1,5 +1,6 @@
 using System.Text;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using Zawiadomienie = Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
@@ -10,9 +11,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
     /// </summary>
     public class NotificationStatusResolver : INotificationStatusResolver
     {
-        private readonly Zawiadomienie.EStatusZawiadomienia _doneStatus;
-        private readonly Zawiadomienie.EStatusZawiadomienia _abandonedStatus;
-        private readonly Zawiadomienie.EStatusZawiadomienia _failedStatus;
+        private readonly Definicje.Zawiadomienie.EStatusZawiadomienia _doneStatus;
+        private readonly Definicje.Zawiadomienie.EStatusZawiadomienia _abandonedStatus;
+        private readonly Definicje.Zawiadomienie.EStatusZawiadomienia _failedStatus;
         /// <summary>
         /// Per-type overrides of the done status; null or empty means the plain done status applies
         /// to every type.
@@ -20,9 +21,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         private readonly NotificationStatusType[] _optionalDoneStatuses;
 
         public NotificationStatusResolver(
-            Zawiadomienie.EStatusZawiadomienia doneStatus,
-            Zawiadomienie.EStatusZawiadomienia abandonedStatus,
-            Zawiadomienie.EStatusZawiadomienia failedStatus,
+            Definicje.Zawiadomienie.EStatusZawiadomienia doneStatus,
+            Definicje.Zawiadomienie.EStatusZawiadomienia abandonedStatus,
+            Definicje.Zawiadomienie.EStatusZawiadomienia failedStatus,
             NotificationStatusType[] optionalDoneStatuses = null)
         {
             _doneStatus = doneStatus;
@@ -46,19 +47,19 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             MarkNotificationWithStatus(id, _failedStatus);
         }
 
-        private bool SetSecondDate(Zawiadomienie.EStatusZawiadomienia status)
+        private bool SetSecondDate(Definicje.Zawiadomienie.EStatusZawiadomienia status)
         {
-            return status == Zawiadomienie.EStatusZawiadomienia.WYSLANE;
+            return status == Definicje.Zawiadomienie.EStatusZawiadomienia.PrzekazaneDoAdresata;
         }
 
-        private bool SetThirdDate(Zawiadomienie.EStatusZawiadomienia status)
+        private bool SetThirdDate(Definicje.Zawiadomienie.EStatusZawiadomienia status)
         {
-            return status == Zawiadomienie.EStatusZawiadomienia.ODEBRANE;
+            return status == Definicje.Zawiadomienie.EStatusZawiadomienia.Zatwierdzone;
         }
 
         private void MarkNotificationWithStatus(
             long id,
-            Zawiadomienie.EStatusZawiadomienia status,
+            Definicje.Zawiadomienie.EStatusZawiadomienia status,
             NotificationStatusType[] optionalDoneStatuses = null)
         {
             var query = new StringBuilder("UPDATE ZAWIADOMIENIA SET STATUS = ");
@@ -101,7 +102,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         /// WHEN 'A' THEN 'B' ELSE 'C' END.
         /// </summary>
         private static string
-            PrepareStatusValue(Zawiadomienie.EStatusZawiadomienia status, NotificationStatusType[] optionalDoneStatuses = null)
+            PrepareStatusValue(Definicje.Zawiadomienie.EStatusZawiadomienia status, NotificationStatusType[] optionalDoneStatuses = null)
         {
             if (optionalDoneStatuses == null || optionalDoneStatuses.Length == 0)
             {
@@ -127,7 +128,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 
     public class NotificationStatusType
     {
-        public Zawiadomienie.EStatusZawiadomienia Status { get; set; }
-        public Zawiadomienie.ETypZawiadomienia Type { get; set; }
+        public Definicje.Zawiadomienie.EStatusZawiadomienia Status { get; set; }
+        public Definicje.Zawiadomienie.ETypZawiadomienia Type { get; set; }
     }
 }

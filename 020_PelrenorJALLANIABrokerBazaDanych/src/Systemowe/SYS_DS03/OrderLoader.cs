@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 {
@@ -88,7 +89,7 @@ SELECT ID
             {
                 TypZapytania = TypZapytania.Tekst,
                 Zapytanie = @"UPDATE ZLECENIA SET ID_WYKONAWCY = :P0 WHERE ID=:P1",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry( _hostIdentifier, orderId )
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>( _hostIdentifier, orderId )
             } );
 
             // This commit releases the row lock and makes the claim visible. The history insert
@@ -100,7 +101,7 @@ SELECT ID
             {
                 TypZapytania = TypZapytania.Tekst,
                 Zapytanie = @"INSERT INTO ZLECENIA_WYKONAWCY (ID, WYKONAWCA_ID, ZLECENIE_ID, DATA_POBRANIA) VALUES (ZLECENIA_WYKONAWCY_SEQ.nextval, :P0, :P1, SYSDATE)",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry( _hostIdentifier, orderId )
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>( _hostIdentifier, orderId )
             } );
 
             context.Zatwierdz();
@@ -131,7 +132,7 @@ SELECT ID
         {
             var parametersArray = new List<Object>();
             var index = 0;
-            var sb = new System.Text.StringBuilder();
+            var sb = new global::System.Text.StringBuilder();
 
             // hostNull selects unclaimed rows with one parameter. Otherwise the clause also
             // matches this host, using :P0 for the status and :P1 for the host.

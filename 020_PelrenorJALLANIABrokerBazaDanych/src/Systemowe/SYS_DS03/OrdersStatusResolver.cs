@@ -1,5 +1,6 @@
 using System;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 {
@@ -60,7 +61,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 TypZapytania = TypZapytania.Tekst,
                 Zapytanie = @"INSERT INTO ZLECENIA_STATUSY(ID,ZLECENIE_ID,STATUS,DATA) VALUES (ZLECENIA_STATUSY_SEQ.nextval, :P0, :P1, SYSDATE)",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry( id, status.ToString() )
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>( id, status.ToString() )
             } );
 
             // aktualizujemy naturalna wartosc statusu i odrazu 
@@ -69,7 +70,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 TypZapytania = TypZapytania.Tekst,
                 Zapytanie = @"UPDATE ZLECENIA SET STATUS = :P0,DATA_AKTUALNEGO_STATUSU = SYSDATE, ID_WYKONAWCY = null WHERE ID = :P1",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry( status.ToString(), id )
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>( status.ToString(), id )
             } );
 
         }

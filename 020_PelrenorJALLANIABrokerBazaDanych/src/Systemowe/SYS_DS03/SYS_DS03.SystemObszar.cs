@@ -1,4 +1,5 @@
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using Oracle.DataAccess.Client;
 using System;
 using System.Collections.Generic;
@@ -55,12 +56,12 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                                                                     String identyfikatorSystemu)
         {
             // Matches on the system code, not its numeric ID; an unknown code gives an empty list.
-            return Pobierz(kontekst, new DanePobrania<List<SystemObszar>>
+            return Polaczenie.Pobierz(kontekst, new DanePobrania<List<SystemObszar>>
             {
-                TypZapytania = TypZapytania.RekordowoWiele,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT so.* FROM SYSTEMY s, SYSTEMY_OBSZARY so WHERE s.ID = so.SYSTEM_ID  AND s.KOD_SYSTEMU = :P0",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(identyfikatorSystemu),
-                ObslugaWynikowZapytania = dr => OdczytajListeRekordowBazy(dr, OdczytajObszar)
+                ObslugaWynikowZapytania = dr => Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajObszar)
             });
         }
     }

@@ -1,4 +1,5 @@
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using System;
 using System.Collections.Generic;
 
@@ -17,9 +18,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             // Runs a stored procedure with no parameters; any database error surfaces from
             // Wykonaj.
-            Wykonaj(kontekst, new DaneWykonania
+            Polaczenie.Wykonaj(kontekst, new DaneWykonania
             {
-                TypZapytania = TypZapytania.BlokPlSql,
+                TypZapytania = TypZapytania.Procedura,
                 Zapytanie = @"SYS_DS03.testy.Utworz_dane_testowe"
             });
         }
@@ -31,9 +32,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         public static void UsunDaneTestowe(KontekstPolaczenia kontekst)
         {
             // Counterpart of UtworzDaneTestowe; the procedure name alone decides what is removed.
-            Wykonaj(kontekst, new DaneWykonania
+            Polaczenie.Wykonaj(kontekst, new DaneWykonania
             {
-                TypZapytania = TypZapytania.BlokPlSql,
+                TypZapytania = TypZapytania.Procedura,
                 Zapytanie = @"SYS_DS03.testy.Usun_dane_testowe"
             });
         }
@@ -48,9 +49,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             // The single value becomes positional parameter P0, so the procedure must take the
             // notice ID as its first argument.
-            Wykonaj(kontekst, new DaneWykonania
+            Polaczenie.Wykonaj(kontekst, new DaneWykonania
             {
-                TypZapytania = TypZapytania.BlokPlSql,
+                TypZapytania = TypZapytania.Procedura,
                 Zapytanie = @"SYS_DS03.testy.Usun_zawiadomienie_testowe",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(idZawiadomienia),
             });
@@ -64,9 +65,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             // Clears notices for the whole schema, not only test ones; run it only against a test
             // database.
-            Wykonaj(kontekst, new DaneWykonania
+            Polaczenie.Wykonaj(kontekst, new DaneWykonania
             {
-                TypZapytania = TypZapytania.BlokPlSql,
+                TypZapytania = TypZapytania.Procedura,
                 Zapytanie = @"SYS_DS03.testy.Usun_wszystkie_zawiadomienia"
             });
         }
@@ -78,9 +79,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         public static void UsunWszystkieZlecenia(KontekstPolaczenia kontekst)
         {
             // Clears every order in the schema, with the same scope as the notice clean-up above.
-            Wykonaj(kontekst, new DaneWykonania
+            Polaczenie.Wykonaj(kontekst, new DaneWykonania
             {
-                TypZapytania = TypZapytania.BlokPlSql,
+                TypZapytania = TypZapytania.Procedura,
                 Zapytanie = @"SYS_DS03.testy.Usun_wszystkie_zlecenia"
             });
         }
@@ -95,9 +96,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             // Follow-up notices are those with NUMER_KOLEJNY above 1 and type Egib2Jallania; the first
             // notice in a sequence is excluded.
-            return Pobierz(kontekstPolaczenia, new DanePobrania<List<Int64>>
+            return Polaczenie.Pobierz(kontekstPolaczenia, new DanePobrania<List<Int64>>
             {
-                TypZapytania = TypZapytania.RekordowoWiele,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = @"SELECT ID FROM ZAWIADOMIENIA WHERE NUMER_KOLEJNY>1 AND TYP='Egib2Jallania'",
                 ObslugaWynikowZapytania = dr =>
                 {

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Oracle.DataAccess.Types;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 {
@@ -89,7 +90,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 		    danePobrania.Zapytanie = @"SELECT sc.* FROM SYSTEMY s, SYSTEMY_CERTYFIKATY sc WHERE s.ID = sc.SYSTEM_ID  AND s.KOD_SYSTEMU = :P0 AND sc.DATA_OD <= :P1 AND (sc.DATA_DO IS NULL OR sc.DATA_DO >= :P1)";
 		    // The same :P1 value is bound for both date comparisons. OracleDate keeps only
 		    // DateTime, so the offset in data is dropped.
-		    danePobrania.TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry( identyfikatorSystemu, new OracleDate( data.DateTime ) );
+		    danePobrania.TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>( identyfikatorSystemu, new OracleDate( data.DateTime ) );
             danePobrania.ObslugaWynikowZapytania = dr => Polaczenie.OdczytajListeRekordowBazy( dr, OdczytajCertyfikat);
 
 

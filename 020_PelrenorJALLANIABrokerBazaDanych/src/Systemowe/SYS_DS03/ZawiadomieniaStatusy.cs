@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie;
 using JALLANIA.Wspolne.BazaDanych.Klient;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 {
   /// <summary>
@@ -34,7 +34,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
     /// <para>TYP: TIMESTAMP WITH TIME ZONE</para>
     /// <para>AKCEPTUJE NULL: NIE</para>
     /// </summary>
-    public System.DateTimeOffset DATA { get; set; }
+    public global::System.DateTimeOffset DATA { get; set; }
 
     #endregion
 
@@ -62,7 +62,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
     {
       return kontekst.Pobierz(new DanePobrania<List<ZawiadomieniaStatusy>>
       {
-        TypZapytania = TypZapytania.PROSTE,
+        TypZapytania = TypZapytania.Tekst,
         Zapytanie = @"SELECT * FROM ZAWIADOMIENIA_STATUSY WHERE ZAWIADOMIENIE_ID = :P0 ORDER BY ID",
         TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(idZawiadomienia),
         ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajZawiadomieniaStatusy)
@@ -73,13 +73,13 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
     {
       return kontekst.Pobierz(new DanePobrania<long>
       {
-        TypZapytania = TypZapytania.PROSTE,
+        TypZapytania = TypZapytania.Tekst,
         Zapytanie = @"SELECT ZAWIADOMIENIA_STATUSY_SEQ.nextval ID FROM DUAL",
         ObslugaWynikowZapytania = dr =>
         {
           // The query over DUAL always yields exactly one row, so Read is not checked.
           dr.Read();
-          return System.Convert.ToInt64((decimal)dr.GetDecimal(dr.GetOrdinal("ID")));
+          return global::System.Convert.ToInt64((decimal)dr.GetDecimal(dr.GetOrdinal("ID")));
         }
       });
     }
@@ -96,7 +96,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
       var id = ZawiadomieniaStatusy.PobierzNastepnyIdentyfikatorZawiadomieniaStatusy(kontekst);
       kontekst.Wykonaj(new DaneWykonania
       {
-        TypZapytania = TypZapytania.PROSTE,
+        TypZapytania = TypZapytania.Tekst,
         Zapytanie = @"INSERT INTO ZAWIADOMIENIA_STATUSY(ID,ZAWIADOMIENIE_ID,STATUS,DATA) (SELECT :P0, ID, STATUS, DATA_AKTUALNEGO_STATUSU FROM ZAWIADOMIENIA WHERE ID = :P1)",
         TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(id, idZawiadomienia)
       });

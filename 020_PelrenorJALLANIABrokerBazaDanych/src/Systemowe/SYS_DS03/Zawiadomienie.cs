@@ -11,7 +11,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using JALLANIA.Wspolne.BazaDanych.Klient;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 #endregion
 
@@ -156,10 +156,10 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia>>
                 {
-                    TypZapytania = TypZapytania.Zapytanie,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = "SELECT T.ID FROM (SELECT ID FROM ZAWIADOMIENIA WHERE KOD_ADRESATA=:P0 ORDER BY DATA_AKTUALNEGO_STATUSU " +
                                 (czyNajstarsze ? "ASC" : "DESC") + ") T WHERE ROWNUM<=:P1",
-                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(kodAdresata, liczbaZawiadomien),
+                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(kodAdresata, liczbaZawiadomien),
                     ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajIdentyfikatorZawiadomienia)
                 });
         }
@@ -168,10 +168,10 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia>>
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT T.ID FROM (SELECT ID FROM ZAWIADOMIENIA WHERE KOD_NADAWCY=:P0 ORDER BY DATA_AKTUALNEGO_STATUSU " +
                             (czyNajstarsze ? "ASC" : "DESC") + ") T WHERE ROWNUM<=:P1",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(kodNadawcy, liczbaZawiadomien),
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(kodNadawcy, liczbaZawiadomien),
                 ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajIdentyfikatorZawiadomienia)
             });
         }
@@ -180,10 +180,10 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia>>
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT T.ID FROM (SELECT ID FROM ZAWIADOMIENIA WHERE STATUS=:P0 ORDER BY DATA_AKTUALNEGO_STATUSU " +
                             (czyNajstarsze ? "ASC" : "DESC") + ") T WHERE ROWNUM<=:P1",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(statusZawiadomienia.ToString(), liczbaZawiadomien),
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(statusZawiadomienia.ToString(), liczbaZawiadomien),
                 ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajIdentyfikatorZawiadomienia)
             });
         }
@@ -192,10 +192,10 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia>>
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT T.ID FROM (SELECT ID FROM ZAWIADOMIENIA WHERE KOD_SYSTEMU_ADRESATA = :P0 AND STATUS = :P1 ORDER BY DATA_AKTUALNEGO_STATUSU " +
                            (czyNajstarsze ? "ASC" : "DESC") + ") T WHERE ROWNUM<=:P2",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(kodAdresata, statusZawiadomienia.ToString(), liczbaZawiadomien),
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(kodAdresata, statusZawiadomienia.ToString(), liczbaZawiadomien),
                 ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajIdentyfikatorZawiadomienia)
             });
         }
@@ -204,9 +204,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             kontekst.Wykonaj(new DaneWykonania
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "INSERT INTO ZLECENIA_PRG (ID, FLAGA_WYSLANE, STATUS_ZLECENIA, ID_ZAWIADOMIENIA, DATA_ZLECENIA) VALUES (:P0, :P1, :P2, :P3, CURRENT_TIMESTAMP)",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(identifikatorZlecenia, 0, "CZE", identyfikatorZawiadomienia)
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(identifikatorZlecenia, 0, "CZE", identyfikatorZawiadomienia)
             });
         }
 
@@ -214,9 +214,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "UPDATE ZLECENIA_PRG SET STATUS_ZLECENIA = :P0, FLAGA_WYSLANE = :P1 WHERE ID LIKE :P2",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(statusZlecenia, Convert.ToInt32(flaga), identifikatorZlecenia),
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(statusZlecenia, Convert.ToInt32(flaga), identifikatorZlecenia),
                 ObslugaWynikowZapytania = dr => dr.RecordsAffected
             });
         }
@@ -225,9 +225,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "UPDATE ZLECENIA_PRG SET STATUS_ZLECENIA = :P0, FLAGA_WYSLANE = :P1, RAPORT = :P2 WHERE ID LIKE :P3",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(statusZlecenia, Convert.ToInt32(flaga), raport, identifikatorZlecenia),
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(statusZlecenia, Convert.ToInt32(flaga), raport, identifikatorZlecenia),
                 ObslugaWynikowZapytania = dr => dr.RecordsAffected
             });
         }
@@ -236,7 +236,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<List<Definicje.Zawiadomienie.ZleceniePrg>>
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT ID, STATUS_ZLECENIA, KOMUNIKAT_BLEDU, DATA_ZLECENIA, RAPORT FROM ZLECENIA_PRG WHERE FLAGA_WYSLANE = 0",
                 ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajZleceniePrg)
             });
@@ -246,10 +246,10 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia>>
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT T.ID FROM (SELECT ID FROM ZAWIADOMIENIA WHERE KOD_NADAWCY = :P0 AND STATUS = :P1 ORDER BY DATA_AKTUALNEGO_STATUSU " +
                            (czyNajstarsze ? "ASC" : "DESC") + ") T WHERE ROWNUM<=:P2",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(kodNadawcy, statusZawiadomienia.ToString(), liczbaZawiadomien),
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(kodNadawcy, statusZawiadomienia.ToString(), liczbaZawiadomien),
                 ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajIdentyfikatorZawiadomienia)
             });
         }
@@ -258,12 +258,12 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<List<InforamcjaOZawiadomieniu>>
                 {
-                    TypZapytania = TypZapytania.Zapytanie,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = "SELECT T.ID, T.DATA_STATUSU_2 FROM (SELECT ID, DATA_STATUSU_2 " + 
                                 "FROM ZAWIADOMIENIA WHERE KOD_NADAWCY = :P0 AND " + 
                                 "DATA_STATUSU_2 IS NOT NULL AND CZY_POBRANO_DATE_STATUSU_2 = 0 ORDER BY DATA_STATUSU_2 " +
                                 (czyNajstarsze ? "ASC" : "DESC") + ") T WHERE ROWNUM<=:P2",
-                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(kodNadawcy, liczbaZawiadomien),
+                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(kodNadawcy, liczbaZawiadomien),
                     ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajInforamcjeOZawiadomieniuZDataStatusu2)
                 });
         }
@@ -272,12 +272,12 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<List<InforamcjaOZawiadomieniu>>
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT T.ID, T.DATA_STATUSU_3 FROM (SELECT ID, DATA_STATUSU_3 " + 
                     "FROM ZAWIADOMIENIA WHERE KOD_NADAWCY = :P0 AND " + 
                     "DATA_STATUSU_3 IS NOT NULL AND CZY_POBRANO_DATE_STATUSU_3 = 0 ORDER BY DATA_STATUSU_3 " +
                             (czyNajstarsze ? "ASC" : "DESC") + ") T WHERE ROWNUM<=:P2",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(kodNadawcy, liczbaZawiadomien),
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(kodNadawcy, liczbaZawiadomien),
                 ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajInforamcjeOZawiadomieniuZDataStatusu3)
             });
         }
@@ -286,7 +286,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<Zawiadomienie>
                 {
-                    TypZapytania = TypZapytania.Zapytanie,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = "SELECT * FROM ZAWIADOMIENIA WHERE ID = :P0",
                     TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(idZawiadomienia),
                     ObslugaWynikowZapytania = dr => dr.OdczytajRekordBazy(OdczytajZawiadomienie)
@@ -305,7 +305,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 
             return kontekst.Pobierz(new DanePobrania<List<Zawiadomienie>>
                 {
-                    TypZapytania = TypZapytania.Zapytanie,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = zapytanie.ToString(),
                     TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(statusyZawiadomienia.Select(status => status.ToString()).ToArray()),
                     ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajZawiadomienie)
@@ -319,7 +319,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<string>
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT PARAMETRY FROM ZAWIADOMIENIA WHERE ID = :P0",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(idZawiadomienia),
                 ObslugaWynikowZapytania = dr => dr.OdczytajRekordBazy(OdczytajParametry)
@@ -330,7 +330,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return kontekst.Pobierz(new DanePobrania<long>
                 {
-                    TypZapytania = TypZapytania.Zapytanie,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = "SELECT ZAWIADOMIENIA_SEQ.nextval ID FROM DUAL",
                     ObslugaWynikowZapytania = dr => { dr.Read(); return Convert.ToInt64(dr.GetDecimal(dr.GetOrdinal("ID"))); }
                 });
@@ -353,16 +353,16 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             // DATA_STATUSU_2 and WyslaneC stamps DATA_STATUSU_3, which feeds the lists of
             // not-yet-fetched status dates. Any other status leaves both dates unchanged.
             string zapytanie = ", DATA_AKTUALNEGO_STATUSU = SYSDATE";
-            if (nowyStatusZawiadomienia == Definicje.Zawiadomienie.EStatusZawiadomienia.WyslaneZ)
+            if (nowyStatusZawiadomienia == Definicje.Zawiadomienie.EStatusZawiadomienia.PrzekazaneDoAdresata)
                 zapytanie += ", DATA_STATUSU_2 = SYSDATE";
-            else if (nowyStatusZawiadomienia == Definicje.Zawiadomienie.EStatusZawiadomienia.WyslaneC)                
+            else if (nowyStatusZawiadomienia == Definicje.Zawiadomienie.EStatusZawiadomienia.Zatwierdzone)                
                 zapytanie += ", DATA_STATUSU_3 = SYSDATE";
 
             kontekst.Wykonaj(new DaneWykonania
                 {
-                    TypZapytania = TypZapytania.Zapytanie,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = "UPDATE ZAWIADOMIENIA SET STATUS = :P0" + zapytanie + " WHERE ID = :P1",
-                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(STATUS.ToString(), ID)
+                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(STATUS.ToString(), ID)
                 });
 
             // Called only after the row update, with this notice's ID.
@@ -377,7 +377,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 
             kontekst.Wykonaj(new DaneWykonania
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "UPDATE ZAWIADOMIENIA SET CZY_POBRANO_DATE_STATUSU_2 = 1 WHERE ID = :P0",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(ID)
             });          
@@ -390,7 +390,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 
             kontekst.Wykonaj(new DaneWykonania
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "UPDATE ZAWIADOMIENIA SET CZY_POBRANO_DATE_STATUSU_3 = 1 WHERE ID = :P0",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(ID)
             });
@@ -401,9 +401,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             URI = nowyURI;
             kontekst.Wykonaj(new DaneWykonania
                 {
-                    TypZapytania = TypZapytania.Zapytanie,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = "UPDATE ZAWIADOMIENIA SET URI = :P0 WHERE ID = :P1",
-                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(URI, ID)
+                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(URI, ID)
                 });
         }
 
@@ -413,9 +413,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             PARAMETRY = parametry;
             kontekst.Wykonaj(new DaneWykonania
             {
-                TypZapytania = TypZapytania.Zapytanie,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "UPDATE ZAWIADOMIENIA SET PARAMETRY = :P0 WHERE ID = :P1",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(PARAMETRY, ID)
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(PARAMETRY, ID)
             });
         }
 
@@ -427,9 +427,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 
             kontekst.Wykonaj(new DaneWykonania
                 {
-                    TypZapytania = TypZapytania.Zapytanie,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = "UPDATE ZAWIADOMIENIA SET NUMER_KOLEJNY = :P0, IDENTYFIKATOR_ZMIANY = :P1 WHERE ID = :P2",
-                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(NUMER_KOLEJNY, IDENTYFIKATOR_ZMIANY, ID)
+                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(NUMER_KOLEJNY, IDENTYFIKATOR_ZMIANY, ID)
                 });
         }
 
@@ -454,9 +454,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             // The fetched flags and status dates are not part of this insert.
             kontekst.Wykonaj(new DaneWykonania
                 {
-                     TypZapytania = TypZapytania.Zapytanie,
+                     TypZapytania = TypZapytania.Tekst,
                      Zapytanie = "INSERT INTO ZAWIADOMIENIA(ID,KOD_NADAWCY,KOD_ADRESATA,NUMER_KOLEJNY,TYTUL,TYP,STATUS,DATA_AKTUALNEGO_STATUSU,IDENTYFIKATOR_ZMIANY,URI,KOD_SYSTEMU_ADRESATA,PARAMETRY) VALUES (:P0,:P1,:P2,:P3,:P4,:P5,:P6,SYSDATE,:P7,:P8,:P9,:P10)",
-                     TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(ID, KOD_NADAWCY, KOD_ADRESATA, NUMER_KOLEJNY, TYTUL, TYP.ToString(), STATUS.ToString(), IDENTYFIKATOR_ZMIANY,
+                     TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(ID, KOD_NADAWCY, KOD_ADRESATA, NUMER_KOLEJNY, TYTUL, TYP.ToString(), STATUS.ToString(), IDENTYFIKATOR_ZMIANY,
                                                                                 URI, KOD_SYSTEMU_ADRESATA, PARAMETRY)
                 });
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie;
 using JALLANIA.Wspolne.BazaDanych.Klient;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using Pelrenor.JALLANIA.Broker.Definicje;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
@@ -35,7 +35,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
     /// <para>TYP: TIMESTAMP WITH TIME ZONE</para>
     /// <para>AKCEPTUJE NULL: NIE</para>
     /// </summary>
-    public System.DateTimeOffset DATA { get; set; }
+    public global::System.DateTimeOffset DATA { get; set; }
 
     #endregion
 
@@ -59,7 +59,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
     {
       return kontekst.Pobierz(new DanePobrania<List<ZleceniaStatusy>>
       {
-        TypZapytania = TypZapytania.PROSTE,
+        TypZapytania = TypZapytania.Tekst,
         Zapytanie = @"SELECT * FROM ZLECENIA_STATUSY WHERE ZLECENIE_ID = :P0 ORDER BY ID",
         TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(idZlecenia),
         ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajZleceniaStatusy)
@@ -70,14 +70,14 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
     {
       return kontekst.Pobierz(new DanePobrania<long>
       {
-        TypZapytania = TypZapytania.PROSTE,
+        TypZapytania = TypZapytania.Tekst,
         Zapytanie = @"SELECT ZLECENIA_STATUSY_SEQ.nextval ID FROM DUAL",
         ObslugaWynikowZapytania = dr =>
         {
           dr.Read();
           // nextval arrives as Oracle NUMBER, read as decimal and narrowed to long; a value beyond
           // the long range would throw.
-          return System.Convert.ToInt64((decimal)dr.GetDecimal(dr.GetOrdinal("ID")));
+          return global::System.Convert.ToInt64((decimal)dr.GetDecimal(dr.GetOrdinal("ID")));
         }
       });
     }
@@ -91,9 +91,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
       var id = ZleceniaStatusy.PobierzNastepnyIdentyfikatorZleceniaStatusy(kontekst);
       kontekst.Wykonaj(new DaneWykonania
       {
-        TypZapytania = TypZapytania.PROSTE,
+        TypZapytania = TypZapytania.Tekst,
         Zapytanie = @"INSERT INTO ZLECENIA_STATUSY(ID,ZLECENIE_ID,STATUS,DATA) VALUES (:P0, :P1, :P2, SYSDATE)",
-        TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(id, idZlecenia, nowyStatusZlecenia.ToString())
+        TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(id, idZlecenia, nowyStatusZlecenia.ToString())
       });
     }
 

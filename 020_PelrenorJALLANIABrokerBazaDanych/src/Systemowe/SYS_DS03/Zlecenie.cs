@@ -5,7 +5,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Globalization;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 {
@@ -83,9 +84,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return Polaczenie.Pobierz(kontekst, new DanePobrania<List<IdentyfikatorZlecenia>>
             {
-                TypZapytania = TypZapytania.SqlTekstowy,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT ID FROM ZLECENIA WHERE TOZSAMOSC_G2=:P0 AND DATA_ZLECENIA>=:P1 AND DATA_ZLECENIA<=:P2",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(tozsamoscG2, dataZleceniaOd, dataZleceniaDo),
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(tozsamoscG2, dataZleceniaOd, dataZleceniaDo),
                 ObslugaWynikowZapytania = dr => Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajIdentyfikatorZlecenia)
             });
         }
@@ -94,9 +95,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return Polaczenie.Pobierz(kontekst, new DanePobrania<List<Zlecenie>>
             {
-                TypZapytania = TypZapytania.SqlTekstowy,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT T.* FROM (SELECT Z.*, ROW_NUMBER() OVER (PARTITION BY Z.ID ORDER BY Z.ID DESC) RW FROM ZLECENIA Z WHERE Z.TOZSAMOSC_G2=:P0 AND Z.DATA_ZLECENIA>=:P1 AND Z.DATA_ZLECENIA<=:P2)T WHERE T.RW=1",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(tozsamoscG2, dataZleceniaOd, dataZleceniaDo),
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(tozsamoscG2, dataZleceniaOd, dataZleceniaDo),
                 ObslugaWynikowZapytania = dr => Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajZlecenie)
             });
         }
@@ -105,7 +106,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return Polaczenie.Pobierz(kontekst, new DanePobrania<Zlecenie>
             {
-                TypZapytania = TypZapytania.SqlTekstowy,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT T.* FROM (SELECT Z.*,  ROW_NUMBER() OVER (PARTITION BY Z.ID ORDER BY Z.ID DESC) RW FROM ZLECENIA Z WHERE Z.ID = :P0)T WHERE T.RW=1",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(idZlecenia),
                 ObslugaWynikowZapytania = dr => Polaczenie.OdczytajRekordBazy(dr, OdczytajZlecenie)
@@ -117,7 +118,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return Polaczenie.Pobierz(kontekst, new DanePobrania<String>
             {
-                TypZapytania = TypZapytania.SqlTekstowy,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT RAPORT_NIEZGODNOSCI FROM ZLECENIA Z WHERE Z.ID = :P0 ",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(identyfikatorZlecenia.IdentyfikatorSystemowyZlecenia),
                 ObslugaWynikowZapytania = dr => Polaczenie.OdczytajRekordBazy(dr, OdczytajRaportNiezgodnosci)
@@ -129,9 +130,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return Polaczenie.Pobierz(kontekst, new DanePobrania<List<IdentyfikatorZlecenia>>
             {
-                TypZapytania = TypZapytania.SqlTekstowy,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT T.ID FROM (SELECT ID FROM ZLECENIA WHERE STATUS=:P0 ORDER BY DATA_AKTUALNEGO_STATUSU " + (czyNajstarsze ? "ASC" : "DESC") + ") T WHERE ROWNUM<=:P1",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(statusZlecenia.ToString(), liczbaZlecen),
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(statusZlecenia.ToString(), liczbaZlecen),
                 ObslugaWynikowZapytania = dr => Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajIdentyfikatorZlecenia)
             });
         }
@@ -140,7 +141,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             return Polaczenie.Pobierz(kontekst, new DanePobrania<long>
             {
-                TypZapytania = TypZapytania.SqlTekstowy,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "SELECT ZLECENIA_SEQ.nextval ID FROM DUAL",
                 ObslugaWynikowZapytania = reader =>
                 {
@@ -159,9 +160,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             AKTUALNY_STATUS = nowyStatusZlecenia;
             Polaczenie.Wykonaj(kontekst, new DaneWykonania
             {
-                TypZapytania = TypZapytania.SqlTekstowy,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "UPDATE ZLECENIA SET STATUS = :P0, DATA_AKTUALNEGO_STATUSU = SYSDATE WHERE ID = :P1",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(nowyStatusZlecenia.ToString(), ID)
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(nowyStatusZlecenia.ToString(), ID)
             });
             // The history entry is written after the UPDATE, so the history always ends with the
             // current status.
@@ -181,9 +182,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             URI = URI.Replace("{ID_ZLECENIA}", ID.ToString(CultureInfo.InvariantCulture));
             Polaczenie.Wykonaj(kontekst, new DaneWykonania
             {
-                TypZapytania = TypZapytania.SqlTekstowy,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "INSERT INTO ZLECENIA(ID,NAZWA,URI,TOZSAMOSC_G2,DATA_ZLECENIA,TYP_ZBIORU_DANYCH, STATUS, DATA_AKTUALNEGO_STATUSU) VALUES (:P0,:P1,:P2,:P3,SYSDATE,:P4, :P5, SYSDATE)",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(ID, NAZWA, URI, TOZSAMOSC_G2, TYP_ZBIORU_DANYCH.ToString(), AKTUALNY_STATUS.ToString())
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(ID, NAZWA, URI, TOZSAMOSC_G2, TYP_ZBIORU_DANYCH.ToString(), AKTUALNY_STATUS.ToString())
             });
             // The starting status goes into history as well, so every order has a history entry
             // for the status it was created with.
@@ -199,9 +200,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         {
             Polaczenie.Wykonaj(kontekst, new DaneWykonania
             {
-                TypZapytania = TypZapytania.SqlTekstowy,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = "UPDATE ZLECENIA SET RAPORT_NIEZGODNOSCI=:P0 WHERE ID=:P1",
-                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(raportNiezgodnosci, ID)
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(raportNiezgodnosci, ID)
             });
         }
     }

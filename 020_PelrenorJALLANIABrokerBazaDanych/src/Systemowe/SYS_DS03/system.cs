@@ -101,7 +101,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 return global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.Pobierz(kontekst, new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<Uzytkownik>()
                 {
-                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Normalne,
+                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                     Zapytanie = "SELECT * FROM SYSTEMY WHERE TOZSAMOSC_G2 = :P0",
                     TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry(tozsamoscG2),
                     ObslugaWynikowZapytania = dr => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.OdczytajRekordBazy(dr, OdczytajUzytkownika)
@@ -119,7 +119,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 return global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.Pobierz(kontekst, new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<Uzytkownik>()
                 {
-                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Normalne,
+                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                     Zapytanie = "SELECT * FROM SYSTEMY WHERE KOD_SYSTEMU = :P0",
                     TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry(kodSystemu),
                     ObslugaWynikowZapytania = dr => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.OdczytajRekordBazy(dr, OdczytajUzytkownika)
@@ -138,7 +138,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 return global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.Pobierz(kontekst, new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<DodatkoweInformacjeOSystemie>()
                 {
-                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Normalne,
+                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                     Zapytanie = "SELECT KOD_UKLADU_WSPOLRZEDNYCH, KOD_TERYT_POWIATU FROM SYSTEMY WHERE KOD_SYSTEMU = :P0",
                     TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry(kodSystemu),
                     ObslugaWynikowZapytania = dr => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.OdczytajRekordBazy(dr, OdczytajDodatkoweInformacjeOSystemie)
@@ -156,7 +156,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 var przestrzen = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.Pobierz(kontekst, new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<string>
                 {
-                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Normalne,
+                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                     Zapytanie = "SELECT DAJ_PRZESTRZEN_NAZW_SYSTEMU(:P0) FROM DUAL",
                     TworzenieParametrowZapytania = () => new[] { new OracleParameter("P0", kodTerytPowiatu) },
                     ObslugaWynikowZapytania = (dr) => dr.Read() ? (dr.IsDBNull(0) ? null : dr.GetString(0)) : null
@@ -184,7 +184,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                         IdentyfikatorSystemowy = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU"))
                     },
                     NazwaSystemu = dr.GetString(dr.GetOrdinal("NAZWA")),
-                    TypSystemu = ETypSystemu.JALLANIA
+                    TypSystemu = ETypSystemu.Jallania
                 };
             }
         }
@@ -202,7 +202,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                         IdentyfikatorSystemowy = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU"))
                     },
                     NazwaSystemu = dr.GetString(dr.GetOrdinal("NAZWA")),
-                    TypSystemu = ETypSystemu.EGIB,
+                    TypSystemu = ETypSystemu.Egib,
                     KodTerytPowiatu = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU")),
                     NazwaPowiatu = dr.IsDBNull(dr.GetOrdinal("NAZWA_LOKALIZACJI")) ? "" : dr.GetString(dr.GetOrdinal("NAZWA_LOKALIZACJI"))
                 };
@@ -219,7 +219,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                         IdentyfikatorSystemowy = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU"))
                     },
                     NazwaSystemu = dr.GetString(dr.GetOrdinal("NAZWA")),
-                    TypSystemu = ETypSystemu.NKW
+                    TypSystemu = ETypSystemu.Nkw
                 };
             }
         }
@@ -234,7 +234,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                         IdentyfikatorSystemowy = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU"))
                     },
                     NazwaSystemu = dr.GetString(dr.GetOrdinal("NAZWA")),
-                    TypSystemu = ETypSystemu.KSEP
+                    TypSystemu = ETypSystemu.Ksep
                 };
             }
         }
@@ -249,7 +249,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                         IdentyfikatorSystemowy = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU"))
                     },
                     NazwaSystemu = dr.GetString(dr.GetOrdinal("NAZWA")),
-                    TypSystemu = ETypSystemu.PRG
+                    TypSystemu = ETypSystemu.Prg
                 };
             }
         }
@@ -264,7 +264,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                         IdentyfikatorSystemowy = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU"))
                     },
                     NazwaSystemu = dr.GetString(dr.GetOrdinal("NAZWA")),
-                    TypSystemu = ETypSystemu.SRP
+                    TypSystemu = ETypSystemu.Srp
                 };
             }
         }
@@ -279,7 +279,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                         IdentyfikatorSystemowy = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU"))
                     },
                     NazwaSystemu = dr.GetString(dr.GetOrdinal("NAZWA")),
-                    TypSystemu = ETypSystemu.TERYT
+                    TypSystemu = ETypSystemu.Teryt
                 };
             }
         }
@@ -294,7 +294,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                         IdentyfikatorSystemowy = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU"))
                     },
                     NazwaSystemu = dr.GetString(dr.GetOrdinal("NAZWA")),
-                    TypSystemu = ETypSystemu.REGON
+                    TypSystemu = ETypSystemu.Regon
                 };
             }
         }
@@ -311,7 +311,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                         IdentyfikatorSystemowy = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU"))
                     },
                     NazwaSystemu = dr.GetString(dr.GetOrdinal("NAZWA")),
-                    TypSystemu = ETypSystemu.UrzadGminy,
+                    TypSystemu = ETypSystemu.Op,
                     KodTerytGminy = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU")),
                     NazwaGminy = dr.IsDBNull(dr.GetOrdinal("NAZWA_LOKALIZACJI")) ? "" : dr.GetString(dr.GetOrdinal("NAZWA_LOKALIZACJI"))
                 };
@@ -331,7 +331,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                         IdentyfikatorSystemowy = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU"))
                     },
                     NazwaSystemu = dr.GetString(dr.GetOrdinal("NAZWA")),
-                    TypSystemu = ETypSystemu.WydzialKsiagWieczystych,
+                    TypSystemu = ETypSystemu.Wkw,
                     KodWydzialu = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU")),
                     NazwaMiejscowosci = dr.IsDBNull(dr.GetOrdinal("NAZWA_LOKALIZACJI")) ? "" : dr.GetString(dr.GetOrdinal("NAZWA_LOKALIZACJI")),
                     NazwaWydzialu = dr.GetString(dr.GetOrdinal("NAZWA"))
@@ -349,7 +349,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                         IdentyfikatorSystemowy = dr.GetString(dr.GetOrdinal("KOD_SYSTEMU"))
                     },
                     NazwaSystemu = dr.GetString(dr.GetOrdinal("NAZWA")),
-                    TypSystemu = ETypSystemu.EPUAP
+                    TypSystemu = ETypSystemu.EPuap
                 };
             }
         }
@@ -521,7 +521,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 return global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.Pobierz(kontekst, new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<List<SystemEgib>>
                 {
-                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Normalne,
+                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                     Zapytanie = "SELECT * FROM SYSTEMY WHERE TYP_ID = :P0" + DodajFiltrEpuapG2(czyEPuap, czyTozsamoscG2),
                     TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry<Object>(2),
                     ObslugaWynikowZapytania = dr => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajSystemEgib)
@@ -534,7 +534,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 return global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.Pobierz(kontekst, new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<List<SystemJallania>>
                 {
-                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Normalne,
+                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                     Zapytanie = "SELECT * FROM SYSTEMY WHERE TYP_ID = :P0",
                     TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry<Object>(1),
                     ObslugaWynikowZapytania = dr => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajSystemJallania)
@@ -547,7 +547,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 return global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.Pobierz(kontekst, new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<List<SystemKsep>>
                 {
-                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Normalne,
+                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                     Zapytanie = "SELECT * FROM SYSTEMY WHERE TYP_ID = :P0",
                     TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry<Object>(4),
                     ObslugaWynikowZapytania = dr => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajSystemKsep)
@@ -560,7 +560,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 return global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.Pobierz(kontekst, new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<List<SystemPrg>>
                 {
-                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Normalne,
+                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                     Zapytanie = "SELECT * FROM SYSTEMY WHERE TYP_ID = :P0",
                     TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry<Object>(6),
                     ObslugaWynikowZapytania = dr => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajSystemPrg)
@@ -577,7 +577,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 return global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.Pobierz(kontekst, new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<List<UrzadGminy>>
                 {
-                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Normalne,
+                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                     Zapytanie = "SELECT * FROM SYSTEMY WHERE TYP_ID = :P0" + DodajFiltrEpuapG2(czyEPuap, czyTozsamoscG2),
                     TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry<Object>(5),
                     ObslugaWynikowZapytania = dr => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajUrzadGminy)
@@ -590,7 +590,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 return global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.Pobierz(kontekst, new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<List<WydzialKsiagWieczystych>>
                 {
-                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Normalne,
+                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                     Zapytanie = "SELECT * FROM SYSTEMY WHERE TYP_ID = :P0",
                     TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry<Object>(7),
                     ObslugaWynikowZapytania = dr => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.OdczytajListeRekordowBazy(dr, OdczytajWydzialKsiagWieczystych)
@@ -607,7 +607,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 return global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.Pobierz(kontekst, new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<System>()
                 {
-                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Normalne,
+                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                     Zapytanie = "SELECT * FROM SYSTEMY WHERE KOD_SYSTEMU = :P0",
                     TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry((Object)identyfikatorSystemu),
                     ObslugaWynikowZapytania = dr => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.OdczytajRekordBazy(dr, OdczytajSystem)
@@ -625,7 +625,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             {
                 return global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.Pobierz(kontekst, new global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DanePobrania<System>()
                 {
-                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Normalne,
+                    TypZapytania = global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.TypZapytania.Tekst,
                     Zapytanie = "SELECT * FROM SYSTEMY WHERE TOZSAMOSC_G2 = :P0",
                     TworzenieParametrowZapytania = () => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.DaneWykonania.UtworzParametry((Object)userName),
                     ObslugaWynikowZapytania = dr => global::JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie.OdczytajRekordBazy(dr, OdczytajSystem)

@@ -1,7 +1,6 @@
 using System;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.Diagnostyka;
-using JALLANIA.Wspolne.Wyjatki;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
 {
@@ -44,14 +43,14 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
             // UtworzParametry must match the column list exactly.
             kontekst.Wykonaj(new DaneWykonania
                 {
-                    TypZapytania = TypZapytania.SKRYPT,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = @"INSERT INTO KON_KONTROLA(ID, TYP_PLIKU_KOD, NAZWA_PLIKU, NAZWA_SZABLONU_KONTROLI, SUMA_KONTROLNA, DATA_WYKONANIA,
                                                             KOD_SYSTEMU, TOZSAMOSC_G2, STATUS_KONTROLI_KOD, LICZBA_KONTRL_OGOLEM,
                                                             LICZBA_KONTRL_PRZERWANYCH, LICZBA_KONTRL_NIE_PRZEPROWADZ, LICZBA_KONTRL_PRZEPROWADZONYCH,
                                                             LICZBA_KONTRL_PRZEPROW_POZYTYW, LICZBA_KONTRL_PRZEPROW_BLAD,
                                                             LICZBA_KONTRL_PRZEPROW_BLAD_KR, LICZBA_KONTRL_PRZEPROW_OSTRZEZ)
                                        VALUES (:P0, :P1, :P2, :P3, :P4, :P5, :P6, :P7, :P8, :P9, :P10, :P11, :P12, :P13, :P14, :P15, :P16)",
-                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(ID,
+                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(ID,
                                                                                         TypPliku.ToString(),
                                                                                         NazwaPliku,
                                                                                         NazwaSzablonuKontroli,
@@ -77,7 +76,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
         {
             return kontekst.Pobierz(new DanePobrania<Int64>
             {
-                TypZapytania = TypZapytania.SKRYPT,
+                TypZapytania = TypZapytania.Tekst,
                 Zapytanie = @"SELECT KON_KONTROLA_SEQ.nextval ID FROM DUAL",
                 ObslugaWynikowZapytania = dr =>
                     {

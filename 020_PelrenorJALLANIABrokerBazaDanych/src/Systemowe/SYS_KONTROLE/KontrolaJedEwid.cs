@@ -1,8 +1,7 @@
 using System;
 using System.Data;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.Diagnostyka;
-using JALLANIA.Wspolne.Wyjatki;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
 {
@@ -37,9 +36,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
             ID = PobierzNastepnyIdentyfikatorKontroliJednEwid(kontekst);
             kontekst.Wykonaj(new DaneWykonania
                 {
-                    TypZapytania = TypZapytania.SKRYPT,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = SQL_INSERT_MANUAL,
-                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(ID,
+                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(ID,
                                                                                         KontrolaID,
                                                                                         JednostkaEwidencyjnaID)
                 });
@@ -51,7 +50,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
         {
             return kontekst.Pobierz(new DanePobrania<Int64>
                 {
-                    TypZapytania = TypZapytania.SKRYPT,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = @"SELECT KON_KONTROLA_JEDN_EWID_SEQ.nextval ID FROM DUAL",
                     ObslugaWynikowZapytania = dr =>
                         {

@@ -1,7 +1,6 @@
 using System;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.Diagnostyka;
-using JALLANIA.Wspolne.Wyjatki;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
 {
@@ -23,10 +22,10 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
         {
             kontekst.Wykonaj(new DaneWykonania
                 {
-                    TypZapytania = TypZapytania.SKRYPT,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = @"INSERT INTO KON_NIEPOWODZENIA_KONTROLI(ID, DATA_UTWORZENIA, KOD_SYSTEMU, TOZSAMOSC_G2, OPIS)
                                        VALUES (KON_NIEPOWODZENIA_KONTROLI_SEQ.NEXTVAL, :P0, :P1, :P2, :P3)",
-                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(Data,
+                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(Data,
                                                                                        KodSystemu,
                                                                                        TozsamoscG2,
                                                                                        Opis)

@@ -1,5 +1,5 @@
 using System;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
 {
@@ -79,9 +79,9 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
             ID = PobierzNastepnyIdentyfikatorWynikuKontroli(kontekst);
             kontekst.Wykonaj(new DaneWykonania
                 {
-                    TypZapytania = TypZapytania.SKRYPT,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = SQL_INSERT_MANUAL,
-                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(ID,
+                    TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(ID,
                                                                                         KontrolaID,
                                                                                         Kod,
                                                                                         Nazwa,
@@ -96,7 +96,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
         {
             return kontekst.Pobierz(new DanePobrania<Int64>
                 {
-                    TypZapytania = TypZapytania.SKRYPT,
+                    TypZapytania = TypZapytania.Tekst,
                     Zapytanie = @"SELECT KON_WYNIKI_KONTROLI_SEQ.nextval ID FROM DUAL",
                     ObslugaWynikowZapytania = dr =>
                         {

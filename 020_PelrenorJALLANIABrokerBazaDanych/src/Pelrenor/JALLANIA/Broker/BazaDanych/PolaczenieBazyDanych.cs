@@ -1,8 +1,7 @@
 using System;
 using Oracle.DataAccess.Client;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.Diagnostyka;
-using JALLANIA.Wspolne.Wyjatki;
 using Aplikacyjne = JALLANIA.Wspolne.BazaDanych.Schematy.Aplikacyjne;
 
 namespace Pelrenor.JALLANIA.Broker.BazaDanych
@@ -24,7 +23,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych
         /// </summary>
         public static void UstawTrybTestowy_BezZatwiedzania()
         {
-            bazaKontekstTestowy = Aplikacyjne.Nazwy.PE_EGiB_BROKER.UtworzKontekst();
+            bazaKontekstTestowy = Aplikacyjne.Nazwy.APL_BROKER.UtworzKontekst();
         }
 
         public PolaczenieBazyDanych()
@@ -38,7 +37,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych
                     bazaKontekstWykonania = bazaKontekstTestowy;
                     return;
                 }
-                bazaKontekstWykonania = Aplikacyjne.Nazwy.PE_EGiB_BROKER.UtworzKontekst();
+                bazaKontekstWykonania = Aplikacyjne.Nazwy.APL_BROKER.UtworzKontekst();
             }
         }
 

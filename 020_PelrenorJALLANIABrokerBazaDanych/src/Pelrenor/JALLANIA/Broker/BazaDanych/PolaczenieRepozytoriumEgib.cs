@@ -1,5 +1,5 @@
 using System;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using JALLANIA.Wspolne.Diagnostyka;
 using Aplikacyjne = JALLANIA.Wspolne.BazaDanych.Schematy.Aplikacyjne;
 
@@ -19,7 +19,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych
         {
             using (Dziennik.DziennikMetody())
             {
-                bazaKontekstWykonania = Aplikacyjne.Nazwy.PE_EGiB.UtworzKontekst();
+                bazaKontekstWykonania = Aplikacyjne.Nazwy.APL_REPOZYTORIUM.UtworzKontekst();
             }
         }
 

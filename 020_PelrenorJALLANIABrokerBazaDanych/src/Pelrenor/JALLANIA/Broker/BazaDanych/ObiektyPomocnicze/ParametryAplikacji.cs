@@ -4,7 +4,8 @@ using System.Globalization;
 
 using System.Text;
 using JALLANIA.Wspolne.BazaDanych;
-using JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
+using JALLANIA.Wspolne.BazaDanych.Klient;
+using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using Oracle.DataAccess.Client;
 using Oracle.DataAccess.Types;
 using System.Data;
@@ -262,7 +263,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.ObiektyPomocnicze
     {
       var parametrWynik = new OracleParameter(":P1", OracleDbType.Int64, ParameterDirection.Output);
 
-      Polaczenie.Wykonaj(kontekst, new DaneWykonania(){ TypZapytania = TypZapytania.Query, 
+      Polaczenie.Wykonaj(kontekst, new DaneWykonania(){ TypZapytania = TypZapytania.Tekst, 
         Zapytanie = "UPDATE PARAMETRY_APLIKACJI SET WARTOSC = TO_NUMBER(WARTOSC) + 1 WHERE NAZWA = :P0 RETURNING WARTOSC INTO :P1",
       TworzenieParametrowZapytania = () => new [] { new OracleParameter(":P0", nazwaParametru), parametrWynik } });
       // No row matched, so the output parameter stays null. Two concurrent first calls may both
@@ -271,7 +272,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.ObiektyPomocnicze
       {
         Polaczenie.Wykonaj(kontekst, new DaneWykonania()
         {
-          TypZapytania = TypZapytania.Query,
+          TypZapytania = TypZapytania.Tekst,
           Zapytanie = "INSERT INTO PARAMETRY_APLIKACJI(NAZWA, WARTOSC) VALUES(:P0, 1)",
           TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(nazwaParametru) });
         // The INSERT runs in the caller's context and nothing is committed here; the caller
@@ -323,7 +324,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.ObiektyPomocnicze
       return Polaczenie.Pobierz(kontekst,
         new DanePobrania<string>()
         {
-          TypZapytania = TypZapytania.Query,
+          TypZapytania = TypZapytania.Tekst,
           Zapytanie = "SELECT NAZWA, WARTOSC FROM PARAMETRY_APLIKACJI WHERE NAZWA=:P0",
           TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(nazwaParametru),
           ObslugaWynikowZapytania = dr => Polaczenie.OdczytajRekordBazy(dr, OdczytajParametryAplikacji)
@@ -357,7 +358,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.ObiektyPomocnicze
       var liczbaWierszy = Polaczenie.Pobierz(kontekst,
         new DanePobrania<decimal>()
         {
-          TypZapytania = TypZapytania.Query,
+          TypZapytania = TypZapytania.Tekst,
           Zapytanie = "SELECT COUNT(*) FROM PARAMETRY_APLIKACJI WHERE NAZWA=:P0",
           TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(nazwaParametru),
           ObslugaWynikowZapytania = dr =>
@@ -370,7 +371,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.ObiektyPomocnicze
       Polaczenie.Wykonaj(kontekst,
         new DaneWykonania
         {
-          TypZapytania = TypZapytania.Query,
+          TypZapytania = TypZapytania.Tekst,
           Zapytanie = liczbaWierszy == decimal.Zero ? "INSERT INTO PARAMETRY_APLIKACJI(WARTOSC, NAZWA) VALUES(:P0,:P1)" : "UPDATE PARAMETRY_APLIKACJI SET WARTOSC = :P0 WHERE NAZWA = :P1",
           TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(wartoscParametru, nazwaParametru)
         });
