@@ -13,7 +13,7 @@ namespace JALLANIA.Tests.SpatialOracle
         public void ParameterisedInsertIsReadBackAndRolledBack()
         {
             // The connection string is found the way 026's ParametryPolaczenia does.
-            var connectionString = ConfigurationManager.ConnectionStrings["Schemat=PE_EGiB_BROKER$Klient=ODPNET"].ConnectionString;
+            var connectionString = ConfigurationManager.ConnectionStrings["Schemat=APL_BROKER$Klient=ODPNET"].ConnectionString;
             var since = new DateTimeOffset(2024, 5, 6, 7, 8, 9, TimeSpan.FromHours(2));
             using (var connection = new OracleConnection(connectionString))
             {
