@@ -138,3 +138,6 @@ CREATE TABLE IF NOT EXISTS PARAMETRY_SYSTEMOWE (
     KOD     varchar(200) PRIMARY KEY,
     WARTOSC varchar(4000)
 );
+
+-- Oracle's one-argument TO_NUMBER (ParametryAplikacji's counter: "WARTOSC = TO_NUMBER(WARTOSC) + 1").
+CREATE OR REPLACE FUNCTION TO_NUMBER(text) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'SELECT $1::numeric';

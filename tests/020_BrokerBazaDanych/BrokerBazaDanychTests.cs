@@ -43,10 +43,11 @@ namespace JALLANIA.Tests.BrokerBazaDanych
         [Fact]
         public void RegisteredNotificationIsReadBackWithItsStatusAndMovedOn()
         {
+            var adresat = "T" + Guid.NewGuid().ToString("N");
             var zawiadomienie = new Zawiadomienie
             {
                 KOD_NADAWCY = "0201",
-                KOD_ADRESATA = "JALLANIA",
+                KOD_ADRESATA = adresat,
                 TYTUL = "Zmiana w EGiB",
                 TYP = ETypZawiadomienia.Egib2Jallania,
                 STATUS = EStatusZawiadomienia.PrzyjeteDoObslugi,
@@ -66,6 +67,12 @@ namespace JALLANIA.Tests.BrokerBazaDanych
             Assert.Equal(EStatusZawiadomienia.PrzekazaneDoAdresata, przekazane.STATUS);
             Assert.NotNull(przekazane.DATA_STATUSU_2);
             Assert.Null(przekazane.DATA_STATUSU_3);
+
+            // The addressee's list is cut to the number asked for (ROWNUM); both carry the same second.
+            zawiadomienie.URI = "{ID_ZAWIADOMIENIA}.zip";
+            var drugie = zawiadomienie.ZarejestrujZawiadomienie(kontekst);
+            var lista = Zawiadomienie.PobierzListeIdentyfikatorowZawiadomienWgAdresata(kontekst, adresat, 1);
+            Assert.Contains(Assert.Single(lista).IdentyfikatorSystemowyZawiadomienia, new[] { id.ToString(), drugie.ToString() });
         }
 
         [Fact]

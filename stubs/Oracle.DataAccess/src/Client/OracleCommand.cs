@@ -1,7 +1,8 @@
 // Stand-in for ODP.NET's Oracle.DataAccess.Client.OracleCommand (see stubs/Oracle.DataAccess,
 // README.md). The statement text stays as the caller wrote it; on the way to PostgreSQL the stand-in
 // rewrites only what PostgreSQL has no form for: ":name" placeholders (bound by position),
-// "seq.NEXTVAL", SYSDATE, and "RETURNING ... INTO :out" (whose row fills the output parameters).
+// "seq.NEXTVAL", SYSDATE, a query's closing "WHERE ROWNUM <= n" (LIMIT n), and "RETURNING ... INTO :out"
+// (whose row fills the output parameters).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -68,6 +69,14 @@ namespace Oracle.DataAccess.Client
             RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
         /// <summary>
+        /// A query's closing "WHERE ROWNUM &lt;= n" (or "= 1"), the outer filter of an ordered subquery,
+        /// is PostgreSQL's LIMIT n; ROWNUM elsewhere is left as written.
+        /// </summary>
+        private static readonly Regex TrailingRownum = new Regex(
+            @"\s+\bWHERE\s+ROWNUM\s*(?:<=|=(?=\s*1\b))\s*(@p\d+|\d+)\s*;?\s*$",
+            RegexOptions.IgnoreCase);
+
+        /// <summary>
         /// Builds the Npgsql command: placeholders become @p0, @p1, ... in order of first use, each
         /// filled by the parameter at that position; RETURNING ... INTO loses its INTO list and
         /// hands back the parameters it named.
@@ -88,7 +97,7 @@ namespace Oracle.DataAccess.Client
             }
 
             var names = new List<string>();
-            var sql = Translate(CommandText, names);
+            var sql = TrailingRownum.Replace(Translate(CommandText, names), " LIMIT $1");
             var into = ReturningInto.Match(sql);
             var outputs = new HashSet<int>();
             if (into.Success)
