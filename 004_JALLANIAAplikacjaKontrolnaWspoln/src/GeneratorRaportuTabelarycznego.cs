@@ -28,7 +28,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
                 var dostawcaSzczegolow = wynikKontroli.ControlProcessor as IDostawcaSzczegolowRaportuTabelarycznego;
                 // Details are asked for only when the control itself ran to completion. Failed,
                 // exception and aborted controls get only the summary row.
-                if (wynikKontroli.Result == EControlResult.Passed && dostawcaSzczegolow != null)
+                if (wynikKontroli.Result == EControlResult.Performed && dostawcaSzczegolow != null)
                 {
                     var szczegoly = dostawcaSzczegolow.DajSzczegoly(wynikKontroli);
                     foreach (var szczegol in szczegoly)
@@ -97,8 +97,8 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
         {
             switch (wynikKontroli.Result)
             {
-                case EControlResult.Failed:
-                case EControlResult.Exception:
+                case EControlResult.UnableToPerform:
+                case EControlResult.UnableToPerform_NotCritical:
                     return Resources.StatusWeryfikacji_NieMoznaByloPrzeprowadzic;
                 case EControlResult.Aborted:
                     return Resources.StatusWeryfikacji_Przerwano;
@@ -113,7 +113,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
         /// </summary>
         private static string DajWynikWeryfikacji(ControlResult wynikKontroli)
         {
-            if (wynikKontroli.Result != EControlResult.Passed)
+            if (wynikKontroli.Result != EControlResult.Performed)
             {
                 return null;
             }
@@ -124,17 +124,17 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
                 return null;
             }
 
-            if (interpretacja.Interpretation == EControlResultInterpretation.Passed)
+            if (interpretacja.Interpretation == EControlResultInterpretation.Positive)
             {
                 return Resources.WynikWeryfikacji_Pozytywny;
             }
 
-            if (interpretacja.Interpretation == EControlResultInterpretation.Failed)
+            if (interpretacja.Interpretation == EControlResultInterpretation.Negative)
             {
                 var typWeryfikacji = DostawcaTypuWeryfikacji.DajTypWeryfikacji(wynikKontroli.ControlProcessor);
                 switch (typWeryfikacji)
                 {
-                    case TypWeryfikacji.Niekrytyczny:
+                    case TypWeryfikacji.Niekrytyczna:
                         return Resources.WynikWeryfikacji_Niekrytyczny;
                     case TypWeryfikacji.Ostrzezenie:
                         return Resources.WynikWeryfikacji_Ostrzezenie;

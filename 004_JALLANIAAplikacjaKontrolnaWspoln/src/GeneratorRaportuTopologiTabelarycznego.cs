@@ -63,7 +63,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
 
                 // Details are asked for only on success; for other results DajSzczegoly is never
                 // called.
-                if (wynikKontroli.Result == EControlResult.Success && dostawcaSzczegoluw != null)
+                if (wynikKontroli.Result == EControlResult.Performed && dostawcaSzczegoluw != null)
                 {
                     var wiersze = dostawcaSzczegoluw.DajSzczegoly(wynikKontroli);
 
@@ -205,11 +205,11 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
             {
                 // Failure and NoDataOrHardFailure share the same status; every other result,
                 // Success included, counts as carried out.
-                case EControlResult.Failure:
-                case EControlResult.NoDataOrHardFailure:
+                case EControlResult.UnableToPerform:
+                case EControlResult.UnableToPerform_NotCritical:
                     return Resources.StatusWeryfikacji_NieMoznaByloPrzeprowadzic;
 
-                case EControlResult.Interrupted:
+                case EControlResult.Aborted:
                     return Resources.StatusWeryfikacji_Przerwano;
 
                 default:
@@ -220,7 +220,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
         private static string DajWynikWeryfikacji(ControlResult wynikKontroli)
         {
             // Only successful controls get an outcome; others leave the column empty.
-            if (wynikKontroli.Result != EControlResult.Success)
+            if (wynikKontroli.Result != EControlResult.Performed)
             {
                 return null;
             }

@@ -228,7 +228,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
                 return;
             }
 
-            if (wynikKontroli.Result != EControlResult.Passed)
+            if (wynikKontroli.Result != EControlResult.Performed)
             {
                 _czyPoprawnaSkladnia = false;
             }
@@ -239,7 +239,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
                 return;
             }
 
-            if (interpretacja.Interpretation != EControlResultInterpretation.Passed)
+            if (interpretacja.Interpretation != EControlResultInterpretation.Positive)
             {
                 _czyPoprawnaSkladnia = false;
             }

@@ -713,7 +713,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
                 return;
             }
 
-            if (wynikKontroli.Result != EControlResult.Brak)
+            if (wynikKontroli.Result != EControlResult.Performed)
             {
                 _czyPoprawnaSkladnia = false;
             }
@@ -724,7 +724,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
                 return;
             }
 
-            if (interpretacja.Interpretation != EControlResultInterpretation.Brak)
+            if (interpretacja.Interpretation != EControlResultInterpretation.Positive)
             {
                 _czyPoprawnaSkladnia = false;
             }

@@ -102,11 +102,11 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne.Metadane
 
                 switch (wynikKontroli.Result)
                 {
-                    case EControlResult.Successful:
+                    case EControlResult.Performed:
                         daneKontroli.Status = MetadaneKontroli.EStatusWeryfikacji.PRZEPROWADZONO;
                         break;
-                    case EControlResult.Skipped:
-                    case EControlResult.Failed:
+                    case EControlResult.UnableToPerform_NotCritical:
+                    case EControlResult.UnableToPerform:
                         daneKontroli.Status = MetadaneKontroli.EStatusWeryfikacji.NIE_PRZEPROWADZONO;
                         break;
                     case EControlResult.Aborted:
@@ -121,25 +121,25 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne.Metadane
 
                 // Wynik is set only for a successful run with an interpretation of True or False.
                 // Otherwise it keeps the enum default, POZYTYWNY.
-                if (wynikKontroli.Result == EControlResult.Successful)
+                if (wynikKontroli.Result == EControlResult.Performed)
                 {
                     if (wynikKontroli.Interpretation != null)
                     {
-                        if (wynikKontroli.Interpretation.Interpretation == EControlResultInterpretation.True)
+                        if (wynikKontroli.Interpretation.Interpretation == EControlResultInterpretation.Positive)
                         {
                             daneKontroli.Wynik = MetadaneKontroli.EWynikWeryfikacji.POZYTYWNY;
                         }
-                        if (wynikKontroli.Interpretation.Interpretation == EControlResultInterpretation.False)
+                        if (wynikKontroli.Interpretation.Interpretation == EControlResultInterpretation.Negative)
                         {
                             switch (DostawcaTypuWeryfikacji.DajTypWeryfikacji(wynikKontroli.ControlProcessor))
                             {
                                 case TypWeryfikacji.Krytyczna:
                                     daneKontroli.Wynik = MetadaneKontroli.EWynikWeryfikacji.BLAD_KRYTYCZNY;
                                     break;
-                                case TypWeryfikacji.Zwykla:
+                                case TypWeryfikacji.Niekrytyczna:
                                     daneKontroli.Wynik = MetadaneKontroli.EWynikWeryfikacji.BLAD;
                                     break;
-                                case TypWeryfikacji.Informacyjna:
+                                case TypWeryfikacji.Ostrzezenie:
                                     daneKontroli.Wynik = MetadaneKontroli.EWynikWeryfikacji.OSTRZEZENIE;
                                     break;
                                 // An unknown verification type is treated as the most severe

@@ -56,27 +56,28 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne.Pdf
             }
 
 
-            // Set before any font is requested, so the header font and the parsed content use the
-            // Cp1250 code page and Polish characters come out right.
-            FontFactory.DefaultEncoding= "Cp1250";
+            // The served iText port keeps FontFactory.DefaultEncoding read-only: the header font
+            // names the Cp1250 code page itself, and the report XSLT names it on its fonts.
 
 
             // With no header text the page carries no header at all.
             if (headerText != null)
             {
-                pdfDocument.Header = new HeaderFooter(new Phrase(headerText, FontFactory.GetFont("helvetica", 8, Font.BOLD)), false);
-                pdfDocument.Header.Border = 0;
+                var header = new HeaderFooter(new Phrase(headerText, FontFactory.GetFont("helvetica", "Cp1250", false, 8, Font.BOLD)), false);
+                header.Border = 0;
+                pdfDocument.Header = header;
             }
 
             // The footer text goes to the page-event handler. The HeaderFooter below only sets
             // right alignment and no border for an empty phrase.
             events.FooterText = footerText;
 
-            pdfDocument.Footer = new HeaderFooter(new Phrase(), false);
-            pdfDocument.Footer.Alignment = Element.ALIGN_RIGHT;
-            pdfDocument.Footer.Border = 0;
+            var footer = new HeaderFooter(new Phrase(), false);
+            footer.Alignment = Element.ALIGN_RIGHT;
+            footer.Border = 0;
+            pdfDocument.Footer = footer;
 
-            var ae = new ITextHandler(pdfDocument);
+            var ae = new TextHandler(pdfDocument);
             // Parse fills the document from the XML file. Close then flushes the PDF to FileName.
             ae.Parse(XmlFilePath);
             pdfDocument.Close();
