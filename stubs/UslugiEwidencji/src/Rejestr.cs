@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.UserRights;
 
 namespace UslugiEwidencji
@@ -18,7 +19,13 @@ namespace UslugiEwidencji
         public Rejestr(IDictionary<string, string> uzytkownicy)
         {
             _hasla = new Dictionary<string, string>(uzytkownicy);
+            Moduly = new Dictionary<string, long[]>();
         }
+
+        /// <summary>
+        /// The module ids each user holds (none when the user is not named); a session hands them out as its rights.
+        /// </summary>
+        public IDictionary<string, long[]> Moduly { get; private set; }
 
         /// <summary>
         /// Hands out a session to a configured user. The password is checked when one is given; a web
@@ -37,7 +44,13 @@ namespace UslugiEwidencji
                 CLI_SESSION = sesjaKlienta ?? string.Empty,
                 CLI_MACHINE = maszynaKlienta ?? string.Empty,
                 SRV_SESSION = Guid.NewGuid().ToString("N"),
-                WebLoginData = daneLogowania
+                WebLoginData = daneLogowania,
+                UserRights = new UserRightsDC
+                {
+                    Moduly = (Moduly.ContainsKey(uzytkownik) ? Moduly[uzytkownik] : new long[0]).Select(id => new UR_MODULY(id, "Moduł " + id, string.Empty)).ToArray(),
+                    Operacje = new UR_OPERACJE[0],
+                    Raporty = new R_RAPORTY[0]
+                }
             };
             lock (_blokada)
                 _sesje.Add(sesja.SRV_SESSION, sesja);

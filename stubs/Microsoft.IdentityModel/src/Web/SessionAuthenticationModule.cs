@@ -43,11 +43,10 @@ namespace Microsoft.IdentityModel.Web
             }
             var args = new SessionSecurityTokenReceivedEventArgs(token);
             OnSessionSecurityTokenReceived(args);
+            // The reissued token goes on under the session the cookie names, so that requests sent alongside with the
+            // same cookie (e.g. a page's scripts) find it.
             if (args.ReissueCookie)
-            {
-                Remove(context.Request);
-                WriteSessionTokenToCookie(args.SessionToken);
-            }
+                Write(args.SessionToken, context.Request.Cookies[CookieName].Value);
             context.User = args.SessionToken.ClaimsPrincipal;
             Thread.CurrentPrincipal = context.User;
         }
@@ -65,10 +64,15 @@ namespace Microsoft.IdentityModel.Web
 
         public void WriteSessionTokenToCookie(SessionSecurityToken sessionToken)
         {
+            Write(sessionToken, sessionToken.Id);
+        }
+
+        private static void Write(SessionSecurityToken sessionToken, string session)
+        {
             lock (Sessions)
-                Sessions[sessionToken.Id] = sessionToken;
+                Sessions[session] = sessionToken;
             var context = HttpContext.Current;
-            var cookie = new HttpCookie(CookieName, sessionToken.Id) { HttpOnly = true, Path = context.Request.ApplicationPath };
+            var cookie = new HttpCookie(CookieName, session) { HttpOnly = true, Path = context.Request.ApplicationPath };
             if (sessionToken.IsPersistent)
                 cookie.Expires = sessionToken.ValidTo;
             context.Response.Cookies.Set(cookie);
