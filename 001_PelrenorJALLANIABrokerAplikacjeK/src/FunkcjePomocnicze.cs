@@ -53,7 +53,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
             naglowekZawiadomienia.WykazPlikowZawiadomienia.Add(new PozycjaWykazuPlikow
                                                                   {
                                                                       NazwaPliku = plikGml,
-                                                                      RodzajPliku = RodzajPliku.PlikZmian
+                                                                      RodzajPliku = RodzajPliku.DokumentZawiadomienia
                                                                   });
             // A null or empty array adds no entries.
             if (wypisy != null && wypisy.Length > 0)
@@ -63,7 +63,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                     naglowekZawiadomienia.WykazPlikowZawiadomienia.Add(new PozycjaWykazuPlikow
                                                                           {
                                                                               NazwaPliku = wypis,
-                                                                              RodzajPliku = RodzajPliku.PlikWypisu
+                                                                              RodzajPliku = RodzajPliku.Wypis
                                                                           });
                 }
             }
@@ -74,7 +74,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                     naglowekZawiadomienia.WykazPlikowZawiadomienia.Add(new PozycjaWykazuPlikow
                                                                           {
                                                                               NazwaPliku = wyrys,
-                                                                              RodzajPliku = RodzajPliku.PlikWyrysu
+                                                                              RodzajPliku = RodzajPliku.Wyrys
                                                                           });
                 }
             }

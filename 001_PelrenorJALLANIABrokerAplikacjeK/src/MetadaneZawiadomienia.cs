@@ -48,12 +48,12 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                 // Unread notifications are shown in bold.
                 item.Font = new System.Drawing.Font(item.Font, System.Drawing.FontStyle.Bold);
             }
-            // For sent and erroneous notifications the party column shows the sender, and
+            // For incoming notifications (Nkw2Egib, Jallania2Egib) the party column shows the sender, and
             // otherwise the recipient; a null party is shown as an empty string.
             item.SubItems.AddRange(new[]
                 {
                    TypZawiadomienia.ToString(),
-                   (((TypZawiadomienia == Zawiadomienie.ETypZawiadomienia.Wysłane) || (TypZawiadomienia == Zawiadomienie.ETypZawiadomienia.Błędne)) ? Nadawca : Adresat) ?? "",
+                   (((TypZawiadomienia == Zawiadomienie.ETypZawiadomienia.Nkw2Egib) || (TypZawiadomienia == Zawiadomienie.ETypZawiadomienia.Jallania2Egib)) ? Nadawca : Adresat) ?? "",
                    NumerKolejny.ToString(CultureInfo.InvariantCulture),
                    IdentyfikatorZmiany,
                    StatusZawiadomienia.ToString(),

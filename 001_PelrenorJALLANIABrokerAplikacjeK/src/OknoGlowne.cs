@@ -14,10 +14,11 @@ using JALLANIA.Wspolne.Diagnostyka;
 
 using Pelrenor.JALLANIA.Broker.Definicje;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie;
-using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsAdresatZawiadomien;
+using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsAdresataZawiadomien;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsNadawcyZawiadomien;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsZawiadomienia;
 using Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia;
+using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.Raport;
 using Pelrenor.JALLANIA.Broker.Aplikacje.Klient.RaportyNiezgodnosci;
 
 using Zawiadomienie = Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie;
@@ -200,7 +201,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
 
     private void PobierzMetadaneZawiadomien(bool force = false)
     {
-      foreach (var typZawiadomienia in new[] { Zawiadomienie.ETypZawiadomienia.EGiB2Jallania, Zawiadomienie.ETypZawiadomienia.EGiB2Nkw, Zawiadomienie.ETypZawiadomienia.EGiB2Op, Zawiadomienie.ETypZawiadomienia.Nkw2EGiB, Zawiadomienie.ETypZawiadomienia.Jallania2EGiB })
+      foreach (var typZawiadomienia in new[] { Zawiadomienie.ETypZawiadomienia.Egib2Jallania, Zawiadomienie.ETypZawiadomienia.Egib2Nkw, Zawiadomienie.ETypZawiadomienia.Egib2Op, Zawiadomienie.ETypZawiadomienia.Nkw2Egib, Zawiadomienie.ETypZawiadomienia.Jallania2Egib })
       {
         _kontrolaPaskaPostepu.UstawKrok("Pobieranie aktualnych metadanych zawiadomień {0}", typZawiadomienia);
         PobierzMetadaneZawiadomien(typZawiadomienia, false, force);
@@ -339,7 +340,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
 
         _kontrolaPaskaPostepu.UstawKrok("Aktualizacja metadanych aktualnych zawiadomień");
 
-        foreach (var typZawiadomienia in new[] { Zawiadomienie.ETypZawiadomienia.EGiB2Jallania, Zawiadomienie.ETypZawiadomienia.EGiB2Nkw, Zawiadomienie.ETypZawiadomienia.EGiB2Op, Zawiadomienie.ETypZawiadomienia.Nkw2EGiB, Zawiadomienie.ETypZawiadomienia.Jallania2EGiB })
+        foreach (var typZawiadomienia in new[] { Zawiadomienie.ETypZawiadomienia.Egib2Jallania, Zawiadomienie.ETypZawiadomienia.Egib2Nkw, Zawiadomienie.ETypZawiadomienia.Egib2Op, Zawiadomienie.ETypZawiadomienia.Nkw2Egib, Zawiadomienie.ETypZawiadomienia.Jallania2Egib })
         {
           // Only the nodes that AktualizujStatus invalidated are reloaded here. The archive nodes
           // are not touched.
@@ -461,25 +462,25 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
 
       switch (metadaneZawiadomienia.TypZawiadomienia)
       {
-        case Zawiadomienie.ETypZawiadomienia.EGiB2Jallania:
-        case Zawiadomienie.ETypZawiadomienia.EGiB2Nkw:
-        case Zawiadomienie.ETypZawiadomienia.EGiB2Op:
+        case Zawiadomienie.ETypZawiadomienia.Egib2Jallania:
+        case Zawiadomienie.ETypZawiadomienia.Egib2Nkw:
+        case Zawiadomienie.ETypZawiadomienia.Egib2Op:
           switch (metadaneZawiadomienia.StatusZawiadomienia)
           {
-            case Zawiadomienie.EStatusZawiadomienia.PrzyjęteZZastrzeżeniami:
+            case Zawiadomienie.EStatusZawiadomienia.PrzyjetePrzezAdresata:
             {
               var tsmi = contextMenuStrip1.Items.Add("Potwierdź otrzymanie informacji o przyjęciu zawiadomienia przez adresata");
               tsmi.Click += potwierdzOtrzmanieInformacji_Click;
             }
               break;
-            case Zawiadomienie.EStatusZawiadomienia.OdrzuconeZeZwrotem:
+            case Zawiadomienie.EStatusZawiadomienia.ZwroconeDoNadawcy:
             {
               var tsmi = contextMenuStrip1.Items.Add("Potwierdź otrzymanie informacji o odrzuceniu zawiadomienia przez adresata");
               tsmi.Click += potwierdzOtrzmanieInformacji_Click;
             }
               break;
             case Zawiadomienie.EStatusZawiadomienia.Odrzucone:
-            case Zawiadomienie.EStatusZawiadomienia.ObsługaZakończona:
+            case Zawiadomienie.EStatusZawiadomienia.Zatwierdzone:
             {
               // Archiving is offered only after the item has been read. An archived item gets the
               // restore entry instead. An unread item that has not been archived gets neither.
@@ -500,14 +501,14 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
               break;
           }
           break;
-        case Zawiadomienie.ETypZawiadomienia.Nkw2EGiB:
-        case Zawiadomienie.ETypZawiadomienia.Jallania2EGiB:
+        case Zawiadomienie.ETypZawiadomienia.Nkw2Egib:
+        case Zawiadomienie.ETypZawiadomienia.Jallania2Egib:
           switch (metadaneZawiadomienia.StatusZawiadomienia)
           {
             // An incoming notification that is Przyjęte or WObsłudze can still be answered, so it
             // gets both accept and reject.
-            case Zawiadomienie.EStatusZawiadomienia.Przyjęte:
-            case Zawiadomienie.EStatusZawiadomienia.WObsłudze:
+            case Zawiadomienie.EStatusZawiadomienia.PrzyjeteDoObslugi:
+            case Zawiadomienie.EStatusZawiadomienia.PrzekazaneDoAdresata:
             {
               var tsmi = contextMenuStrip1.Items.Add("Przyjmij zawiadomienie");
               tsmi.Click += przyjmijZawiadomienie_Click;
@@ -518,10 +519,10 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
               tsmi.Click += odrzucZawiadomienie_Click;
             }
               break;
-            case Zawiadomienie.EStatusZawiadomienia.OdrzuconeZeZwrotem:
+            case Zawiadomienie.EStatusZawiadomienia.ZwroconeDoNadawcy:
             case Zawiadomienie.EStatusZawiadomienia.Odrzucone:
-            case Zawiadomienie.EStatusZawiadomienia.PrzyjęteZZastrzeżeniami:
-            case Zawiadomienie.EStatusZawiadomienia.ObsługaZakończona:
+            case Zawiadomienie.EStatusZawiadomienia.PrzyjetePrzezAdresata:
+            case Zawiadomienie.EStatusZawiadomienia.Zatwierdzone:
             {
               if (metadaneZawiadomienia.CzyOdczytane && !metadaneZawiadomienia.CzyPrzeniesionoDoHistorii)
               {
@@ -545,7 +546,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
       // The discrepancy report is offered for any rejected status, in both directions.
       switch (metadaneZawiadomienia.StatusZawiadomienia)
       {
-        case Zawiadomienie.EStatusZawiadomienia.OdrzuconeZeZwrotem:
+        case Zawiadomienie.EStatusZawiadomienia.ZwroconeDoNadawcy:
         case Zawiadomienie.EStatusZawiadomienia.Odrzucone:
         {
           var tsmi = contextMenuStrip1.Items.Add("Wyświetl raport niezgodności");
@@ -735,12 +736,12 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
       // refreshed.
       switch (metadaneZawiadomienia.TypZawiadomienia)
       {
-        case Zawiadomienie.ETypZawiadomienia.EGiB2Jallania:
-        case Zawiadomienie.ETypZawiadomienia.EGiB2Nkw:
-        case Zawiadomienie.ETypZawiadomienia.EGiB2Op:
+        case Zawiadomienie.ETypZawiadomienia.Egib2Jallania:
+        case Zawiadomienie.ETypZawiadomienia.Egib2Nkw:
+        case Zawiadomienie.ETypZawiadomienia.Egib2Op:
           switch (metadaneZawiadomienia.StatusZawiadomienia)
           {
-            case Zawiadomienie.EStatusZawiadomienia.OdrzuconeZeZwrotem:
+            case Zawiadomienie.EStatusZawiadomienia.ZwroconeDoNadawcy:
             {
               // A returned notification is confirmed as received by the sender. An accepted one
               // with reservations is confirmed as completed.
@@ -748,7 +749,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
               success = true;
             }
               break;
-            case Zawiadomienie.EStatusZawiadomienia.PrzyjęteZZastrzeżeniami:
+            case Zawiadomienie.EStatusZawiadomienia.PrzyjetePrzezAdresata:
             {
               KlientInterfejsuNadawcaZawiadomien.PotwierdzZakonczenieObslugiZawiadomienia(metadaneZawiadomienia.IdentyfikatorZawiadomienia.ToString(System.Globalization.CultureInfo.InvariantCulture));
               success = true;
@@ -756,8 +757,8 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
               break;
           }
           break;
-        case Zawiadomienie.ETypZawiadomienia.Nkw2EGiB:
-        case Zawiadomienie.ETypZawiadomienia.Jallania2EGiB:
+        case Zawiadomienie.ETypZawiadomienia.Nkw2Egib:
+        case Zawiadomienie.ETypZawiadomienia.Jallania2Egib:
           break;
       }
 
@@ -848,8 +849,8 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
 
       if (okno.ShowDialog(this) == DialogResult.OK)
       {
-        treeView1.Nodes["current" + Zawiadomienie.ETypZawiadomienia.EGiB2Jallania].Tag = null;
-        PobierzMetadaneZawiadomien(Zawiadomienie.ETypZawiadomienia.EGiB2Jallania, false);
+        treeView1.Nodes["current" + Zawiadomienie.ETypZawiadomienia.Egib2Jallania].Tag = null;
+        PobierzMetadaneZawiadomien(Zawiadomienie.ETypZawiadomienia.Egib2Jallania, false);
       }
     }
 
@@ -880,7 +881,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
         return;
 
       // Incoming types show the sender in this column. Outgoing types show the addressee.
-      if (typZawiadomienia == Zawiadomienie.ETypZawiadomienia.Nkw2EGiB || typZawiadomienia == Zawiadomienie.ETypZawiadomienia.Jallania2EGiB)
+      if (typZawiadomienia == Zawiadomienie.ETypZawiadomienia.Nkw2Egib || typZawiadomienia == Zawiadomienie.ETypZawiadomienia.Jallania2Egib)
         chNadawcaAdresat.Text = @"Nadawca";
       else
         chNadawcaAdresat.Text = @"Adresat";
@@ -899,26 +900,26 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
       // This is matched by lower-case substring, so any node name containing the type name
       // matches, whatever its prefix. The order is safe because no name contains two of these
       // substrings.
-      if (nazwaWezla.ToLower().Contains("egib2zsin"))
+      if (nazwaWezla.ToLower().Contains("egib2jallania"))
       {
-        return Zawiadomienie.ETypZawiadomienia.EGiB2Jallania;
+        return Zawiadomienie.ETypZawiadomienia.Egib2Jallania;
       }
 
       if (nazwaWezla.ToLower().Contains("egib2nkw"))
       {
-        return Zawiadomienie.ETypZawiadomienia.EGiB2Nkw;
+        return Zawiadomienie.ETypZawiadomienia.Egib2Nkw;
       }
 
       if (nazwaWezla.ToLower().Contains("egib2op"))
       {
-        return Zawiadomienie.ETypZawiadomienia.EGiB2Op;
+        return Zawiadomienie.ETypZawiadomienia.Egib2Op;
       }
 
       if (nazwaWezla.ToLower().Contains("jallania2egib"))
-        return Zawiadomienie.ETypZawiadomienia.Jallania2EGiB;
+        return Zawiadomienie.ETypZawiadomienia.Jallania2Egib;
 
       if (nazwaWezla.ToLower().Contains("nkw2egib"))
-        return Zawiadomienie.ETypZawiadomienia.Nkw2EGiB;
+        return Zawiadomienie.ETypZawiadomienia.Nkw2Egib;
 
       return null;
     }
@@ -929,8 +930,8 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
 
       if (okno.ShowDialog(this) == DialogResult.OK)
       {
-        treeView1.Nodes["current" + Zawiadomienie.ETypZawiadomienia.EGiB2Op].Tag = null;
-        PobierzMetadaneZawiadomien(Zawiadomienie.ETypZawiadomienia.EGiB2Op, false);
+        treeView1.Nodes["current" + Zawiadomienie.ETypZawiadomienia.Egib2Op].Tag = null;
+        PobierzMetadaneZawiadomien(Zawiadomienie.ETypZawiadomienia.Egib2Op, false);
       }
     }
 
@@ -940,8 +941,8 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
 
       if (okno.ShowDialog(this) == DialogResult.OK)
       {
-        treeView1.Nodes["current" + Zawiadomienie.ETypZawiadomienia.EGiB2Nkw].Tag = null;
-        PobierzMetadaneZawiadomien(Zawiadomienie.ETypZawiadomienia.EGiB2Nkw, false);
+        treeView1.Nodes["current" + Zawiadomienie.ETypZawiadomienia.Egib2Nkw].Tag = null;
+        PobierzMetadaneZawiadomien(Zawiadomienie.ETypZawiadomienia.Egib2Nkw, false);
       }
     }
 

@@ -8,7 +8,6 @@ using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.Raport;
 using Pelrenor.JALLANIA.Broker.Wspolne;
 using System.IO;
 using System.Security.Cryptography;
-using Pelrenor.JALLANIA.Broker.Wspolne451;
 using System.Globalization;
 using JALLANIA.Wspolne.Diagnostyka;
 
@@ -153,14 +152,14 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                 }
 
                 _kontrolaPaskaPostepu.UstawKrok("Walidacja pliku zawiadomienia");
-                var raport = PaczkaZawiadomienia.Adapter.WalidujPlik(this.txtGml.Text, ETypZawiadomienia.InicjalneEGiB2Jallania);
+                var raport = Wspolne.PaczkaZawiadomienia.Adapter.WalidujPlik(this.txtGml.Text, ETypZawiadomienia.Egib2Jallania);
                 // A null report is treated as passing validation; only messages of type
                 // BladKrytyczny block registration, and warnings are neither shown nor logged.
                 if (raport !=null)
                 {
-                    if (raport.ListaKomunikatow.Any(k => k.TypKomunikatu == ETypKomunikatu.BladKrytyczny))
+                    if (raport.ListaKomunikatow.Any(k => k.TypKomunikatu == ETypKomunikatu.Krytyczny))
                     {
-                        var komunikat = $"W zbiorze danych wskazanym w polu 'GML' znaleziono błędy krytyczne uniemożliwiające rejestrację zawiadomienia w JALLANIA. Liczba znalezionych błędów: {raport.ListaKomunikatow.Count(k => k.TypKomunikatu == ETypKomunikatu.BladKrytyczny)}.\r\nZbiór danych w postaci pliku inicjalnego/róznicowego, przed rejestracją w systemie JALLANIA powinien zostać poddany weryfikacji z użyciem aplikacji do walidacji plików XML/GML.";
+                        var komunikat = $"W zbiorze danych wskazanym w polu 'GML' znaleziono błędy krytyczne uniemożliwiające rejestrację zawiadomienia w JALLANIA. Liczba znalezionych błędów: {raport.ListaKomunikatow.Count(k => k.TypKomunikatu == ETypKomunikatu.Krytyczny)}.\r\nZbiór danych w postaci pliku inicjalnego/róznicowego, przed rejestracją w systemie JALLANIA powinien zostać poddany weryfikacji z użyciem aplikacji do walidacji plików XML/GML.";
                         MessageBox.Show(this,
                             komunikat,
                             "Proces rejestrowania zawiadomienia",
@@ -193,7 +192,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                         var lokalizacja = FunkcjePomocnicze.UmiescZawiadomieniaNaSerwerzeFtp(sciezkaDoPliku, _rodzajKonfiguracji);
 
                         _kontrolaPaskaPostepu.UstawKrok("Rejestracja zawiadomienia w systemie JALLANIA");
-                        identyfikatorZawiadomienia = OknoGlowne.KlientInterfejsuNadawcaZawiadomien.RejestrujZawiadomienieZeZdalnejLokalizacji(wiadomoscOZawiadomieniu, ETypZawiadomienia.InicjalneEGiB2Jallania,
+                        identyfikatorZawiadomienia = OknoGlowne.KlientInterfejsuNadawcaZawiadomien.RejestrujZawiadomienieZeZdalnejLokalizacji(wiadomoscOZawiadomieniu, ETypZawiadomienia.Egib2Jallania,
                             this.txtAdresat.Text, lokalizacja);
                     }
                     else
@@ -201,7 +200,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                         _kontrolaPaskaPostepu.UstawKrok("Rejestracja zawiadomienia w systemie JALLANIA");
                         _kontrolaPaskaPostepu.UstawKrok("Rejestracja zawiadomienia w systemie JALLANIA");
                         identyfikatorZawiadomienia = OknoGlowne.KlientInterfejsuNadawcaZawiadomien.RejestrujZawiadomienie(wiadomoscOZawiadomieniu,
-                            ETypZawiadomienia.InicjalneEGiB2Jallania,
+                            ETypZawiadomienia.Egib2Jallania,
                             this.txtAdresat.Text, sciezkaDoPliku);
                     }
 
@@ -211,9 +210,9 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                         IdentyfikatorZawiadomienia = Int32.Parse(identyfikatorZawiadomienia),
                         IdentyfikatorZmiany = this.txtNumerZmiany.Text,
                         NumerKolejny = numerKolejny,
-                        StatusZawiadomienia = EStatusZawiadomienia.Wyslany,
+                        StatusZawiadomienia = EStatusZawiadomienia.PrzyjeteDoObslugi,
                         TytulZawiadomienia = wiadomoscOZawiadomieniu,
-                        TypZawiadomienia = ETypZawiadomienia.InicjalneEGiB2Jallania,
+                        TypZawiadomienia = ETypZawiadomienia.Egib2Jallania,
                         CzyOdczytane = true,
                         DataNadaniaStatusu = DateTime.Now,
                         Adresat = this.txtAdresat.Text

@@ -173,14 +173,14 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                 #region Sprawdzenie poprawności pliku EGIB2NKW
                 this._kontrolaPaskaPostepu.UstawKrok("Walidacja pliku zawiadomienia");
 
-                SekcjaRaportu wynik = PaczkaZawiadomienia.Adapter.WalidujPlik(this.txtGml.Text, ETypZawiadomienia.Egib2Nkw);
+                SekcjaRaportu wynik = Wspolne.PaczkaZawiadomienia.Adapter.WalidujPlik(this.txtGml.Text, ETypZawiadomienia.Egib2Nkw);
                 // A null report is treated as no errors; only messages of type Blad block
                 // registration, warnings pass.
                 if (wynik != null)
                 {
-                    if (wynik.ListaKomunikatow.Any(k => k.TypKomunikatu == ETypKomunikatu.Blad))
+                    if (wynik.ListaKomunikatow.Any(k => k.TypKomunikatu == ETypKomunikatu.Krytyczny))
                     {
-                        string komunikat = string.Format("We wskazanym pliku zawiadomienia znaleziono błędy krytyczne uniemożliwiające rejestrację zawiadomienia w JALLANIA. Liczba znalezionych błędów: {0}.\r\nPlik zawiadomienia przed rejestracją w systemie JALLANIA powinien zostać poddany weryfikacji z użyciem aplikacji do walidacji plików XML/GML.", wynik.ListaKomunikatow.Count(k => k.TypKomunikatu == ETypKomunikatu.Blad));
+                        string komunikat = string.Format("We wskazanym pliku zawiadomienia znaleziono błędy krytyczne uniemożliwiające rejestrację zawiadomienia w JALLANIA. Liczba znalezionych błędów: {0}.\r\nPlik zawiadomienia przed rejestracją w systemie JALLANIA powinien zostać poddany weryfikacji z użyciem aplikacji do walidacji plików XML/GML.", wynik.ListaKomunikatow.Count(k => k.TypKomunikatu == ETypKomunikatu.Krytyczny));
                         MessageBox.Show(this, komunikat, "Proces rejestrowania zawiadomienia", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.txtGml.Focus();
 
@@ -248,7 +248,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                         IdentyfikatorZawiadomienia = int.Parse(idZawiadomienia),
                         IdentyfikatorZmiany = this.txtNumerZmiany.Text,
                         NumerKolejny = numerKolejny,
-                        StatusZawiadomienia = EStatusZawiadomienia.Nowe,
+                        StatusZawiadomienia = EStatusZawiadomienia.PrzyjeteDoObslugi,
                         TytulZawiadomienia = tytuzZawiadomienia,
                         TypZawiadomienia = ETypZawiadomienia.Egib2Nkw,
                         CzyOdczytane = true,

@@ -231,10 +231,10 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
         _kontrolaPaskaPostepu.UstawKrok( "Walidacja pliku zawiadomienia" );
         // A null report is treated as passing. Only messages of type Error block registration, and
         // when they do, every message in the report, warnings included, is written to the log.
-        var raport = PaczkaZawiadomienia.Adapter.WalidujPlik( txtGml.Text, ETypZawiadomienia.ZawiadomienieEgib2Op );
+        var raport = Wspolne.PaczkaZawiadomienia.Adapter.WalidujPlik( txtGml.Text, ETypZawiadomienia.Egib2Op );
         if ( raport != null )
         {
-          var liczbaBledow = raport.ListaKomunikatow.Count( x => x.TypKomunikatu == ETypKomunikatu.Error );
+          var liczbaBledow = raport.ListaKomunikatow.Count( x => x.TypKomunikatu == ETypKomunikatu.Krytyczny );
           if ( liczbaBledow > 0 )
           {
             var komunikatBledu = String.Format(
@@ -276,7 +276,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
             _kontrolaPaskaPostepu.UstawKrok( "Rejestracja zawiadomienia w systemie JALLANIA" );
             identyfikatorZawiadomienia = OknoGlowne.KlientInterfejsuNadawcaZawiadomien.RejestrujZawiadomienieZeZdalnejLokalizacji(
               title,
-              ETypZawiadomienia.ZawiadomienieEgib2Op,
+              ETypZawiadomienia.Egib2Op,
               adresat,
               location );
           }
@@ -286,7 +286,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
             _kontrolaPaskaPostepu.UstawKrok( "Rejestracja zawiadomienia w systemie JALLANIA" );
             identyfikatorZawiadomienia = OknoGlowne.KlientInterfejsuNadawcaZawiadomien.RejestrujZawiadomienie(
               title,
-              ETypZawiadomienia.ZawiadomienieEgib2Op,
+              ETypZawiadomienia.Egib2Op,
               adresat,
               fileName );
           }
@@ -300,9 +300,9 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
             IdentyfikatorZawiadomienia = Int32.Parse( identyfikatorZawiadomienia ),
             IdentyfikatorZmiany = txtNumerZmiany.Text,
             NumerKolejny = numerKolejny,
-            StatusZawiadomienia = EStatusZawiadomienia.OczekujeNaPobranie,
+            StatusZawiadomienia = EStatusZawiadomienia.PrzyjeteDoObslugi,
             TytulZawiadomienia = title,
-            TypZawiadomienia = ETypZawiadomienia.ZawiadomienieEgib2Op,
+            TypZawiadomienia = ETypZawiadomienia.Egib2Op,
             CzyOdczytane = true,
             DataNadaniaStatusu = DateTime.Now,
             Adresat = adresat

@@ -138,9 +138,9 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
             // Each stage below stops at the first report that contains an error. Warnings and
             // other message types are ignored, and a null report counts as passed. The error
             // messages are joined one per line into the exception text.
-            if (raport != null && raport.ListaKomunikatow.Any(k => k.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+            if (raport != null && raport.ListaKomunikatow.Any(k => k.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
             {
-                throw new Exception(string.Join("\r\n", raport.ListaKomunikatow.Where(k => k.TypKomunikatu.Equals(ETypKomunikatu.Blad))));
+                throw new Exception(string.Join("\r\n", raport.ListaKomunikatow.Where(k => k.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny))));
             }
 
             // The header must exist before it is validated. Its signature is checked before its
@@ -152,15 +152,15 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
             }
 
             var walidacja = Wspolne.PaczkaZawiadomienia.NaglowekZawiadomienia.WalidujPlik(lokalizacjaNaglowka);
-            if (walidacja != null && walidacja.ListaKomunikatow.Any(k => k.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+            if (walidacja != null && walidacja.ListaKomunikatow.Any(k => k.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
             {
-                throw new Exception(string.Join("\r\n", walidacja.ListaKomunikatow.Where(k => k.TypKomunikatu.Equals(ETypKomunikatu.Blad))));
+                throw new Exception(string.Join("\r\n", walidacja.ListaKomunikatow.Where(k => k.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny))));
             }
 
             walidacja = Wspolne.PaczkaZawiadomienia.NaglowekZawiadomienia.WeryfikujPodpis(lokalizacjaNaglowka);
-            if (walidacja != null && walidacja.ListaKomunikatow.Any(k => k.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+            if (walidacja != null && walidacja.ListaKomunikatow.Any(k => k.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
             {
-                throw new Exception(string.Join("\r\n", walidacja.ListaKomunikatow.Where(k => k.TypKomunikatu.Equals(ETypKomunikatu.Blad))));
+                throw new Exception(string.Join("\r\n", walidacja.ListaKomunikatow.Where(k => k.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny))));
             }
 
             var naglowek = Wspolne.PaczkaZawiadomienia.NaglowekZawiadomienia.WczytajNaglowekZPlikuXml(lokalizacjaNaglowka);
@@ -168,23 +168,23 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
             // The file list is checked against the unpacked folder before integrity is verified.
             // Integrity works from the header's list of files.
             walidacja = naglowek.WeryfikujKonstrukcjeWykazuPlikow(tymczasowaPaczka, metadaneZawiadomienia.TypZawiadomienia);
-            if (walidacja != null && walidacja.ListaKomunikatow.Any(k => k.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+            if (walidacja != null && walidacja.ListaKomunikatow.Any(k => k.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
             {
-                throw new Exception(string.Join("\r\n", walidacja.ListaKomunikatow.Where(k => k.TypKomunikatu.Equals(ETypKomunikatu.Blad))));
+                throw new Exception(string.Join("\r\n", walidacja.ListaKomunikatow.Where(k => k.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny))));
             }
 
             walidacja = Wspolne.PaczkaZawiadomienia.Adapter.WeryfikacjaIntegralnosciPaczkiZawiadomienia(naglowek, tymczasowaPaczka);
-            if (walidacja != null && walidacja.ListaKomunikatow.Any(k => k.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+            if (walidacja != null && walidacja.ListaKomunikatow.Any(k => k.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
             {
-                throw new Exception(string.Join("\r\n", walidacja.ListaKomunikatow.Where(k => k.TypKomunikatu.Equals(ETypKomunikatu.Blad))));
+                throw new Exception(string.Join("\r\n", walidacja.ListaKomunikatow.Where(k => k.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny))));
             }
 
             // The document name comes from the header, not from the identifier.
             var lokalizacjaZawiadomienia = Path.Combine(tymczasowaPaczka, naglowek.ZwrocNazweDokumentuZawiadomienia());
             walidacja = Wspolne.PaczkaZawiadomienia.Adapter.WalidujPlik(lokalizacjaZawiadomienia, metadaneZawiadomienia.TypZawiadomienia);
-            if (walidacja != null && walidacja.ListaKomunikatow.Any(k => k.TypKomunikatu.Equals(ETypKomunikatu.Blad)))
+            if (walidacja != null && walidacja.ListaKomunikatow.Any(k => k.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny)))
             {
-                throw new Exception(string.Join("\r\n", walidacja.ListaKomunikatow.Where(k => k.TypKomunikatu.Equals(ETypKomunikatu.Blad))));
+                throw new Exception(string.Join("\r\n", walidacja.ListaKomunikatow.Where(k => k.TypKomunikatu.Equals(ETypKomunikatu.Krytyczny))));
             }
             // Returns a path inside the temporary folder, not the repository copy.
             return lokalizacjaZawiadomienia;

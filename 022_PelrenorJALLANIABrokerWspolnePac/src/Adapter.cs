@@ -462,6 +462,9 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                     // is looked up.
                     return Path.Combine(katalogSchematow, string.Format("Zawiadomienie{0}.xsd", typZawiadomienia));
                 case ETypZawiadomienia.Egib2Jallania:
+                // The client (001) validates its EGiB change files sent to NKW and OP against the same schema.
+                case ETypZawiadomienia.Egib2Nkw:
+                case ETypZawiadomienia.Egib2Op:
                     {
                         // EGB_EGiB.xsd is preferred, and EGB_OgolnyObiekt.xsd in the same folder
                         // is the fallback. The fallback's existence is not checked.
