@@ -52,6 +52,22 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
     [DllImport("user32.dll", EntryPoint = "GetScrollPos")]
     private static extern int GetScrollPos(IntPtr hWnd, int nBar);
 
+    /// <summary>
+    /// GetScrollPos where user32.dll is there; under Mono (no user32) the list counts as not
+    /// scrolled, so the action button still shows and opens the menu.
+    /// </summary>
+    private static int DajPozycjePrzewinieciaPoziomego(IntPtr hWnd)
+    {
+      try
+      {
+        return GetScrollPos(hWnd, SBS_HORZ);
+      }
+      catch (Exception wyjatek) when (wyjatek is DllNotFoundException || wyjatek is EntryPointNotFoundException)
+      {
+        return 0;
+      }
+    }
+
     public OknoGlowne()
     {
       InitializeComponent();
@@ -967,7 +983,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
         left += listView1.Columns[i].Width;
       }
 
-      left += (listView1.Columns[listView1.Columns.Count - 1].Width - pbMenu.Width) / 2 - GetScrollPos(listView1.Handle, SBS_HORZ);
+      left += (listView1.Columns[listView1.Columns.Count - 1].Width - pbMenu.Width) / 2 - DajPozycjePrzewinieciaPoziomego(listView1.Handle);
 
       var position = item.Position;
       pbMenu.Location = new Point(left, position.Y);
