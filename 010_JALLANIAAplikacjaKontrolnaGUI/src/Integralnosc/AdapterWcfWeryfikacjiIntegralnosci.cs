@@ -310,10 +310,10 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Integralnosc
             switch (typKomunikatu)
             {
                 case Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.Raport.ETypKomunikatu.Niekrytyczny:
-                    return TypWeryfikacji.NiekrytycznaZAkceptacja;
+                    return TypWeryfikacji.Niekrytyczna;
 
                 case Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.Raport.ETypKomunikatu.Ostrzezenie:
-                    return TypWeryfikacji.OstrzezenieBezWezwaniaDoUsuniecia;
+                    return TypWeryfikacji.Ostrzezenie;
 
                 default:
                     return TypWeryfikacji.Krytyczna;

@@ -86,7 +86,7 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Integralnosc
                                                                                    RodzajObiektu = "Tabela 1",
                                                                                    Wynik = EWynikKontroliWeryfikacjiIntegralnosci.Negatywny,
                                                                                    Fraza = "Kontrola zakończyła się wynikiem negatywnym",
-                                                                                   TypWeryfikacji = TypWeryfikacji.RozmiarPliku,
+                                                                                   TypWeryfikacji = TypWeryfikacji.Krytyczna,
                                                                                    CzyKontrolaWypelniaOstatniaWersjeObiektuWRepozytorium = true,
                                                                                    Elementy = new List<ElementWynikuKontroliIntegralnosci>
                                                                                                   {
@@ -106,7 +106,7 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Integralnosc
                                                                                    RodzajObiektu = "Tabela 2",
                                                                                    Wynik = EWynikKontroliWeryfikacjiIntegralnosci.Negatywny,
                                                                                    Fraza = "Kontrola zakończyła się wynikiem negatywnym",
-                                                                                   TypWeryfikacji = TypWeryfikacji.RozmiarPliku,
+                                                                                   TypWeryfikacji = TypWeryfikacji.Krytyczna,
                                                                                    CzyKontrolaWypelniaOstatniaWersjeObiektuWRepozytorium = false,
                                                                                    Elementy = new List<ElementWynikuKontroliIntegralnosci>
                                                                                                   {
@@ -120,14 +120,14 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Integralnosc
                                                                                {
                                                                                    RodzajObiektu = "Tabela 3",
                                                                                    Wynik = EWynikKontroliWeryfikacjiIntegralnosci.Pozytywny,
-                                                                                   TypWeryfikacji = TypWeryfikacji.RozmiarPliku,
+                                                                                   TypWeryfikacji = TypWeryfikacji.Krytyczna,
                                                                                },
                                                                            new WynikKontroliIntegralnosci
                                                                                {
                                                                                    RodzajObiektu = "Tabela 4",
                                                                                    Wynik = EWynikKontroliWeryfikacjiIntegralnosci.Blad,
                                                                                    Fraza = "Błąd systemowy",
-                                                                                   TypWeryfikacji = TypWeryfikacji.RozmiarPliku,
+                                                                                   TypWeryfikacji = TypWeryfikacji.Krytyczna,
                                                                                },
                                                                        }
                                                       },

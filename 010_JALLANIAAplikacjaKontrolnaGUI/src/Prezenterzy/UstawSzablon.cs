@@ -45,7 +45,6 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Prezenterzy
 
         public string DajNazweWybranegoSzablonu()
         {
-            _widok.ProcesKontroli = null;
             if (_widok.ProcesKontroli == null)
                 return null;
 

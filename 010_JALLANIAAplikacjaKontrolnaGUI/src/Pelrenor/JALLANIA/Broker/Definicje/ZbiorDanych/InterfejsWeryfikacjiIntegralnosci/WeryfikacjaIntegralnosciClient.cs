@@ -31,7 +31,7 @@ namespace Pelrenor.JALLANIA.Broker.Definicje.ZbiorDanych.InterfejsWeryfikacjiInt
         }
         
         public System.Threading.Tasks.Task<string> CzyDzialaAsync(string daneTestowe) {
-            return base.Channel.CzyDzialaAsync(daneTestowe);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.CzyDziala(daneTestowe));
         }
         
         public ZlecZadanieWeryfikacjiIntegralnosciZbioruDanychObiektOdpowiedzi ZlecZadanieWeryfikacjiIntegralnosciZbioruDanych(ZlecZadanieWeryfikacjiIntegralnosciZbioruDanychObiektZapytania zlecZadanieWeryfikacjiIntegralnosciZbioruDanychObiektZapytania) {
@@ -39,7 +39,7 @@ namespace Pelrenor.JALLANIA.Broker.Definicje.ZbiorDanych.InterfejsWeryfikacjiInt
         }
         
         public System.Threading.Tasks.Task<ZlecZadanieWeryfikacjiIntegralnosciZbioruDanychObiektOdpowiedzi> ZlecZadanieWeryfikacjiIntegralnosciZbioruDanychAsync(ZlecZadanieWeryfikacjiIntegralnosciZbioruDanychObiektZapytania zlecZadanieWeryfikacjiIntegralnosciZbioruDanychObiektZapytania) {
-            return base.Channel.ZlecZadanieWeryfikacjiIntegralnosciZbioruDanychAsync(zlecZadanieWeryfikacjiIntegralnosciZbioruDanychObiektZapytania);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.ZlecZadanieWeryfikacjiIntegralnosciZbioruDanych(zlecZadanieWeryfikacjiIntegralnosciZbioruDanychObiektZapytania));
         }
         
         public PobierzInformacjeOZleceniuObiektOdpowiedzi PobierzInformacjeOZleceniu(PobierzInformacjeOZleceniuObiektZapytania pobierzInformacjeOZleceniuObiektZapytania) {
@@ -47,7 +47,7 @@ namespace Pelrenor.JALLANIA.Broker.Definicje.ZbiorDanych.InterfejsWeryfikacjiInt
         }
         
         public System.Threading.Tasks.Task<PobierzInformacjeOZleceniuObiektOdpowiedzi> PobierzInformacjeOZleceniuAsync(PobierzInformacjeOZleceniuObiektZapytania pobierzInformacjeOZleceniuObiektZapytania) {
-            return base.Channel.PobierzInformacjeOZleceniuAsync(pobierzInformacjeOZleceniuObiektZapytania);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PobierzInformacjeOZleceniu(pobierzInformacjeOZleceniuObiektZapytania));
         }
         
         public PobierzInformacjeOZleceniachObiektOdpowiedzi PobierzInformacjeOZleceniach(PobierzInformacjeOZleceniachObiektZapytania pobierzInformacjeOZleceniachObiektZapytania) {
@@ -55,7 +55,7 @@ namespace Pelrenor.JALLANIA.Broker.Definicje.ZbiorDanych.InterfejsWeryfikacjiInt
         }
         
         public System.Threading.Tasks.Task<PobierzInformacjeOZleceniachObiektOdpowiedzi> PobierzInformacjeOZleceniachAsync(PobierzInformacjeOZleceniachObiektZapytania pobierzInformacjeOZleceniachObiektZapytania) {
-            return base.Channel.PobierzInformacjeOZleceniachAsync(pobierzInformacjeOZleceniachObiektZapytania);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PobierzInformacjeOZleceniach(pobierzInformacjeOZleceniachObiektZapytania));
         }
         
         public PobierzRaportNiezgodnosciObiektOdpowiedzi PobierzRaportNiezgodnosci(PobierzRaportNiezgodnosciObiektZapytania pobierzRaportNiezgodnosciObiektZapytania) {
@@ -63,7 +63,7 @@ namespace Pelrenor.JALLANIA.Broker.Definicje.ZbiorDanych.InterfejsWeryfikacjiInt
         }
         
         public System.Threading.Tasks.Task<PobierzRaportNiezgodnosciObiektOdpowiedzi> PobierzRaportNiezgodnosciAsync(PobierzRaportNiezgodnosciObiektZapytania pobierzRaportNiezgodnosciObiektZapytania) {
-            return base.Channel.PobierzRaportNiezgodnosciAsync(pobierzRaportNiezgodnosciObiektZapytania);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.PobierzRaportNiezgodnosci(pobierzRaportNiezgodnosciObiektZapytania));
         }
     }
 }

@@ -1,0 +1,12 @@
+namespace JALLANIA.AplikacjaKontrolnaGUI.Prezenterzy
+{
+    /// <summary>
+    /// Wynik pobrania raportu weryfikacji integralności.
+    /// </summary>
+    public enum WynikPobraniaRaportuWerInt
+    {
+        Sukces,
+        WeryfikacjaNieZakonczylaSie,
+        TrwaGenerowanieRaportuDlaZlecenia
+    }
+}
