@@ -114,7 +114,8 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Widoki
 			// The same drop-down instance serves both items; the DropDownOpened handlers choose
 			// which action its entries trigger.
 			dodajPlikToolStripMenuItem.DropDown = menuTypowPliku;
-			dodajPlikiZKataloguToolStripMenuItem.DropDown = menuTypowPliku;
+			// Mono's WinForms opens a drop-down shared by two items under the one that took it last: each gets its own.
+			dodajPlikiZKataloguToolStripMenuItem.DropDown = UtworzMenuTypowPliku();
 		}
 
 		private void OknoGlowne_FormClosing(object sender, FormClosingEventArgs e)
