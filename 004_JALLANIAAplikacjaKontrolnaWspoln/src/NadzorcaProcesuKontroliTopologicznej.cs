@@ -162,7 +162,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
 
                 WykonanoKrokDodatkowy();
 
-                var ocrPath = Path.Combine(Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName), "topo");
+                var ocrPath = ApplicationLocationProvider.GetSubDirectoryPath("topo");
                 
                 string pgCtlName = null;
                 string pgCtlArgs = null;
@@ -260,7 +260,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
 
                 WykonanoKrokDodatkowy();
 
-                var connectionString = String.Format("Host={0};Port={1};Username={2};Password={3};Database={4};",
+                var connectionString = String.Format("Host={0};Port={1};Username={2};Password={3};Database={4};Pooling=false;",
             		atHost, atPort, atUsername, atPassword, atDatabase);
                 var connection = new NpgsqlConnection(connectionString);
                 var czyBazaGotowa = false;
