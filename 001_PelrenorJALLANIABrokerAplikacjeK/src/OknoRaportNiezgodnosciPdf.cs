@@ -33,7 +33,11 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
         {
             try
             {
-                Process.Start(txtLokalizacja.Text);
+                // Mono's shell execute does not hand a document to xdg-open, so it is called directly there.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + txtLokalizacja.Text + "\"");
+                else
+                    Process.Start(txtLokalizacja.Text);
             }
             catch (Exception exception)
             {

@@ -119,7 +119,7 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Prezenterzy
         public void PobierzRaportPdf(Plik plik)
         {
             // Opens the report path with the program the shell associates with it.
-            Process.Start(plik.RaportPdf);
+            Narzedzia.Powloka.Otworz(plik.RaportPdf);
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Prezenterzy
         /// <param name="plik">Plik dla którego ma zostaæ otwary raport Csv</param>
         public void PobierzRaportCsv(Plik plik)
         {
-            Process.Start(plik.RaportCsv); 
+            Narzedzia.Powloka.Otworz(plik.RaportCsv); 
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Prezenterzy
             if (!generujRaport(generator, zlecenie, out plikRaportu))
                 return WynikPobraniaRaportuWerInt.TrwaGenerowanieRaportuDlaZlecenia;
 
-            Process.Start(plikRaportu);
+            Narzedzia.Powloka.Otworz(plikRaportu);
             return WynikPobraniaRaportuWerInt.Sukces;
         }
 

@@ -67,7 +67,7 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Prezenterzy
                 var raportWygenerowany = generator.GenerujRaportPdf(zlecenie, out plikRaportu);
                 if (raportWygenerowany)
                 {
-                    Process.Start(plikRaportu);
+                    Narzedzia.Powloka.Otworz(plikRaportu);
                     return true;
                 }
 
@@ -91,7 +91,7 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Prezenterzy
                 var raportWygenerowany = generator.GenerujRaportCsv(zlecenie, out plikRaportu);
                 if (raportWygenerowany)
                 {
-                    Process.Start(plikRaportu);
+                    Narzedzia.Powloka.Otworz(plikRaportu);
                     return true;
                 }
 

@@ -256,7 +256,7 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Widoki
 		{
 			// The help page is resolved relative to the application's base directory, not the
 			// working directory.
-			Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+			Narzedzia.Powloka.Otworz(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
 			                           "Pomoc", "index.html"));
 		}
 
