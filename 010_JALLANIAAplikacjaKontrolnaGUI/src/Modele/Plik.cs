@@ -131,11 +131,11 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Modele
             StatusZleceniaWeryfikacjiIntegralnosci == StatusZleceniaWeryfikacjiIntegralnosci.Bezczynny;
 
         /// <summary>
-        /// Registration is allowed only for initial EGiB files whose registration status is still
-        /// idle.
+        /// Registration is allowed only for initial EGiB files whose control metadata exist (a finished
+        /// verification makes them) and whose registration status is still idle.
         /// </summary>
         public bool CzyMoznaRejestrowacMetadane =>
-            Typ.CzyEgbInicjalny &&
+            Typ.CzyEgbInicjalny && Metadane != null &&
             StatusRejestracjiWynikowKontroli == StatusRejestracjiWynikowKontroli.Bezczynny;
 
         public StatusZleceniaWeryfikacjiIntegralnosci

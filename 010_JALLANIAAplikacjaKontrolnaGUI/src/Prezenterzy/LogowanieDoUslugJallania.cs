@@ -1,6 +1,7 @@
 using System.Threading;
 using System.Threading.Tasks;
 using JALLANIA.AplikacjaKontrolnaGUI.Integralnosc;
+using JALLANIA.AplikacjaKontrolnaGUI.WynikiKontroli;
 
 namespace JALLANIA.AplikacjaKontrolnaGUI.Prezenterzy
 {
@@ -9,9 +10,12 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Prezenterzy
         public LogowanieDoUslugJallania()
         {
             AdapterWeryfikacjiIntegralnosci = FabrykaAdapteraWeryfikacjiIntegralnosci.UtworzAdapter();
+            AdapterWynikowKontroli = FabrykaAdapteraWynikowKontroli.UtworzAdapter();
         }
 
         public IAdapterWeryfikacjiIntegralnosci AdapterWeryfikacjiIntegralnosci { get; set; }
+
+        public IAdapterWynikowKontroli AdapterWynikowKontroli { get; set; }
 
         public Task Zaloguj(string login, string haslo, CancellationToken ct)
         {
@@ -21,8 +25,11 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Prezenterzy
                 try
                 {
                     AdapterWeryfikacjiIntegralnosci.Zaloguj(login, haslo);
+                    // The results service (results and failure reasons) checks the same name and password itself.
+                    AdapterWynikowKontroli.Zaloguj(login, haslo);
 
                     StatusUslugiWeryfikacjiIntegralnosci.Zalogowano(login, haslo);
+                    StatusUslugiWynikowKontroli.Zalogowano(login, haslo);
                 }
                 finally
                 {

@@ -16,6 +16,7 @@ using JALLANIA.AplikacjaKontrolnaGUI.Properties;
 using Plik = JALLANIA.AplikacjaKontrolnaGUI.Modele.Plik;
 
 using JALLANIA.AplikacjaKontrolnaGUI.Integralnosc;
+using JALLANIA.AplikacjaKontrolnaGUI.WynikiKontroli;
 
 namespace JALLANIA.AplikacjaKontrolnaGUI.Widoki
 {
@@ -443,7 +444,7 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Widoki
 			// Shown only for initial EGB files, and enabled only when logged in and metadata
 			// registration is allowed.
 			rejestrujWynikiKontroliToolStripMenuItem.Visible = plik.Typ.CzyEgbInicjalny;
-			rejestrujWynikiKontroliToolStripMenuItem.Enabled = czyZalogowano && plik.CzyMoznaRejestrowacMetadane;
+			rejestrujWynikiKontroliToolStripMenuItem.Enabled = StatusUslugiWynikowKontroli.CzyZalogowano && plik.CzyMoznaRejestrowacMetadane;
 
 			// Anchors the menu at the bottom-left corner of the clicked button cell.
 			var obszarKomorki = widokSiatkiPlikow.GetCellDisplayRectangle(Column6.Index, nrWiersza, true);

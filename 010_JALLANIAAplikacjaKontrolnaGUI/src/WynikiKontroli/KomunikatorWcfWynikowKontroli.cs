@@ -16,11 +16,11 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.WynikiKontroli
         /// </summary>
         public void Uruchom(Action<IWynikiKontroli> akcja)
         {
-            if (!StatusUslugiWeryfikacjiIntegralnosci.CzyZalogowano)
+            if (!StatusUslugiWynikowKontroli.CzyZalogowano)
             {
                 throw new InvalidOperationException();
             }
-            Uruchom(StatusUslugiWeryfikacjiIntegralnosci.Login, StatusUslugiWeryfikacjiIntegralnosci.Haslo, akcja);
+            Uruchom(StatusUslugiWynikowKontroli.Login, StatusUslugiWynikowKontroli.Haslo, akcja);
         }
 
         /// <summary>
