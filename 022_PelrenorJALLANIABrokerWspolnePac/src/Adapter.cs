@@ -462,9 +462,12 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                     // is looked up.
                     return Path.Combine(katalogSchematow, string.Format("Zawiadomienie{0}.xsd", typZawiadomienia));
                 case ETypZawiadomienia.Egib2Jallania:
-                // The client (001) validates its EGiB change files sent to NKW and OP against the same schema.
+                // The client (001) validates its EGiB change files sent to NKW and OP against the same schema;
+                // the broker (stubs/BrokerZawiadomien) checks those EGiB receives from JALLANIA and NKW with it.
                 case ETypZawiadomienia.Egib2Nkw:
                 case ETypZawiadomienia.Egib2Op:
+                case ETypZawiadomienia.Jallania2Egib:
+                case ETypZawiadomienia.Nkw2Egib:
                     {
                         // EGB_EGiB.xsd is preferred, and EGB_OgolnyObiekt.xsd in the same folder
                         // is the fallback. The fallback's existence is not checked.
