@@ -23,6 +23,8 @@ namespace BrokerZawiadomien
         public PobierzListeIdentyfikatorowZawiadomienOczekujacychNaObslugePrzezAdresataObiektOdpowiedzi PobierzListeIdentyfikatorowZawiadomienOczekujacychNaObslugePrzezAdresata()
         {
             var system = _uzytkownicy.SystemWywolujacego();
+            if (system == null)
+                return null;
             return new PobierzListeIdentyfikatorowZawiadomienOczekujacychNaObslugePrzezAdresataObiektOdpowiedzi
             {
                 ListaIdentyfikatorowZawiadomien = _magazyn.Lista(z => z.Adresat == system && z.Status == EStatusZawiadomienia.PrzekazaneDoAdresata)
@@ -31,7 +33,10 @@ namespace BrokerZawiadomien
 
         public PotwierdzPrzyjecieZawiadomieniaPrzezAdresataObiektOdpowiedzi PotwierdzPrzyjecieZawiadomieniaPrzezAdresata(PotwierdzPrzyjecieZawiadomieniaPrzezAdresataObiektZapytania zapytanie)
         {
-            _magazyn.ZmienStatus(zapytanie.IdentyfikatorZawiadomienia, _uzytkownicy.SystemWywolujacego(), true, EStatusZawiadomienia.PrzekazaneDoAdresata, EStatusZawiadomienia.PrzyjetePrzezAdresata);
+            var system = _uzytkownicy.SystemWywolujacego();
+            if (system == null)
+                return null;
+            _magazyn.ZmienStatus(zapytanie.IdentyfikatorZawiadomienia, system, true, EStatusZawiadomienia.PrzekazaneDoAdresata, EStatusZawiadomienia.PrzyjetePrzezAdresata);
             return new PotwierdzPrzyjecieZawiadomieniaPrzezAdresataObiektOdpowiedzi { IdentyfikatorZawiadomienia = zapytanie.IdentyfikatorZawiadomienia };
         }
 
@@ -40,11 +45,14 @@ namespace BrokerZawiadomien
         /// </summary>
         public ZwrocZawiadomienieDoNadawcyObiektOdpowiedzi ZwrocZawiadomienieDoNadawcy(ZwrocZawiadomienieDoNadawcyObiektZapytania zapytanie)
         {
+            var system = _uzytkownicy.SystemWywolujacego();
+            if (system == null)
+                return null;
             if (zapytanie.RaportNiezgodnosci == null)
                 throw Wyjatek.BrakRaportuNiezgodnosci();
             if (zapytanie.RaportNiezgodnosci.Sekcje == null || !zapytanie.RaportNiezgodnosci.Sekcje.Any())
                 throw Wyjatek.BrakSekcjiRaportuNiezgodnosci();
-            _magazyn.ZmienStatus(zapytanie.IdentyfikatorZawiadomienia, _uzytkownicy.SystemWywolujacego(), true, EStatusZawiadomienia.PrzekazaneDoAdresata, EStatusZawiadomienia.ZwroconeDoNadawcy, zapytanie.RaportNiezgodnosci);
+            _magazyn.ZmienStatus(zapytanie.IdentyfikatorZawiadomienia, system, true, EStatusZawiadomienia.PrzekazaneDoAdresata, EStatusZawiadomienia.ZwroconeDoNadawcy, zapytanie.RaportNiezgodnosci);
             return new ZwrocZawiadomienieDoNadawcyObiektOdpowiedzi { IdentyfikatorZawiadomienia = zapytanie.IdentyfikatorZawiadomienia };
         }
     }

@@ -60,7 +60,8 @@ namespace BrokerZawiadomien
             {
                 var zapis = new ZapisZawiadomienia
                 {
-                    Identyfikator = _zawiadomienia.Count == 0 ? 1 : _zawiadomienia.Keys.Max() + 1,
+                    // Eight-digit numbers, as 001's repository expects (it files a package under the id's digits).
+                    Identyfikator = _zawiadomienia.Count == 0 ? 10000001 : _zawiadomienia.Keys.Max() + 1,
                     Typ = typ,
                     Tytul = tytul,
                     Nadawca = nadawca,

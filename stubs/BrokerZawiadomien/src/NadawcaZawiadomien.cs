@@ -27,13 +27,16 @@ namespace BrokerZawiadomien
 
         public RejestrujZawiadomienieObiektOdpowiedzi RejestrujZawiadomienie(RejestrujZawiadomienieObiektZapytania zapytanie)
         {
+            var nadawca = _uzytkownicy.SystemWywolujacego();
+            if (nadawca == null)
+                return null;
             if (zapytanie.PaczkaZawiadomienia == null || zapytanie.PaczkaZawiadomienia.PlikZip == null)
                 throw Wyjatek.BrakPaczkiZawiadomienia();
             var plik = Path.GetTempFileName();
             try
             {
                 File.WriteAllBytes(plik, zapytanie.PaczkaZawiadomienia.PlikZip);
-                return new RejestrujZawiadomienieObiektOdpowiedzi { IdentyfikatorZawiadomienia = Zarejestruj(zapytanie.TytulZawiadomienia, zapytanie.TypZawiadomienia, zapytanie.IdentyfikatorSystemuAdresata, plik) };
+                return new RejestrujZawiadomienieObiektOdpowiedzi { IdentyfikatorZawiadomienia = Zarejestruj(nadawca, zapytanie.TytulZawiadomienia, zapytanie.TypZawiadomienia, zapytanie.IdentyfikatorSystemuAdresata, plik) };
             }
             finally
             {
@@ -46,15 +49,17 @@ namespace BrokerZawiadomien
         /// </summary>
         public RejestrujZawiadomienieZeZdalnejLokalizacjiObiektOdpowiedzi RejestrujZawiadomienieZeZdalnejLokalizacji(RejestrujZawiadomienieZeZdalnejLokalizacjiObiektZapytania zapytanie)
         {
+            var nadawca = _uzytkownicy.SystemWywolujacego();
+            if (nadawca == null)
+                return null;
             var plik = string.IsNullOrEmpty(zapytanie.ZdalnaSciezka) ? null : Path.Combine(_katalogFtp, zapytanie.ZdalnaSciezka);
             if (plik == null || !File.Exists(plik))
                 throw Wyjatek.BrakPaczkiZawiadomienia();
-            return new RejestrujZawiadomienieZeZdalnejLokalizacjiObiektOdpowiedzi { IdentyfikatorZawiadomienia = Zarejestruj(zapytanie.TytulZawiadomienia, zapytanie.TypZawiadomienia, zapytanie.IdentyfikatorSystemuAdresata, plik) };
+            return new RejestrujZawiadomienieZeZdalnejLokalizacjiObiektOdpowiedzi { IdentyfikatorZawiadomienia = Zarejestruj(nadawca, zapytanie.TytulZawiadomienia, zapytanie.TypZawiadomienia, zapytanie.IdentyfikatorSystemuAdresata, plik) };
         }
 
-        private IdentyfikatorZawiadomienia Zarejestruj(string tytul, ETypZawiadomienia typ, IdentyfikatorSystemu adresat, string plik)
+        private IdentyfikatorZawiadomienia Zarejestruj(string nadawca, string tytul, ETypZawiadomienia typ, IdentyfikatorSystemu adresat, string plik)
         {
-            var nadawca = _uzytkownicy.SystemWywolujacego();
             if (adresat == null || !_uzytkownicy.CzyZnanySystem(adresat.IdentyfikatorSystemowy))
                 throw Wyjatek.NieznanyAdresatZawiadomienia();
             var zapis = _magazyn.Zarejestruj(nadawca, tytul, typ, adresat.IdentyfikatorSystemowy, plik);
@@ -64,6 +69,8 @@ namespace BrokerZawiadomien
         public PobierzListeIdentyfikatorowZawiadomienOczekujacychNaPotwierdzenieZwrotuDoNadawcyObiektOdpowiedzi PobierzListeIdentyfikatorowZawiadomienOczekujacychNaPotwierdzenieZwrotuDoNadawcy()
         {
             var system = _uzytkownicy.SystemWywolujacego();
+            if (system == null)
+                return null;
             return new PobierzListeIdentyfikatorowZawiadomienOczekujacychNaPotwierdzenieZwrotuDoNadawcyObiektOdpowiedzi
             {
                 ListaIdentyfikatorowZawiadomien = _magazyn.Lista(z => z.Nadawca == system && z.Status == EStatusZawiadomienia.ZwroconeDoNadawcy)
@@ -73,6 +80,8 @@ namespace BrokerZawiadomien
         public PobierzListeIdentyfikatorowZawiadomienOczekujacychNaPotwierdzenieZakonczeniaObslugiObiektOdpowiedzi PobierzListeIdentyfikatorowZawiadomienOczekujacychNaPotwierdzenieZakonczeniaObslugi()
         {
             var system = _uzytkownicy.SystemWywolujacego();
+            if (system == null)
+                return null;
             return new PobierzListeIdentyfikatorowZawiadomienOczekujacychNaPotwierdzenieZakonczeniaObslugiObiektOdpowiedzi
             {
                 ListaIdentyfikatorowZawiadomien = _magazyn.Lista(z => z.Nadawca == system && z.Status == EStatusZawiadomienia.PrzyjetePrzezAdresata)
@@ -84,7 +93,10 @@ namespace BrokerZawiadomien
         /// </summary>
         public PobierzRaportNiezgodnosciObiektOdpowiedzi PobierzRaportNiezgodnosci(PobierzRaportNiezgodnosciObiektZapytania zapytanie)
         {
-            var zapis = _magazyn.Pobierz(zapytanie.IdentyfikatorZawiadomienia, _uzytkownicy.SystemWywolujacego());
+            var system = _uzytkownicy.SystemWywolujacego();
+            if (system == null)
+                return null;
+            var zapis = _magazyn.Pobierz(zapytanie.IdentyfikatorZawiadomienia, system);
             if (zapis.RaportNiezgodnosci == null)
                 throw Wyjatek.BrakRaportuNiezgodnosciDlaZawiadomienia();
             return new PobierzRaportNiezgodnosciObiektOdpowiedzi
@@ -97,13 +109,19 @@ namespace BrokerZawiadomien
 
         public PotwierdzOtrzymanieZwrotuZawiadomieniaDoNadawcyObiektOdpowiedzi PotwierdzOtrzymanieZwrotuZawiadomieniaDoNadawcy(PotwierdzOtrzymanieZwrotuZawiadomieniaDoNadawcyObiektZapytania zapytanie)
         {
-            _magazyn.ZmienStatus(zapytanie.IdentyfikatorZawiadomienia, _uzytkownicy.SystemWywolujacego(), false, EStatusZawiadomienia.ZwroconeDoNadawcy, EStatusZawiadomienia.Odrzucone);
+            var system = _uzytkownicy.SystemWywolujacego();
+            if (system == null)
+                return null;
+            _magazyn.ZmienStatus(zapytanie.IdentyfikatorZawiadomienia, system, false, EStatusZawiadomienia.ZwroconeDoNadawcy, EStatusZawiadomienia.Odrzucone);
             return new PotwierdzOtrzymanieZwrotuZawiadomieniaDoNadawcyObiektOdpowiedzi { IdentyfikatorZawiadomienia = zapytanie.IdentyfikatorZawiadomienia };
         }
 
         public PotwierdzZakonczenieObslugiZawiadomieniaObiektOdpowiedzi PotwierdzZakonczenieObslugiZawiadomienia(PotwierdzZakonczenieObslugiZawiadomieniaObiektZapytania zapytanie)
         {
-            _magazyn.ZmienStatus(zapytanie.IdentyfikatorZawiadomienia, _uzytkownicy.SystemWywolujacego(), false, EStatusZawiadomienia.PrzyjetePrzezAdresata, EStatusZawiadomienia.Zatwierdzone);
+            var system = _uzytkownicy.SystemWywolujacego();
+            if (system == null)
+                return null;
+            _magazyn.ZmienStatus(zapytanie.IdentyfikatorZawiadomienia, system, false, EStatusZawiadomienia.PrzyjetePrzezAdresata, EStatusZawiadomienia.Zatwierdzone);
             return new PotwierdzZakonczenieObslugiZawiadomieniaObiektOdpowiedzi { IdentyfikatorZawiadomienia = zapytanie.IdentyfikatorZawiadomienia };
         }
 

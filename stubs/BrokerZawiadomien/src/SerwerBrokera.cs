@@ -1,12 +1,10 @@
 // Stand-in for the broker's notification services that 001 calls through 005, 009 and 023: IZawiadomienie,
 // INadawcaZawiadomien and IAdresatZawiadomien at JALLANIA/v1/{Zawiadomienie,NadawcaZawiadomien,AdresatZawiadomien}.svc,
-// self-hosted over HTTP (BasicHttpBinding, user name and password as HTTP Basic credentials); the three share one
-// Magazyn of notifications.
+// self-hosted over HTTP (BasicHttpBinding; the services ask for the user name and password as HTTP Basic
+// credentials themselves, see Uzytkownicy); the three share one Magazyn of notifications.
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using System.ServiceModel.Description;
-using System.ServiceModel.Security;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsAdresataZawiadomien;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsNadawcyZawiadomien;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsZawiadomienia;
@@ -32,19 +30,6 @@ namespace BrokerZawiadomien
         }
 
         /// <summary>
-        /// The binding the clients' endpoints name in 001's App.config: Basic credentials over plain HTTP, messages
-        /// large enough for a package.
-        /// </summary>
-        public static BasicHttpBinding Wiazanie()
-        {
-            var wiazanie = new BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly) { MaxReceivedMessageSize = 64 * 1024 * 1024 };
-            wiazanie.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
-            wiazanie.ReaderQuotas.MaxArrayLength = int.MaxValue;
-            wiazanie.ReaderQuotas.MaxStringContentLength = int.MaxValue;
-            return wiazanie;
-        }
-
-        /// <summary>
         /// Opens the three services under the base address (e.g. http://127.0.0.1:8740/JALLANIA/v1/).
         /// </summary>
         public void Uruchom(Uri adresBazowy)
@@ -57,13 +42,11 @@ namespace BrokerZawiadomien
         private void Otworz(Type kontrakt, object usluga, Uri adres)
         {
             var host = new ServiceHost(usluga, adres);
-            host.AddServiceEndpoint(kontrakt, Wiazanie(), string.Empty);
-            // Mono's HTTP transport checks Basic credentials only with a ServiceCredentials behavior added as such.
-            var poswiadczenia = new ServiceCredentials();
-            poswiadczenia.UserNameAuthentication.UserNamePasswordValidationMode = UserNamePasswordValidationMode.Custom;
-            poswiadczenia.UserNameAuthentication.CustomUserNamePasswordValidator = _uzytkownicy;
-            host.Description.Behaviors.Remove<ServiceCredentials>();
-            host.Description.Behaviors.Add(poswiadczenia);
+            // Messages large enough for a package.
+            var wiazanie = new BasicHttpBinding { MaxReceivedMessageSize = 64 * 1024 * 1024 };
+            wiazanie.ReaderQuotas.MaxArrayLength = int.MaxValue;
+            wiazanie.ReaderQuotas.MaxStringContentLength = int.MaxValue;
+            host.AddServiceEndpoint(kontrakt, wiazanie, string.Empty);
             host.Open();
             _hosty.Add(host);
         }

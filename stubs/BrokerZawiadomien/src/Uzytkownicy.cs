@@ -1,19 +1,18 @@
 // Stand-in for the broker's notification services: its users (from App.config) and the system each speaks for.
 // Callers send their name and password as HTTP Basic credentials (the clients' UsernameToken over
-// TransportCredentialOnly); the transport checks them through Validate, and each operation reads the caller from
-// the request again, because Mono's HTTP listener still hands on a request whose check failed (as a 401 reply).
+// TransportCredentialOnly), which a client sends once challenged. The services check them themselves: the
+// transport's own Basic check under Mono answers 401 before reading the request and then closes the connection
+// under a client that reuses it, so a request without valid credentials is read whole and answered 401 here.
 using System;
 using System.Collections.Generic;
-using System.IdentityModel.Selectors;
-using System.IdentityModel.Tokens;
+using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Text;
-using Pelrenor.JALLANIA.Broker.Definicje.Wspolne;
 
 namespace BrokerZawiadomien
 {
-    public class Uzytkownicy : UserNamePasswordValidator
+    public class Uzytkownicy
     {
         private readonly IDictionary<string, string> _hasla;
         private readonly IDictionary<string, string> _systemy;
@@ -45,25 +44,27 @@ namespace BrokerZawiadomien
             return system != null && _systemy.Values.Contains(system);
         }
 
-        public override void Validate(string nazwaUzytkownika, string haslo)
-        {
-            if (!CzyPoprawne(nazwaUzytkownika, haslo))
-                throw new SecurityTokenValidationException("Nieznany użytkownik lub błędne hasło.");
-        }
-
         /// <summary>
-        /// The system of the user whose Basic credentials the current request carries.
+        /// The system of the user whose Basic credentials the current request carries; without valid ones, null,
+        /// and the reply becomes a 401 challenge (the operation then answers nothing).
         /// </summary>
         public string SystemWywolujacego()
         {
             var zadanie = OperationContext.Current.IncomingMessageProperties[HttpRequestMessageProperty.Name] as HttpRequestMessageProperty;
             var naglowek = zadanie == null ? null : zadanie.Headers["Authorization"];
-            if (naglowek == null || !naglowek.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
-                throw Wyjatek.BrakNazwyUwierzytelnionegoUzytkownika();
-            var czesci = Encoding.UTF8.GetString(Convert.FromBase64String(naglowek.Substring(6).Trim())).Split(new[] { ':' }, 2);
-            string system;
-            if (czesci.Length < 2 || !CzyPoprawne(czesci[0], czesci[1]) || !_systemy.TryGetValue(czesci[0], out system))
-                throw Wyjatek.BrakPrawDostepuDoUslugSystemuJallania();
+            string system = null;
+            if (naglowek != null && naglowek.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
+            {
+                var czesci = Encoding.UTF8.GetString(Convert.FromBase64String(naglowek.Substring(6).Trim())).Split(new[] { ':' }, 2);
+                if (czesci.Length < 2 || !CzyPoprawne(czesci[0], czesci[1]) || !_systemy.TryGetValue(czesci[0], out system))
+                    system = null;
+            }
+            if (system == null)
+            {
+                var odpowiedz = new HttpResponseMessageProperty { StatusCode = HttpStatusCode.Unauthorized };
+                odpowiedz.Headers.Add("WWW-Authenticate", "Basic realm=\"BrokerZawiadomien\"");
+                OperationContext.Current.OutgoingMessageProperties[HttpResponseMessageProperty.Name] = odpowiedz;
+            }
             return system;
         }
 

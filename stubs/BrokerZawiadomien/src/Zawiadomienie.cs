@@ -22,7 +22,10 @@ namespace BrokerZawiadomien
 
         public PobierzInformacjeOZawiadomieniuObiektOdpowiedzi PobierzInformacjeOZawiadomieniu(PobierzInformacjeOZawiadomieniuObiektZapytania zapytanie)
         {
-            var zapis = _magazyn.Pobierz(zapytanie.IdentyfikatorZawiadomienia, _uzytkownicy.SystemWywolujacego());
+            var system = _uzytkownicy.SystemWywolujacego();
+            if (system == null)
+                return null;
+            var zapis = _magazyn.Pobierz(zapytanie.IdentyfikatorZawiadomienia, system);
             return new PobierzInformacjeOZawiadomieniuObiektOdpowiedzi
             {
                 IdentyfikatorZawiadomienia = zapytanie.IdentyfikatorZawiadomienia,
@@ -35,7 +38,10 @@ namespace BrokerZawiadomien
 
         public PobierzPaczkeZawiadomieniaObiektOdpowiedzi PobierzPaczkeZawiadomienia(PobierzPaczkeZawiadomieniaObiektZapytania zapytanie)
         {
-            var zapis = _magazyn.Pobierz(zapytanie.IdentyfikatorZawiadomienia, _uzytkownicy.SystemWywolujacego());
+            var system = _uzytkownicy.SystemWywolujacego();
+            if (system == null)
+                return null;
+            var zapis = _magazyn.Pobierz(zapytanie.IdentyfikatorZawiadomienia, system);
             return new PobierzPaczkeZawiadomieniaObiektOdpowiedzi
             {
                 IdentyfikatorZawiadomienia = zapytanie.IdentyfikatorZawiadomienia,
