@@ -59,12 +59,16 @@ namespace BrokerZawiadomien
                 if (czesci.Length < 2 || !CzyPoprawne(czesci[0], czesci[1]) || !_systemy.TryGetValue(czesci[0], out system))
                     system = null;
             }
+            // Each reply closes its connection: Mono's listener drops idle ones, which Mono's client then reuses and
+            // waits on until its timeout.
+            var odpowiedz = new HttpResponseMessageProperty();
+            odpowiedz.Headers.Add("Connection", "close");
             if (system == null)
             {
-                var odpowiedz = new HttpResponseMessageProperty { StatusCode = HttpStatusCode.Unauthorized };
+                odpowiedz.StatusCode = HttpStatusCode.Unauthorized;
                 odpowiedz.Headers.Add("WWW-Authenticate", "Basic realm=\"BrokerZawiadomien\"");
-                OperationContext.Current.OutgoingMessageProperties[HttpResponseMessageProperty.Name] = odpowiedz;
             }
+            OperationContext.Current.OutgoingMessageProperties[HttpResponseMessageProperty.Name] = odpowiedz;
             return system;
         }
 
