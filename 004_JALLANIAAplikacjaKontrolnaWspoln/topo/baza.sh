@@ -1,7 +1,7 @@
 #!/bin/sh
 # Local database of the topological verification (004's NadzorcaProcesuKontroliTopologicznej runs this script
 # as <exe>/topo/<DatabaseExe> with DatabaseArg, and again with DatabaseStopArg):
-#   baza.sh start PORT  makes the PostgreSQL cluster on first use in the folder "dane" beside this script, starts it
+#   baza.sh start PORT  makes the PostgreSQL cluster on first use in the folder "dane" beside this script (see below), starts it
 #                       on 127.0.0.1:PORT, makes the database "topologia" with PostGIS and (re)creates the schema
 #                       "konfiguracja" from konfiguracja.sql beside this script;
 #   baza.sh stop        stops it.
@@ -10,6 +10,10 @@
 set -e
 KATALOG="$(cd "$(dirname "$0")" && pwd)"
 DANE="$KATALOG/dane"
+# Where the postgres user can't reach this folder (e.g. under /root), the cluster is kept in /var/tmp instead.
+if [ "$(id -u)" = 0 ] && ! runuser -u postgres -- test -x "$KATALOG"; then
+  DANE="/var/tmp/jallania-topologia-$(printf %s "$KATALOG" | md5sum | cut -c1-12)"
+fi
 BIN="/usr/lib/postgresql/$(ls /usr/lib/postgresql | sort -V | tail -n 1)/bin"
 jako() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
 
