@@ -27,6 +27,14 @@ namespace JALLANIA.Tests.AplikacjaKontrolna
         {
             var plikParametrow = Path.Combine(_katalog, "params.bat");
             File.WriteAllLines(plikParametrow, liniePlikuParametrow);
+            return UruchomProgram(plikParametrow);
+        }
+
+        /// <summary>
+        /// Runs 008's Main on a parameters file and returns what it wrote to the console.
+        /// </summary>
+        internal static string UruchomProgram(string plikParametrow)
+        {
             var main = Type.GetType("JALLANIA.AplikacjaKontrolna.Program, JALLANIA.AplikacjaKontrolna")
                 .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             var wyjscie = new StringWriter();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using GaltaLix.SKD.Common.BusinessLogic.Control;
@@ -142,7 +141,7 @@ namespace JALLANIA.Tests.AplikacjaKontrolnaGUI
             var generator = new GeneratorPlików(plikPolecen);
             generator.DodajPlik(plik);
             Assert.Equal(string.Empty, generator.GenerujBatch(_ustawienia.KatalogRaportow));
-            var wyjscie = Uruchom008(plikPolecen);
+            var wyjscie = JALLANIA.Tests.AplikacjaKontrolna.AplikacjaKontrolnaTests.UruchomProgram(plikPolecen);
 
             Assert.Contains("Udało się przeprowadzić proces kontroli", wyjscie);
             Assert.Single(Directory.GetFiles(_ustawienia.KatalogRaportow, "dzialki_RaportNiezgodnosci_*.pdf"));
@@ -153,25 +152,5 @@ namespace JALLANIA.Tests.AplikacjaKontrolnaGUI
 
         private static IEnumerable<WezelDrzewkaWeryfikacji> Wezly(IEnumerable<WezelDrzewkaWeryfikacji> wezly) =>
             wezly.SelectMany(w => new[] { w }.Concat(w is IWezelZDziecmi z ? Wezly(z.Dzieci) : Enumerable.Empty<WezelDrzewkaWeryfikacji>()));
-
-        private static string Uruchom008(string plikPolecen)
-        {
-            var main = Type.GetType("JALLANIA.AplikacjaKontrolna.Program, JALLANIA.AplikacjaKontrolna")
-                .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            var wyjscie = new StringWriter();
-            var (staraKonsola, stareWejscie) = (Console.Out, Console.In);
-            Console.SetOut(wyjscie);
-            Console.SetIn(new StringReader(string.Empty));
-            try
-            {
-                main.Invoke(null, new object[] { new[] { plikPolecen } });
-            }
-            finally
-            {
-                Console.SetOut(staraKonsola);
-                Console.SetIn(stareWejscie);
-            }
-            return wyjscie.ToString();
-        }
     }
 }
