@@ -16,8 +16,8 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Widoki
     {
         private readonly Prezenterzy.PrzegladanieZlecenWeryfikacjiIntegralnosci _prezenter =
             new Prezenterzy.PrzegladanieZlecenWeryfikacjiIntegralnosci(new UstawieniaAplikacji());
-        private readonly DateTimePicker _dataOd = new DateTimePicker { Location = new Point(40, 12), Width = 130, Value = DateTime.Today.AddDays(-7) };
-        private readonly DateTimePicker _dataDo = new DateTimePicker { Location = new Point(210, 12), Width = 130, Value = DateTime.Today };
+        private readonly DateTimePicker _dataOd = new DateTimePicker { Location = new Point(40, 12), Width = 130, Format = DateTimePickerFormat.Short, Value = DateTime.Today.AddDays(-7) };
+        private readonly DateTimePicker _dataDo = new DateTimePicker { Location = new Point(210, 12), Width = 130, Format = DateTimePickerFormat.Short, Value = DateTime.Today };
         private readonly DataGridView _zlecenia = new DataGridView
         {
             Location = new Point(12, 44), Size = new Size(560, 240), ReadOnly = true, AllowUserToAddRows = false,
