@@ -46,6 +46,9 @@ namespace UslugiEwidencji
         private void Otworz(Type kontrakt, object usluga, Uri adres)
         {
             var host = new ServiceHost(usluga, adres);
+            // Mono's host answers any exception but a declared FaultException<T>, a plain FaultException too, with a
+            // generic internal-error fault; this lets a refusal carry its reason (e.g. a wrong password) to the caller.
+            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().IncludeExceptionDetailInFaults = true;
             host.AddServiceEndpoint(kontrakt, new BasicHttpBinding(), string.Empty);
             host.Open();
             _hosty.Add(host);
