@@ -1,11 +1,13 @@
 // Example: logs a user in to the land-register services through 019's BrabedexAdminLogowanie (endpoint and
-// base URL from 019's App.config), lists the user's registered operations and logs out.
+// base URL from 019's App.config), registers one business event through 016's KlientInterfejsu, lists the user's
+// registered operations and logs out.
 // Usage: mono PrzykladLogowania.exe <user> <password>
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using GaltaLix.BRABEDEX.Dormero.WcfProxy;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.UserRights;
+using Pelrenor.JALLANIA.Broker.Adaptery.RejestrOperacjiBiznesowych;
 
 namespace PrzykladLogowania
 {
@@ -32,6 +34,8 @@ namespace PrzykladLogowania
                 return 1;
             }
             Console.WriteLine("Zalogowano " + sesja.USERNAME + ", sesja " + sesja.SRV_SESSION);
+            new KlientInterfejsu(sesja.SRV_SESSION).ZarejestrujZdarzenie(sesja.USERNAME, EKodZdarzenia.PobranieInformacjiOSystemie, null);
+            Console.WriteLine("Zarejestrowano zdarzenie " + EKodZdarzenia.PobranieInformacjiOSystemie);
             Console.WriteLine("Operacje użytkownika: " + string.Join(", ", logowanie.PodajListeOpracji(sesja)));
             logowanie.WylogujUzytkownika(sesja);
             Console.WriteLine("Wylogowano.");
