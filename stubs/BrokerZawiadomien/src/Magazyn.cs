@@ -29,11 +29,14 @@ namespace BrokerZawiadomien
     {
         private static readonly DataContractSerializer Serializator = new DataContractSerializer(typeof(ZapisZawiadomienia));
         private readonly string _katalog;
+        private readonly IDictionary<string, string> _przestrzenieNazw;
         private readonly Dictionary<int, ZapisZawiadomienia> _zawiadomienia = new Dictionary<int, ZapisZawiadomienia>();
 
-        public Magazyn(string katalog)
+        /// <param name="przestrzenieNazw">system id -> the IIP namespace of its EGiB data</param>
+        public Magazyn(string katalog, IDictionary<string, string> przestrzenieNazw = null)
         {
             _katalog = katalog;
+            _przestrzenieNazw = przestrzenieNazw ?? new Dictionary<string, string>();
             Directory.CreateDirectory(katalog);
             foreach (var plik in Directory.GetFiles(katalog, "zawiadomienie.xml", SearchOption.AllDirectories))
                 using (var strumien = File.OpenRead(plik))
@@ -44,15 +47,18 @@ namespace BrokerZawiadomien
         }
 
         /// <summary>
-        /// Checks the package with 022 (archive, header schema, signature, file digests, content schema of the type);
-        /// a package with a critical finding is refused with the findings. Otherwise the notification gets the next
-        /// number, is kept with its package and is handed to the addressee.
+        /// Checks the package with 022 (archive, header schema, signature, file digests, content schema of the type;
+        /// as the broker does, with the sending system's TERYT, its id, and namespace, so an EGiB package's data is
+        /// checked in that namespace, 006); a package with a critical finding is refused with the findings. Otherwise
+        /// the notification gets the next number, is kept with its package and is handed to the addressee.
         /// </summary>
         public ZapisZawiadomienia Zarejestruj(string nadawca, string tytul, ETypZawiadomienia typ, string adresat, string plikPaczki)
         {
             if (string.IsNullOrEmpty(tytul))
                 throw Wyjatek.BrakTytuluZawiadomienia();
-            var raport = Adapter.SprawdzPaczkeZawiadomienia(plikPaczki, typ);
+            string przestrzenNazw;
+            _przestrzenieNazw.TryGetValue(nadawca, out przestrzenNazw);
+            var raport = Adapter.SprawdzPaczkeZawiadomienia(plikPaczki, typ, nadawca, przestrzenNazw);
             var bledy = raport == null ? new Komunikat[0] : raport.Sekcje.SelectMany(s => s.ListaKomunikatow).Where(k => k.TypKomunikatu == ETypKomunikatu.Krytyczny).ToArray();
             if (bledy.Length > 0)
                 throw Wyjatek.BladSystemowy("Paczka zawiadomienia nie przeszła sprawdzenia: " + string.Join(" ", bledy.Select(k => k.Tresc)));

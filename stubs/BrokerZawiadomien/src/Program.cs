@@ -9,8 +9,8 @@ namespace BrokerZawiadomien
     public static class Program
     {
         /// <summary>
-        /// Reads the port, the users, their systems and the folders (relative ones under the program's folder) from
-        /// App.config, serves http://127.0.0.1:&lt;Port&gt;/JALLANIA/v1/ until stopped.
+        /// Reads the port, the users, their systems, the systems' namespaces and the folders (relative ones under the
+        /// program's folder) from App.config, serves http://127.0.0.1:&lt;Port&gt;/JALLANIA/v1/ until stopped.
         /// </summary>
         public static void Main()
         {
@@ -18,7 +18,7 @@ namespace BrokerZawiadomien
             var adresBazowy = new Uri("http://127.0.0.1:" + ustawienia["Port"] + "/JALLANIA/v1/");
             var katalogFtp = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ustawienia["KatalogFtp"]);
             Directory.CreateDirectory(katalogFtp);
-            using (var serwer = new SerwerBrokera(Uzytkownicy.CzytajPary(ustawienia["Uzytkownicy"]), Uzytkownicy.CzytajPary(ustawienia["Systemy"]), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ustawienia["Magazyn"]), katalogFtp))
+            using (var serwer = new SerwerBrokera(Uzytkownicy.CzytajPary(ustawienia["Uzytkownicy"]), Uzytkownicy.CzytajPary(ustawienia["Systemy"]), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ustawienia["Magazyn"]), katalogFtp, Uzytkownicy.CzytajPary(ustawienia["PrzestrzenieNazw"])))
             {
                 serwer.Uruchom(adresBazowy);
                 Console.WriteLine("Broker zawiadomień (stand-in) pod " + adresBazowy + ", folder FTP " + katalogFtp);

@@ -22,10 +22,11 @@ namespace BrokerZawiadomien
         /// <param name="systemy">user name -> the system id the user speaks for</param>
         /// <param name="katalogMagazynu">folder the notifications are kept in</param>
         /// <param name="katalogFtp">folder the FTP server stores uploaded packages in</param>
-        public SerwerBrokera(IDictionary<string, string> hasla, IDictionary<string, string> systemy, string katalogMagazynu, string katalogFtp)
+        /// <param name="przestrzenieNazw">system id -> the IIP namespace of its EGiB data</param>
+        public SerwerBrokera(IDictionary<string, string> hasla, IDictionary<string, string> systemy, string katalogMagazynu, string katalogFtp, IDictionary<string, string> przestrzenieNazw = null)
         {
             _uzytkownicy = new Uzytkownicy(hasla, systemy);
-            _magazyn = new Magazyn(katalogMagazynu);
+            _magazyn = new Magazyn(katalogMagazynu, przestrzenieNazw);
             _katalogFtp = katalogFtp;
         }
 
