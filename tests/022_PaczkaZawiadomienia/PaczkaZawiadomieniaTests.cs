@@ -18,14 +18,23 @@ namespace JALLANIA.Tests.PaczkaZawiadomienia
 
         public PaczkaZawiadomieniaTests()
         {
-            Directory.CreateDirectory(_katalog);
-            var gml = Path.Combine(_katalog, "dzialka.gml");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "022_PaczkaZawiadomienia", "dzialka.gml"), gml);
-            _paczka = Path.Combine(_katalog, "paczka.zip");
+            _paczka = Spakuj(_katalog, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "022_PaczkaZawiadomienia", "dzialka.gml")));
+        }
+
+        /// <summary>
+        /// A signed package of the GML text as dzialka.gml, made in the folder.
+        /// </summary>
+        private static string Spakuj(string katalog, string tekstGml)
+        {
+            Directory.CreateDirectory(katalog);
+            var gml = Path.Combine(katalog, "dzialka.gml");
+            File.WriteAllText(gml, tekstGml);
+            var paczka = Path.Combine(katalog, "paczka.zip");
 
             var naglowek = new NaglowekZawiadomienia { Metryka = new Metryka { IdentyfikatorZmiany = "ZM-1", NumerKolejny = 1 } };
             naglowek.WykazPlikowZawiadomienia.Add(new PozycjaWykazuPlikow { NazwaPliku = gml, RodzajPliku = RodzajPliku.DokumentZawiadomienia });
-            Adapter.GenerujPaczkeZawiadomienia(naglowek, Certyfikat, _paczka);
+            Adapter.GenerujPaczkeZawiadomienia(naglowek, Certyfikat, paczka);
+            return paczka;
         }
 
         public void Dispose()
@@ -63,6 +72,18 @@ namespace JALLANIA.Tests.PaczkaZawiadomienia
             }
 
             Assert.True(MaBlad(Adapter.SprawdzPaczkeZawiadomienia(_paczka, ETypZawiadomienia.Egib2Jallania), "weryfikacji podpisu"));
+        }
+
+        [Fact]
+        public void PaczkaEgibZInnaPrzestrzeniaNazwJestSprawdzanaWPrzestrzeniNazwSystemuNadawcy()
+        {
+            // As the broker checks a county's package: with its TERYT and its system's namespace; dzialka.gml has
+            // PL.PZGiK.1.EGiB.
+            Assert.Null(Adapter.SprawdzPaczkeZawiadomienia(_paczka, ETypZawiadomienia.Egib2Jallania, "1465", "PL.PZGiK.1465.EGIB"));
+
+            // A finding in the data names its object in the namespace the data was checked in.
+            var bledna = Spakuj(Path.Combine(_katalog, "bledna"), File.ReadAllText(Path.Combine(_katalog, "dzialka.gml")).Replace("<egb:idDzialki>", "<bt:nieznany/><egb:idDzialki>"));
+            Assert.True(MaBlad(Adapter.SprawdzPaczkeZawiadomienia(bledna, ETypZawiadomienia.Egib2Jallania, "1465", "PL.PZGiK.1465.EGIB"), "identyfikator obiektu PL.PZGiK.1465.EGIB:D1:"));
         }
 
         [Fact]
