@@ -111,7 +111,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
         /// The outcome cell is filled only for a control that passed and has an interpretation. It
         /// is left empty for any interpretation other than passed or failed.
         /// </summary>
-        private static string DajWynikWeryfikacji(ControlResult wynikKontroli)
+        internal static string DajWynikWeryfikacji(ControlResult wynikKontroli)
         {
             if (wynikKontroli.Result != EControlResult.Performed)
             {
@@ -148,7 +148,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
             return null;
         }
 
-        private static string DajIdObiektu(WierszRaportuTabelarycznego wiersz)
+        internal static string DajIdObiektu(WierszRaportuTabelarycznego wiersz)
         {
             // The ID cell stays empty only when all three parts are missing. Otherwise missing
             // parts show as empty slots in the format.

@@ -308,8 +308,9 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
         }
 
         /// <summary>
-        /// Adds the verification type, and the object kind when one is known, as attributes on each
-        /// control's node in the report XML. The node is created if the generator provided none.
+        /// Adds the verification type, the object kind when one is known and the result in the CSV's
+        /// words as attributes on each control's node in the report XML, and the objects the CSV
+        /// names as its children. The node is created if the generator provided none.
         /// </summary>
         private static void GeneratorRaportuOnControlDataNodeCreated(object sender, ControlDataNodeCreatedEventArgs controlDataNodeCreatedEventArgs)
         {
@@ -327,6 +328,21 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
             if (rodzajObiektu != null)
             {
                 element.SetAttribute("rodzajObiektu", rodzajObiektu);
+            }
+
+            // The result in the CSV's words and, as Obiekt children, the objects the CSV names.
+            var wynikKontroli = controlDataNodeCreatedEventArgs.ControlResult;
+            element.SetAttribute("wynik", GeneratorRaportuTabelarycznego.DajWynikWeryfikacji(wynikKontroli) ?? string.Empty);
+            var dostawcaSzczegolow = kontrola as IDostawcaSzczegolowRaportuTabelarycznego;
+            if (wynikKontroli.Result == EControlResult.Performed && dostawcaSzczegolow != null)
+            {
+                foreach (var wiersz in dostawcaSzczegolow.DajSzczegoly(wynikKontroli))
+                {
+                    var obiekt = controlDataNodeCreatedEventArgs.ControlReportDocument.CreateElement("Obiekt");
+                    obiekt.SetAttribute("id", GeneratorRaportuTabelarycznego.DajIdObiektu(wiersz) ?? string.Empty);
+                    obiekt.SetAttribute("opis", wiersz.DodatkoweInformacje ?? string.Empty);
+                    element.AppendChild(obiekt);
+                }
             }
         }
 

@@ -1,7 +1,10 @@
 <?xml version="1.0" encoding="utf-8"?>
-<!-- Full report: the control report XML (ControlResultReportGenerator, with typWeryfikacji and
-     rodzajObiektu on each ControlData node) turned into iText's XML document format, which
-     iTextWrapper renders to PDF (not indented: iText reads whitespace between table rows and cells as text). Fonts name the Cp1250 code page for Polish letters. -->
+<!-- Full report: the control report XML (ControlResultReportGenerator, with typWeryfikacji,
+     rodzajObiektu, wynik - the CSV's result - and the CSV's objects as Obiekt children on each
+     ControlData node) turned into iText's XML document format, which iTextWrapper renders to PDF
+     (not indented: iText reads whitespace between table rows and cells as text). Fonts name the
+     Cp1250 code page for Polish letters, so only Polish texts are printed (not the engine's
+     result descriptions). "Niezgodności" lists the controls not carried out or not positive. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="xml" indent="no" encoding="utf-8"/>
   <xsl:param name="nazwaPliku"/>
@@ -27,37 +30,36 @@
           <row>
             <xsl:call-template name="komorka"><xsl:with-param name="tekst" select="@executorName"/></xsl:call-template>
             <xsl:call-template name="komorka"><xsl:with-param name="tekst" select="@name"/></xsl:call-template>
-            <xsl:call-template name="komorka"><xsl:with-param name="tekst">
-              <xsl:choose>
-                <xsl:when test="@result = 'Performed'">Przeprowadzono</xsl:when>
-                <xsl:when test="@result = 'Aborted'">Przerwano</xsl:when>
-                <xsl:otherwise>Nie można było przeprowadzić</xsl:otherwise>
-              </xsl:choose>
-            </xsl:with-param></xsl:call-template>
-            <xsl:call-template name="komorka"><xsl:with-param name="tekst">
-              <xsl:choose>
-                <xsl:when test="@interpretation = 'Positive'">Pozytywny</xsl:when>
-                <xsl:when test="@interpretation = 'Negative'">Negatywny</xsl:when>
-                <xsl:otherwise><xsl:value-of select="@interpretation"/></xsl:otherwise>
-              </xsl:choose>
-            </xsl:with-param></xsl:call-template>
+            <xsl:call-template name="komorka"><xsl:with-param name="tekst"><xsl:call-template name="status"/></xsl:with-param></xsl:call-template>
+            <xsl:call-template name="komorka"><xsl:with-param name="tekst" select="ControlData/@wynik"/></xsl:call-template>
             <xsl:call-template name="komorka"><xsl:with-param name="tekst" select="ControlData/@typWeryfikacji"/></xsl:call-template>
           </row>
         </xsl:for-each>
       </table>
-      <xsl:if test="ControlResult[Phrase or @resultDescription != '']">
+      <xsl:variable name="niezgodnosci" select="ControlResult[@result != 'Performed' or @interpretation != 'Positive']"/>
+      <xsl:if test="$niezgodnosci">
         <paragraph font="Helvetica" encoding="Cp1250" size="12" style="bold">Niezgodności</paragraph>
-        <xsl:for-each select="ControlResult[Phrase or @resultDescription != '']">
+        <xsl:for-each select="$niezgodnosci">
           <paragraph font="Helvetica" encoding="Cp1250" size="9" style="bold"><xsl:value-of select="@name"/></paragraph>
-          <xsl:if test="@resultDescription != ''">
-            <paragraph font="Helvetica" encoding="Cp1250" size="8"><xsl:value-of select="@resultDescription"/></paragraph>
-          </xsl:if>
+          <paragraph font="Helvetica" encoding="Cp1250" size="8"><xsl:call-template name="status"/>
+            <xsl:if test="ControlData/@wynik != ''">: <xsl:value-of select="ControlData/@wynik"/></xsl:if></paragraph>
           <xsl:for-each select="Phrase">
             <paragraph font="Helvetica" encoding="Cp1250" size="8" indentationleft="10"><xsl:value-of select="@text"/></paragraph>
+          </xsl:for-each>
+          <xsl:for-each select="ControlData/Obiekt">
+            <paragraph font="Helvetica" encoding="Cp1250" size="8" indentationleft="10"><xsl:value-of select="@id"/>
+              <xsl:if test="@opis != ''"> - <xsl:value-of select="@opis"/></xsl:if></paragraph>
           </xsl:for-each>
         </xsl:for-each>
       </xsl:if>
     </itext>
+  </xsl:template>
+  <xsl:template name="status">
+    <xsl:choose>
+      <xsl:when test="@result = 'Performed'">Przeprowadzono</xsl:when>
+      <xsl:when test="@result = 'Aborted'">Przerwano</xsl:when>
+      <xsl:otherwise>Nie można było przeprowadzić</xsl:otherwise>
+    </xsl:choose>
   </xsl:template>
   <xsl:template name="naglowek">
     <xsl:param name="tekst"/>
