@@ -51,14 +51,73 @@
       <rodzaj><xsl:value-of select="egb:rodzajWgKST"/></rodzaj>
       <xsl:if test="egb:liczbaKondygnacjiNadziemnych"><liczbaKondygnacji><xsl:value-of select="egb:liczbaKondygnacjiNadziemnych"/></liczbaKondygnacji></xsl:if>
       <xsl:call-template name="ref"><xsl:with-param name="nazwa" select="'dzialka'"/><xsl:with-param name="el" select="egb:dzialkaZabudowana[1]"/></xsl:call-template>
+      <xsl:call-template name="ref"><xsl:with-param name="nazwa" select="'pPrawUtwWerObiektu_idObiektu'"/><xsl:with-param name="el" select="egb:podstawaPrawnaUtworzeniaWersjiObiektu"/></xsl:call-template>
     </EGB_Budynek>
   </xsl:template>
   <xsl:template match="egb:EGB_Lokal">
     <EGB_Lokal><xsl:call-template name="id"/>
       <idLokalu><xsl:value-of select="egb:idLokalu"/></idLokalu>
-      <xsl:if test="egb:numerKW"><numerKW><xsl:value-of select="egb:numerKW"/></numerKW></xsl:if>
-      <xsl:call-template name="ref"><xsl:with-param name="nazwa" select="'budynek'"/><xsl:with-param name="el" select="egb:budynekZWyodrebnionymLokalem"/></xsl:call-template>
+      <xsl:call-template name="ref"><xsl:with-param name="nazwa" select="'budZWyodrebLok_idObiektu'"/><xsl:with-param name="el" select="egb:budynekZWyodrebnionymLokalem"/></xsl:call-template>
     </EGB_Lokal>
+    <xsl:for-each select="egb:numerKW"><xsl:call-template name="wartosc"><xsl:with-param name="tabela" select="'EGB_Lokal'"/><xsl:with-param name="atrybut" select="'numerKW'"/></xsl:call-template></xsl:for-each>
+    <xsl:for-each select="egb:numerEKW"><xsl:call-template name="wartosc"><xsl:with-param name="tabela" select="'EGB_Lokal'"/><xsl:with-param name="atrybut" select="'numerEKW'"/></xsl:call-template></xsl:for-each>
+  </xsl:template>
+  <xsl:template match="egb:EGB_OsobaFizyczna|egb:EGB_Malzenstwo|egb:EGB_Instytucja">
+    <xsl:call-template name="podmiot"><xsl:with-param name="tabela" select="local-name()"/></xsl:call-template>
+  </xsl:template>
+  <xsl:template match="egb:EGB_PodmiotGrupowy">
+    <xsl:call-template name="podmiot"><xsl:with-param name="tabela" select="'EGB_PodGrup'"/></xsl:call-template>
+  </xsl:template>
+  <xsl:template name="podmiot">
+    <xsl:param name="tabela"/>
+    <xsl:element name="{$tabela}"><xsl:call-template name="id"/>
+      <xsl:if test="egb:status"><status><xsl:value-of select="egb:status"/></status></xsl:if>
+    </xsl:element>
+  </xsl:template>
+  <xsl:template match="egb:EGB_UdzialWlasnosci">
+    <EGB_UdzWlas><xsl:call-template name="id"/>
+      <xsl:call-template name="podmiotUdzialu"><xsl:with-param name="grupa" select="'Podmiot_podGrup_ref_IdOb'"/></xsl:call-template>
+    </EGB_UdzWlas>
+    <xsl:for-each select="egb:udzialGospodarowania"><xsl:call-template name="wartosc"><xsl:with-param name="tabela" select="'EGB_UdzWlas'"/>
+      <xsl:with-param name="atrybut" select="'GoNiSPLubJST'"/><xsl:with-param name="kolumna" select="'udzGoNiSPLubJST_idObiektu'"/></xsl:call-template></xsl:for-each>
+    <xsl:for-each select="egb:udzialWeWladaniu"><xsl:call-template name="wartosc"><xsl:with-param name="tabela" select="'EGB_UdzWlas'"/>
+      <xsl:with-param name="atrybut" select="'udzWeWladGr'"/><xsl:with-param name="kolumna" select="'udzWeWladGr_idObiektu'"/></xsl:call-template></xsl:for-each>
+  </xsl:template>
+  <xsl:template match="egb:EGB_UdzialGospodarowaniaNieruchomosciaSPLubJST">
+    <EGB_UdzGosNiSPLubJST><xsl:call-template name="id"/>
+      <xsl:call-template name="podmiotUdzialu"><xsl:with-param name="grupa" select="'Podmiot_podGrup_idObiektu'"/></xsl:call-template>
+    </EGB_UdzGosNiSPLubJST>
+  </xsl:template>
+  <xsl:template match="egb:EGB_UdzialWeWladaniuNieruchomosciaSPLubJST">
+    <EGB_UdzWeWladNiSPJST><xsl:call-template name="id"/>
+      <xsl:call-template name="podmiotUdzialu"><xsl:with-param name="osoba" select="'Podmiot_osobaFiz_ref_IdOb'"/><xsl:with-param name="grupa" select="'Podmiot_podGrup_ref_IdO'"/></xsl:call-template>
+    </EGB_UdzWeWladNiSPJST>
+  </xsl:template>
+  <!-- The share's subject in the column of its kind (the owner's, manager's and possessor's tables name
+       the person's and the group's columns each their own way). -->
+  <xsl:template name="podmiotUdzialu">
+    <xsl:param name="osoba" select="'Podmiot_osobaFiz_idObiektu'"/><xsl:param name="grupa"/>
+    <xsl:call-template name="ref"><xsl:with-param name="nazwa" select="$osoba"/><xsl:with-param name="el" select="egb:osobaFizyczna"/></xsl:call-template>
+    <xsl:call-template name="ref"><xsl:with-param name="nazwa" select="'Podmiot_mal_idObiektu'"/><xsl:with-param name="el" select="egb:malzenstwo"/></xsl:call-template>
+    <xsl:call-template name="ref"><xsl:with-param name="nazwa" select="$grupa"/><xsl:with-param name="el" select="egb:podmiotGrupowy"/></xsl:call-template>
+    <xsl:call-template name="ref"><xsl:with-param name="nazwa" select="'Podmiot_instytucja_idObiektu'"/><xsl:with-param name="el" select="egb:instytucja"/></xsl:call-template>
+  </xsl:template>
+  <xsl:template match="egb:EGB_Zmiana">
+    <EGB_Zmiana><xsl:call-template name="id"/></EGB_Zmiana>
+    <xsl:for-each select="egb:dokument"><xsl:call-template name="wartosc"><xsl:with-param name="tabela" select="'EGB_Zmiana'"/>
+      <xsl:with-param name="atrybut" select="'dok'"/><xsl:with-param name="kolumna" select="'dok_idObiektu'"/></xsl:call-template></xsl:for-each>
+    <xsl:for-each select="egb:operatTechniczny"><xsl:call-template name="wartosc"><xsl:with-param name="tabela" select="'EGB_Zmiana'"/>
+      <xsl:with-param name="atrybut" select="'OT'"/><xsl:with-param name="kolumna" select="'OT_idObiektu'"/></xsl:call-template></xsl:for-each>
+  </xsl:template>
+  <xsl:template match="egb:EGB_Dokument">
+    <BT_Dokument><xsl:call-template name="id"/>
+      <xsl:if test="egb:dataDokumentu"><dataDok><xsl:value-of select="egb:dataDokumentu"/></dataDok></xsl:if>
+    </BT_Dokument>
+  </xsl:template>
+  <xsl:template match="egb:EGB_OperatTechniczny">
+    <EGB_OperatTechniczny><xsl:call-template name="id"/>
+      <xsl:if test="egb:dataSporzadzenia"><dataSporzadzenia><xsl:value-of select="egb:dataSporzadzenia"/></dataSporzadzenia></xsl:if>
+    </EGB_OperatTechniczny>
   </xsl:template>
   <xsl:template name="idObiektu">
     <xsl:value-of select="concat(egb:idIIP/bt:BT_Identyfikator/bt:przestrzenNazw, ':', egb:idIIP/bt:BT_Identyfikator/bt:lokalnyId)"/>
@@ -71,6 +130,17 @@
     <przestrzenNazw><xsl:value-of select="egb:idIIP/bt:BT_Identyfikator/bt:przestrzenNazw"/></przestrzenNazw>
     <xsl:if test="egb:idIIP/bt:BT_Identyfikator/bt:wersjaId"><wersjaId><xsl:value-of select="egb:idIIP/bt:BT_Identyfikator/bt:wersjaId"/></wersjaId>
       <wersjaId_s><xsl:value-of select="egb:idIIP/bt:BT_Identyfikator/bt:wersjaId"/></wersjaId_s></xsl:if>
+    <xsl:if test="egb:startWersjaObiekt"><startWersjaObiekt><xsl:value-of select="egb:startWersjaObiekt"/></startWersjaObiekt></xsl:if>
+  </xsl:template>
+  <!-- A row of a multi-valued attribute (the context node) of an object: table <tabela>_<atrybut> with
+       the object's id and version start, and for a reference the referenced id in column kolumna. -->
+  <xsl:template name="wartosc">
+    <xsl:param name="tabela"/><xsl:param name="atrybut"/><xsl:param name="kolumna"/>
+    <xsl:element name="{$tabela}_{$atrybut}">
+      <xsl:element name="{$tabela}_idObiektu"><xsl:for-each select=".."><xsl:call-template name="idObiektu"/></xsl:for-each></xsl:element>
+      <xsl:if test="../egb:startWersjaObiekt"><startWersjaObiekt><xsl:value-of select="../egb:startWersjaObiekt"/></startWersjaObiekt></xsl:if>
+      <xsl:if test="$kolumna"><xsl:element name="{$kolumna}"><xsl:value-of select="f:GetObjectIdFromHref(string(@xlink:href))"/></xsl:element></xsl:if>
+    </xsl:element>
   </xsl:template>
   <xsl:template name="ref">
     <xsl:param name="nazwa"/><xsl:param name="el"/>

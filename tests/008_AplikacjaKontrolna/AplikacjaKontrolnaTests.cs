@@ -86,6 +86,88 @@ namespace JALLANIA.Tests.AplikacjaKontrolna
             Assert.DoesNotContain(csv, linia => linia.Contains(";D1;"));
         }
 
+        /// <summary>
+        /// The five controls on shares, units and documents with the example's planted faults, and the
+        /// parcel's land register number: control name, then its object, in the CSV row and in that order
+        /// under the PDF's "Niezgodności".
+        /// </summary>
+        private static readonly (string Kontrola, string Obiekt, string Wynik)[] NiezgodnosciPrzykladu =
+        {
+            ("Poprawność numeru księgi wieczystej działki", "D2", "Błąd niekrytyczny"),
+            ("Udziały we własności", "UW2", "Błąd krytyczny"),
+            ("Udziały w gospodarowaniu", "UG1", "Błąd krytyczny"),
+            ("Udziały we władaniu", "UWW1", "Błąd krytyczny"),
+            ("Daty dokumentów budynków", "B1", "Błąd krytyczny"),
+            ("Lokale z księgą wieczystą", "B1", "Błąd krytyczny"),
+        };
+
+        /// <summary>
+        /// Runs the example, changed by <paramref name="zmiana"/>, through Main as an egib_i file and
+        /// returns its CSV lines and the PDF's text (words joined by spaces, pages in order).
+        /// </summary>
+        private (string[] Csv, string Pdf) UruchomPrzyklad(Func<string, string> zmiana)
+        {
+            var plik = Path.Combine(_katalog, "egib.gml");
+            File.WriteAllText(plik, zmiana(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Przyklad))));
+            var raporty = Path.Combine(_katalog, "raporty");
+            var wyjscie = Uruchom("Params",
+                "{\"ListaPlikow\":[" + Json(plik, "egib_i") + "],\"SciezkaDoKataloguRaportow\":\"" + raporty.Replace("\\", "\\\\") + "\"}");
+            Assert.Contains("Udało się przeprowadzić proces kontroli", wyjscie);
+
+            var csv = File.ReadAllLines(Directory.GetFiles(raporty, "egib_RaportNiezgodnosci_*.csv").Single(), Encoding.Default);
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(Directory.GetFiles(raporty, "egib_RaportNiezgodnosci_*.pdf").Single()))
+            {
+                return (csv, string.Join(" ", pdf.GetPages().SelectMany(strona => strona.GetWords()).Select(slowo => slowo.Text)));
+            }
+        }
+
+        [Fact]
+        public void PrzykladNiezgodnosciPieciuKontroliWCsvIPdfZObiektami()
+        {
+            var (csv, pdf) = UruchomPrzyklad(tresc => tresc);
+
+            foreach (var (kontrola, obiekt, wynik) in NiezgodnosciPrzykladu)
+            {
+                var wiersz = csv.Single(linia => linia.Contains("," + kontrola + ","));
+                Assert.Contains(",Przeprowadzono," + wynik + ",PL.PZGiK.1465.EGIB;" + obiekt + ";", wiersz);
+            }
+
+            // The PDF's discrepancies: the six controls in the template's order, each followed by its
+            // result in the CSV's words and its object, and no positive control; no letter lost to '?'.
+            Assert.DoesNotContain("?", pdf);
+            var niezgodnosci = pdf.Substring(pdf.IndexOf("Niezgodności", StringComparison.Ordinal));
+            var pozycja = 0;
+            foreach (var (kontrola, obiekt, wynik) in NiezgodnosciPrzykladu)
+            {
+                foreach (var tekst in new[] { kontrola, "Przeprowadzono: " + wynik, "PL.PZGiK.1465.EGIB;" + obiekt + ";" })
+                {
+                    var nastepna = niezgodnosci.IndexOf(tekst, pozycja, StringComparison.Ordinal);
+                    Assert.True(nastepna >= 0, tekst + " after " + niezgodnosci.Substring(pozycja));
+                    pozycja = nastepna + tekst.Length;
+                }
+            }
+            Assert.DoesNotContain("Działka budynku", niezgodnosci);
+            Assert.DoesNotContain("Skrót MD5 pliku", niezgodnosci);
+        }
+
+        [Fact]
+        public void PrzykladBezUsterekPieciuKontroliPozytywnyBezNiezgodnosciWPdf()
+        {
+            var (csv, pdf) = UruchomPrzyklad(tresc => tresc
+                .Replace("WA1M/123/4", "WA1M/00000123/4")
+                .Replace("<egb:numerKW>WA1M/00012346/3</egb:numerKW>", "")
+                .Replace("2024-03-01", "2023-12-01")
+                .Replace("</bt:BT_Identyfikator></egb:idIIP></egb:EGB_OsobaFizyczna>",
+                    "</bt:BT_Identyfikator></egb:idIIP><egb:status>osoba fizyczna</egb:status></egb:EGB_OsobaFizyczna>"));
+
+            foreach (var (kontrola, _, _) in NiezgodnosciPrzykladu)
+            {
+                Assert.EndsWith(",Przeprowadzono,Pozytywny,,", csv.Single(linia => linia.Contains("," + kontrola + ",")));
+            }
+            Assert.Contains("Udziały we władaniu", pdf);
+            Assert.DoesNotContain("Niezgodności", pdf);
+        }
+
         [Fact]
         public void PlikParametrowBezLiniiParamsKonczySieKomunikatemProgramu()
         {
