@@ -1,8 +1,10 @@
 -- Broker schema (PE_EGiB_BROKER) in its plainest working form for the local PostgreSQL that stands in
 -- for Oracle (see README.md, stubs/Oracle.DataAccess): the tables, sequences and DUAL that 020's
 -- notification, order, system and parameter jobs (Schematy.Systemowe.SYS_DS03, ObiektyPomocnicze)
--- and 026's ParametrSystemowy use. Oracle NUMBER is numeric, VARCHAR2 varchar, DATE timestamp(0),
--- CLOB text. Run by .ci/run as the schema's owner; safe to run again.
+-- and 026's ParametrSystemowy use, and the PESEL subscription of the broker's PESEL batches
+-- (Schematy.APL_Broker), which the repository's import marks through its synonym in PE_EGiB. Oracle
+-- NUMBER is numeric, VARCHAR2 varchar, DATE timestamp(0), CLOB text. Run by
+-- .ci/run as the schema's owner; safe to run again.
 
 -- Oracle's one-row table, read by "SELECT seq.NEXTVAL ... FROM DUAL".
 CREATE OR REPLACE VIEW DUAL AS SELECT 'X'::varchar(1) AS DUMMY;
@@ -14,6 +16,7 @@ CREATE SEQUENCE IF NOT EXISTS ZLECENIA_SEQ;
 CREATE SEQUENCE IF NOT EXISTS ZLECENIA_STATUSY_SEQ;
 CREATE SEQUENCE IF NOT EXISTS ZLECENIA_WYKONAWCY_SEQ;
 CREATE SEQUENCE IF NOT EXISTS RAPORTY_NIEZGODNOSCI_SEQ;
+CREATE SEQUENCE IF NOT EXISTS SUBSKRYPCJA_PESEL_SEQ;
 
 -- Registered systems; TYP_ID is 024's ETypSystemu value.
 CREATE TABLE IF NOT EXISTS SYSTEMY (
@@ -141,3 +144,14 @@ CREATE TABLE IF NOT EXISTS PARAMETRY_SYSTEMOWE (
 
 -- Oracle's one-argument TO_NUMBER (ParametryAplikacji's counter: "WARTOSC = TO_NUMBER(WARTOSC) + 1").
 CREATE OR REPLACE FUNCTION TO_NUMBER(text) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'SELECT $1::numeric';
+
+-- PESEL numbers subscribed at the PESEL register. STATUS: 0 to add, 1 added, 2 to remove, 3 removed;
+-- -2 and -1 mark the numbers of an operation and of its current batch. The import adds rows without ID.
+CREATE TABLE IF NOT EXISTS SUBSKRYPCJA_PESEL (
+    ID          numeric PRIMARY KEY DEFAULT nextval('SUBSKRYPCJA_PESEL_SEQ'),
+    NUMER_PESEL varchar(11) NOT NULL,
+    STATUS      numeric NOT NULL
+);
+GRANT SELECT, INSERT, UPDATE ON SUBSKRYPCJA_PESEL TO pe_egib;
+GRANT USAGE ON SEQUENCE SUBSKRYPCJA_PESEL_SEQ TO pe_egib;
+GRANT USAGE ON SCHEMA pe_egib_broker TO pe_egib;
