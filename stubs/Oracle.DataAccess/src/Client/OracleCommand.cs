@@ -1,12 +1,16 @@
 // Stand-in for ODP.NET's Oracle.DataAccess.Client.OracleCommand (see stubs/Oracle.DataAccess,
 // README.md). The statement text stays as the caller wrote it; on the way to PostgreSQL the stand-in
 // rewrites only what PostgreSQL has no form for: ":name" placeholders (bound by position),
-// "seq.NEXTVAL", SYSDATE, a query's closing "WHERE ROWNUM <= n" (LIMIT n), and "RETURNING ... INTO :out"
-// (whose row fills the output parameters).
+// "seq.NEXTVAL", SYSDATE, a query's closing "WHERE ROWNUM <= n" (LIMIT n) and an UPDATE's
+// "AND ROWNUM <= n", "RETURNING ... INTO :out" (whose row fills the output parameters), an UPDATE's
+// alias on its SET target, SDO_GEOMETRY attributes, INSERT ALL, and a stored procedure named with its
+// owner. Inside a transaction each statement runs under a savepoint, so a failed statement is undone
+// alone and the transaction goes on, as in Oracle.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Npgsql;
@@ -39,16 +43,29 @@ namespace Oracle.DataAccess.Client
             List<OracleParameter> returning;
             using (var command = Prepare(out returning))
             {
-                if (returning.Count == 0)
-                    return command.ExecuteNonQuery();
-                using (var reader = command.ExecuteReader())
+                var transaction = BeginStatement();
+                try
                 {
-                    // No row changed: the output parameters hold NULL.
-                    var row = reader.Read();
-                    for (int i = 0; i < returning.Count; i++)
-                        returning[i].Value = ToProviderValue(returning[i].OracleDbType, row ? reader.GetValue(i) : null);
-                    reader.Close();
-                    return reader.RecordsAffected;
+                    int affected;
+                    if (returning.Count == 0)
+                        affected = command.ExecuteNonQuery();
+                    else
+                        using (var reader = command.ExecuteReader())
+                        {
+                            // No row changed: the output parameters hold NULL.
+                            var row = reader.Read();
+                            for (int i = 0; i < returning.Count; i++)
+                                returning[i].Value = ToProviderValue(returning[i].OracleDbType, row ? reader.GetValue(i) : null);
+                            reader.Close();
+                            affected = reader.RecordsAffected;
+                        }
+                    EndStatement(transaction, true);
+                    return affected;
+                }
+                catch
+                {
+                    EndStatement(transaction, false);
+                    throw;
                 }
             }
         }
@@ -57,7 +74,37 @@ namespace Oracle.DataAccess.Client
         {
             List<OracleParameter> returning;
             var command = Prepare(out returning);
-            return new OracleDataReader(command, command.ExecuteReader());
+            var transaction = BeginStatement();
+            try
+            {
+                return new OracleDataReader(command, command.ExecuteReader(), succeeded => EndStatement(transaction, succeeded));
+            }
+            catch
+            {
+                EndStatement(transaction, false);
+                throw;
+            }
+        }
+
+        private const string Savepoint = "oracle_statement";
+
+        /// <summary>Inside a transaction, marks where a failure of the statement rolls back to.</summary>
+        private NpgsqlTransaction BeginStatement()
+        {
+            var transaction = Transaction == null ? null : Transaction.Inner;
+            if (transaction != null)
+                transaction.Save(Savepoint);
+            return transaction;
+        }
+
+        /// <summary>Keeps the statement's work, or undoes only the statement, leaving the transaction usable.</summary>
+        private static void EndStatement(NpgsqlTransaction transaction, bool succeeded)
+        {
+            if (transaction == null) return;
+            if (succeeded)
+                transaction.Release(Savepoint);
+            else
+                transaction.Rollback(Savepoint);
         }
 
         public void Dispose()
@@ -70,11 +117,40 @@ namespace Oracle.DataAccess.Client
 
         /// <summary>
         /// A query's closing "WHERE ROWNUM &lt;= n" (or "= 1"), the outer filter of an ordered subquery,
-        /// is PostgreSQL's LIMIT n; ROWNUM elsewhere is left as written.
+        /// is PostgreSQL's LIMIT n, and the subquery, when Oracle let it go without an alias, gets one;
+        /// ROWNUM elsewhere is left as written.
         /// </summary>
         private static readonly Regex TrailingRownum = new Regex(
-            @"\s+\bWHERE\s+ROWNUM\s*(?:<=|=(?=\s*1\b))\s*(@p\d+|\d+)\s*;?\s*$",
+            @"(\)?)\s*\bWHERE\s+ROWNUM\s*(?:<=|=(?=\s*1\b))\s*(@p\d+|\d+)\s*;?\s*$",
             RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// "UPDATE t [a] SET ... WHERE cond AND ROWNUM &lt;= n" changes at most n of the rows that meet cond:
+        /// PostgreSQL's UPDATE has no row limit, so the rows are picked by a limited subquery.
+        /// </summary>
+        private static readonly Regex UpdateRownum = new Regex(
+            @"^\s*UPDATE\s+([\w$#.]+)(\s+\w+)?\s+SET\s+(.*?)\s+WHERE\s+(.*?)\s+AND\s+ROWNUM\s*<=\s*(@p\d+|\d+)\s*;?\s*$",
+            RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        /// <summary>
+        /// "UPDATE t a SET a.col = ...": PostgreSQL names the SET target without the table's alias. An
+        /// SDO_GEOMETRY attribute set, "SET a.g.SDO_SRID = v", is "g = SDO_SRID(a.g, v)" (the database's
+        /// stand-in of the attribute, sql/pakiety/MDSYS.sql, returns the geometry with it set).
+        /// </summary>
+        private static readonly Regex UpdateAliasTarget = new Regex(
+            @"^(\s*UPDATE\s+[\w$#.]+\s+(\w+)\s+SET\s+)\2\.(\w+)(?:\.(SDO_\w+)\s*=\s*([^\s,]+))?",
+            RegexOptions.IgnoreCase);
+
+        /// <summary>"INSERT ALL INTO ... INTO ... SELECT * FROM DUAL": one INSERT per INTO clause.</summary>
+        private static readonly Regex InsertAll = new Regex(
+            @"^\s*INSERT\s+ALL\s+(.*?)\s*\bSELECT\s+\*\s+FROM\s+DUAL\s*;?\s*$",
+            RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        /// <summary>The attributes of Oracle's SDO_GEOMETRY, read as "alias.column.ATTRIBUTE".</summary>
+        private static readonly HashSet<string> GeometryAttributes = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "SDO_GTYPE", "SDO_SRID", "SDO_POINT", "SDO_ELEM_INFO", "SDO_ORDINATES"
+        };
 
         /// <summary>
         /// Builds the Npgsql command: placeholders become @p0, @p1, ... in order of first use, each
@@ -88,16 +164,33 @@ namespace Oracle.DataAccess.Client
             command.CommandType = CommandType;
             returning = new List<OracleParameter>();
             var parameters = Parameters.Items;
-            if (CommandType != CommandType.Text)
+            if (CommandType == CommandType.StoredProcedure)
             {
-                command.CommandText = CommandText;
-                foreach (var p in parameters)
-                    command.Parameters.Add(ToNpgsql(p));
+                // OWNER.PACKAGE.PROCEDURE: a package stands as a schema of its name (a three-part name
+                // would name a database in PostgreSQL); the arguments go by position.
+                var parts = CommandText.Trim().Split('.');
+                command.CommandType = CommandType.Text;
+                command.CommandText = string.Format("CALL {0}({1})", string.Join(".", parts.Skip(Math.Max(0, parts.Length - 2))),
+                    string.Join(", ", parameters.Select((p, i) => "@p" + i)));
+                for (int i = 0; i < parameters.Count; i++)
+                {
+                    var p = ToNpgsql(parameters[i]);
+                    p.ParameterName = "p" + i;
+                    command.Parameters.Add(p);
+                }
                 return command;
             }
 
             var names = new List<string>();
-            var sql = TrailingRownum.Replace(Translate(CommandText, names), " LIMIT $1");
+            var sql = Translate(UpdateAliasTarget.Replace(CommandText, m => m.Groups[1].Value + (m.Groups[4].Success
+                ? string.Format("{0} = {1}({2}.{0}, {3})", m.Groups[3].Value, m.Groups[4].Value, m.Groups[2].Value, m.Groups[5].Value)
+                : m.Groups[3].Value)), names);
+            sql = TrailingRownum.Replace(sql, m => (m.Groups[1].Length > 0 ? ") ZAPYTANIE" : "") + " LIMIT " + m.Groups[2].Value);
+            sql = UpdateRownum.Replace(sql, "UPDATE $1$2 SET $3 WHERE ctid IN (SELECT ctid FROM $1$2 WHERE $4 LIMIT $5)");
+            var insertAll = InsertAll.Match(sql);
+            if (insertAll.Success)
+                sql = string.Join(";\n", Regex.Split(insertAll.Groups[1].Value, @"\bINTO\b", RegexOptions.IgnoreCase)
+                    .Where(clause => clause.Trim().Length > 0).Select(clause => "INSERT INTO " + clause.Trim()));
             var into = ReturningInto.Match(sql);
             var outputs = new HashSet<int>();
             if (into.Success)
@@ -125,8 +218,9 @@ namespace Oracle.DataAccess.Client
         }
 
         /// <summary>
-        /// Rewrites placeholders, NEXTVAL and SYSDATE outside quoted text and comments; names are compared
-        /// case-insensitively, as Oracle does for unquoted bind names.
+        /// Rewrites placeholders, NEXTVAL, SYSDATE and SDO_GEOMETRY attributes ("a.g.SDO_GTYPE" is
+        /// SDO_GTYPE(a.g), the database's stand-in function) outside quoted text and comments; names are
+        /// compared case-insensitively, as Oracle does for unquoted bind names.
         /// </summary>
         internal static string Translate(string sql, List<string> names)
         {
@@ -172,7 +266,10 @@ namespace Oracle.DataAccess.Client
                 {
                     while (end < sql.Length && (IsNameChar(sql[end]) || sql[end] == '.')) end++;
                     var word = sql.Substring(i, end - i);
-                    if (word.EndsWith(".NEXTVAL", StringComparison.OrdinalIgnoreCase))
+                    var lastDot = word.LastIndexOf('.');
+                    if (lastDot > word.IndexOf('.') && GeometryAttributes.Contains(word.Substring(lastDot + 1)))
+                        result.Append(word, lastDot + 1, word.Length - lastDot - 1).Append('(').Append(word, 0, lastDot).Append(')');
+                    else if (word.EndsWith(".NEXTVAL", StringComparison.OrdinalIgnoreCase))
                         result.Append("nextval('").Append(word, 0, word.Length - 8).Append("')");
                     else if (word.Equals("SYSDATE", StringComparison.OrdinalIgnoreCase))
                         result.Append("LOCALTIMESTAMP(0)");

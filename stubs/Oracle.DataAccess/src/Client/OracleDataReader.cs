@@ -12,16 +12,28 @@ namespace Oracle.DataAccess.Client
     {
         private readonly NpgsqlCommand _command;
         private readonly NpgsqlDataReader _reader;
+        private Action<bool> _end;
+        private bool _failed;
 
-        internal OracleDataReader(NpgsqlCommand command, NpgsqlDataReader reader)
+        /// <summary>end: told when the reader closes whether the statement succeeded (the command's savepoint).</summary>
+        internal OracleDataReader(NpgsqlCommand command, NpgsqlDataReader reader, Action<bool> end)
         {
             _command = command;
             _reader = reader;
+            _end = end;
         }
 
         public bool Read()
         {
-            return _reader.Read();
+            try
+            {
+                return _reader.Read();
+            }
+            catch
+            {
+                _failed = true;
+                throw;
+            }
         }
 
         /// <summary>Rows changed by an INSERT, UPDATE or DELETE run through ExecuteReader.</summary>
@@ -70,6 +82,8 @@ namespace Oracle.DataAccess.Client
         {
             _reader.Dispose();
             _command.Dispose();
+            if (_end != null) _end(!_failed);
+            _end = null;
         }
     }
 }
