@@ -11,7 +11,7 @@ CREATE OR REPLACE VIEW DUAL AS SELECT 'X'::varchar(1) AS DUMMY;
 -- Oracle's one-argument TO_NUMBER and its LENGTH, for which an empty text is NULL, as Oracle keeps ''
 -- (the PESEL check "LENGTH(TRIM(TRANSLATE(PESEL, '0123456789', ' '))) IS NULL" holds for digits only).
 -- The role's search_path puts pg_catalog after this schema (sql/SCHEMATY.sql).
-CREATE OR REPLACE FUNCTION TO_NUMBER(text) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'SELECT $1::numeric';
+CREATE OR REPLACE FUNCTION TO_NUMBER(text) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'SELECT NULLIF($1, '''')::numeric';
 CREATE OR REPLACE FUNCTION LENGTH(text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT NULLIF(pg_catalog.length($1), 0)';
 
 -- Oracle's dictionary views as the import reads them: the columns and views of the tables the user may

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Pelrenor.JALLANIA.Broker.BazaDanych;
 using Pelrenor.JALLANIA.Broker.BazaDanych.ObiektyPomocnicze;
 using Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03;
@@ -9,6 +10,7 @@ using Xunit;
 using static JALLANIA.Wspolne.BazaDanych.Klient.Polaczenie;
 using SystemBrokera = Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03.System;
 using Zawiadomienie = Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03.Zawiadomienie;
+using OperacjeBrokera = Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.APL_Broker.OperacjeNaBazieDanych;
 
 namespace JALLANIA.Tests.BrokerBazaDanych
 {
@@ -105,6 +107,48 @@ namespace JALLANIA.Tests.BrokerBazaDanych
             {
                 Directory.Delete(folder);
             }
+        }
+
+        [Fact]
+        public void OldestVerifiedNotificationsArePickedTheInitialOneAndThenOnePerSender()
+        {
+            var jallania = "T" + Guid.NewGuid().ToString("N");
+            Func<string, long, EStatusZawiadomienia, long> zarejestruj = (nadawca, numer, status) => new Zawiadomienie
+            {
+                KOD_NADAWCY = nadawca, KOD_ADRESATA = jallania, NUMER_KOLEJNY = numer, TYTUL = "Zmiana w EGiB", TYP = ETypZawiadomienia.Egib2Jallania,
+                STATUS = status, URI = "{ID_ZAWIADOMIENIA}.zip"
+            }.ZarejestrujZawiadomienie(_polaczenie.Kontekst);
+            var inicjalne = zarejestruj("0201", 1, EStatusZawiadomienia.ZweryfikowaneSkladniowo);
+            zarejestruj("0202", 1, EStatusZawiadomienia.PrzyjeteDoObslugi);
+            var pierwsze = zarejestruj("0201", 2, EStatusZawiadomienia.ZweryfikowaneSkladniowo);
+            zarejestruj("0201", 3, EStatusZawiadomienia.ZweryfikowaneSkladniowo);
+            var drugie = zarejestruj("0202", 5, EStatusZawiadomienia.ZweryfikowaneSkladniowo);
+
+            Assert.Equal(new[] { inicjalne }, OperacjeBrokera.PobierzNajstarszeZawiadomienieInicjalne(_polaczenie.Kontekst, jallania));
+            Assert.Equal(new[] { Tuple.Create(pierwsze, "0201", 2L), Tuple.Create(drugie, "0202", 5L) },
+                OperacjeBrokera.PobierzNajstarszeZawiadomieniaEgib2JallaniaWPodzialeNaSystemyEgib(_polaczenie.Kontekst, jallania).OrderBy(z => z.Item2));
+        }
+
+        [Fact]
+        public void PeselNumbersOfAnOperationArePassedOnInBatchesOfTheGivenSize()
+        {
+            var numery = Enumerable.Range(0, 3).Select(i => "T" + Guid.NewGuid().ToString("N").Substring(0, 10)).ToList();
+            foreach (var numer in numery)
+                Wykonaj("INSERT INTO SUBSKRYPCJA_PESEL (NUMER_PESEL, STATUS) VALUES (:P0, 0)", numer);
+
+            Assert.True(OperacjeBrokera.OznaczNumeryPeselPrzeznaczoneDoPrzeprowadzeniaOperacji(_polaczenie.Kontekst, 0) >= 3);
+            Assert.Equal(2, OperacjeBrokera.OznaczNumeryPeselPrzeznaczoneDoPrzekazaniaWElementarnejOperacji(_polaczenie.Kontekst, 2));
+            Assert.Equal(2, OperacjeBrokera.PobierzNumeryPeselDoPrzekazania(_polaczenie.Kontekst).Count);
+            Assert.Equal(2, OperacjeBrokera.OznaczNumeryPeselJakoPrzekazane(_polaczenie.Kontekst, 1));
+            while (OperacjeBrokera.OznaczNumeryPeselPrzeznaczoneDoPrzekazaniaWElementarnejOperacji(_polaczenie.Kontekst, 2) > 0)
+                OperacjeBrokera.OznaczNumeryPeselJakoPrzekazane(_polaczenie.Kontekst, 1);
+            var przekazane = _polaczenie.Kontekst.Pobierz(new DanePobrania<long>
+            {
+                Zapytanie = "SELECT COUNT(*) FROM SUBSKRYPCJA_PESEL WHERE STATUS = 1 AND NUMER_PESEL IN (:P0, :P1, :P2)",
+                TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry(numery.ToArray()),
+                ObslugaWynikowZapytania = dr => { dr.Read(); return dr.GetInt64(0); }
+            });
+            Assert.Equal(3, przekazane);
         }
     }
 }
