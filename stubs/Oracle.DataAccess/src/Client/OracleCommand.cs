@@ -1,11 +1,11 @@
 // Stand-in for ODP.NET's Oracle.DataAccess.Client.OracleCommand (see stubs/Oracle.DataAccess,
 // README.md). The statement text stays as the caller wrote it; on the way to PostgreSQL the stand-in
 // rewrites only what PostgreSQL has no form for: ":name" placeholders (bound by position),
-// "seq.NEXTVAL", SYSDATE, a query's closing "WHERE ROWNUM <= n" (LIMIT n) and an UPDATE's
-// "AND ROWNUM <= n", "RETURNING ... INTO :out" (whose row fills the output parameters), an UPDATE's
-// alias on its SET target, SDO_GEOMETRY attributes, INSERT ALL, and a stored procedure named with its
-// owner. Inside a transaction each statement runs under a savepoint, so a failed statement is undone
-// alone and the transaction goes on, as in Oracle.
+// "seq.NEXTVAL", SYSDATE, TO_DATE (which keeps the time), a query's closing "WHERE ROWNUM <= n"
+// (LIMIT n) and an UPDATE's "AND ROWNUM <= n", "RETURNING ... INTO :out" (whose row fills the output
+// parameters), an UPDATE's alias on its SET target, SDO_GEOMETRY attributes, INSERT ALL, and a stored
+// procedure named with its owner. Inside a transaction each statement runs under a savepoint, so a
+// failed statement is undone alone and the transaction goes on, as in Oracle.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -218,7 +218,7 @@ namespace Oracle.DataAccess.Client
         }
 
         /// <summary>
-        /// Rewrites placeholders, NEXTVAL, SYSDATE and SDO_GEOMETRY attributes ("a.g.SDO_GTYPE" is
+        /// Rewrites placeholders, NEXTVAL, SYSDATE, TO_DATE and SDO_GEOMETRY attributes ("a.g.SDO_GTYPE" is
         /// SDO_GTYPE(a.g), the database's stand-in function) outside quoted text and comments; names are
         /// compared case-insensitively, as Oracle does for unquoted bind names.
         /// </summary>
@@ -273,6 +273,8 @@ namespace Oracle.DataAccess.Client
                         result.Append("nextval('").Append(word, 0, word.Length - 8).Append("')");
                     else if (word.Equals("SYSDATE", StringComparison.OrdinalIgnoreCase))
                         result.Append("LOCALTIMESTAMP(0)");
+                    else if (word.Equals("TO_DATE", StringComparison.OrdinalIgnoreCase))
+                        result.Append("TO_TIMESTAMP"); // Oracle's DATE keeps the time of day, PostgreSQL's TO_DATE drops it
                     else
                         result.Append(word);
                 }
