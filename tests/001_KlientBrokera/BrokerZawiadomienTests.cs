@@ -182,12 +182,12 @@ namespace JALLANIA.Tests.KlientBrokera
         private KlientInterfejsuAdresatZawiadomien _adresat;
         private KlientInterfejsuZawiadomienie _zawiadomienie;
 
-        public void Zaloguj(string uzytkownik, string haslo)
+        public void Zaloguj(string uzytkownik, string haslo, string konfiguracja = "Produkcyjna")
         {
             var poswiadczenia = new UserCredentials { UserName = uzytkownik, Password = haslo };
-            _nadawca = new KlientInterfejsuNadawcaZawiadomien("Produkcyjna", poswiadczenia);
-            _adresat = new KlientInterfejsuAdresatZawiadomien("Produkcyjna", poswiadczenia);
-            _zawiadomienie = new KlientInterfejsuZawiadomienie("Produkcyjna", poswiadczenia);
+            _nadawca = new KlientInterfejsuNadawcaZawiadomien(konfiguracja, poswiadczenia);
+            _adresat = new KlientInterfejsuAdresatZawiadomien(konfiguracja, poswiadczenia);
+            _zawiadomienie = new KlientInterfejsuZawiadomienie(konfiguracja, poswiadczenia);
         }
 
         private static T Wywolaj<T>(Func<T> wywolanie)
