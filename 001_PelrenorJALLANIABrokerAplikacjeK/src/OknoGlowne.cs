@@ -805,10 +805,13 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
         return;
       }
 
-      // The repository singleton is rebound to the new path, and then all nodes are force-reloaded
-      // from it.
+      // The repository singleton and the client configuration in its folder are rebound to the new
+      // path, as at start, and then all nodes are force-reloaded from it.
       RepozytoriumZawiadomien.UstawInstancje(_pelnaSciezkaRepozytoriumZawiadomien);
-     
+      KonfiguracjaPoStronieKlienta.UstawInstancje(Path.Combine(_pelnaSciezkaRepozytoriumZawiadomien, "konfiguracja.json"));
+
+      UruchomAkcjeDostosowaniaWidokuAplikacji();
+
       PobierzMetadaneZawiadomien(true);
     }
 
@@ -1100,9 +1103,9 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
 
     private void konfComboToolStripMenuItem_SelectedIndexChanged(object sender, EventArgs e)
     {
-      // SetProperConfigurationComboIndex sets this flag before it changes the index from code. The
-      // first SelectedIndexChanged after that is swallowed, so only a change made by the user asks
-      // for a reset.
+      // SetProperConfigurationComboIndex sets this flag when it changes the index from code. The
+      // SelectedIndexChanged that follows is swallowed, so only a change made by the user asks for a
+      // reset.
       if (_pominWskazanieKomunikatu)
       {
         _pominWskazanieKomunikatu = false;
@@ -1167,6 +1170,11 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
         if (loginResult.IsLoggedIn)
         {
           _nazwaUzytkownikaIHaslo = loginResult.Credentials;
+
+          // The clients were created with the old credentials.
+          _klientInterfejsuZawiadomienie = null;
+          _klientInterfejsuNadawcaZawiadomien = null;
+          _klientInterfejsuAdresatZawiadomien = null;
         }
       }
 
@@ -1203,10 +1211,13 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
 
     private void SetProperConfigurationComboIndex()
     {
-      _pominWskazanieKomunikatu = true;
-
       // Produkcyjna maps to index 1. Every other value maps to index 0 ("Testowa").
-      konfComboToolStripMenuItem.SelectedIndex = _rodzajKonfiguracji.RodzajKonfiguracjiEnum == RodzajKonfiguracjiEnum.Produkcyjna ? 1 : 0;
+      int indeks = _rodzajKonfiguracji.RodzajKonfiguracjiEnum == RodzajKonfiguracjiEnum.Produkcyjna ? 1 : 0;
+
+      // SelectedIndexChanged follows only a change of the index, so only then is it to be swallowed.
+      _pominWskazanieKomunikatu = konfComboToolStripMenuItem.SelectedIndex != indeks;
+
+      konfComboToolStripMenuItem.SelectedIndex = indeks;
     }
   }
 }
