@@ -38,13 +38,14 @@ namespace JALLANIA.Tests.KlientBrokera
         {
             var id = _klient.Rejestruj(ETypZawiadomienia.Egib2Jallania, "EMULATOR", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "defaults", "zip", "Zawiadomienie1.zip"));
 
-            // As the queue check reads each listed notification: its information, its package's header, its id as int.
+            // As the queue check reads each listed notification: its id as int, its information (the registered one with
+            // the type it was registered with, under which the window keeps it), its package's header.
             var kolejki = _klient.OczekujaceNaPotwierdzenieZakonczenia().Concat(_klient.OczekujaceNaPotwierdzenieZwrotu()).Concat(_klient.OczekujaceNaObsluge()).ToArray();
             Assert.Contains(id, kolejki);
             foreach (var identyfikator in kolejki)
             {
                 int.Parse(identyfikator);
-                Assert.Equal("Egib2Nkw PrzyjeteDoObslugi EMULATOR EMULATOR", _klient.Informacje(identyfikator));
+                Assert.Equal("Egib2Jallania PrzyjeteDoObslugi EMULATOR EMULATOR", _klient.Informacje(identyfikator));
                 var paczka = Path.Combine(_katalog, identyfikator + ".zip");
                 _klient.PobierzPaczke(identyfikator, paczka);
                 Assert.NotNull(Adapter.PobierzNaglowekZawiadomienia(paczka).Metryka.IdentyfikatorZmiany);
