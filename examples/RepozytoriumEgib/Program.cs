@@ -114,7 +114,8 @@ namespace RepozytoriumEgib
 
 			var kolumnyBufora = Import.PobierzNazwyTabelZNazwamiKolumnIIchTypami(kontekst, Bufor);
 			var kolumnyDanych = Import.PobierzNazwyTabelZNazwamiKolumn(kontekst, Dane);
-			var klasy = kolumnyBufora.Keys.Where(klasa => Import.PobierzLiczbeObiektow(kontekst, Bufor, klasa, sesja) > 0).ToList();
+			var liczbyObiektow = kolumnyBufora.Keys.ToDictionary(klasa => klasa, klasa => Import.PobierzLiczbeObiektow(kontekst, Bufor, klasa, sesja));
+			var klasy = liczbyObiektow.Keys.Where(klasa => liczbyObiektow[klasa] > 0).ToList();
 			Console.WriteLine("Repozytorium: {0} tabel, {1} widoków; w buforze sesji {2} klas", kolumnyDanych.Count,
 				Import.PobierzNazwyWidokow(kontekst, Dane).Count, klasy.Count);
 
@@ -127,7 +128,7 @@ namespace RepozytoriumEgib
 
 			Console.WriteLine("Klasa: obiektów / nowych obiektów / nowych wersji / kończących wersję / kończących cykl życia / kończących wersję bez nowej");
 			foreach (var klasa in klasy)
-				Console.WriteLine("  {0}: {1} / {2} / {3} / {4} / {5} / {6}", klasa, Import.PobierzLiczbeObiektow(kontekst, Bufor, klasa, sesja),
+				Console.WriteLine("  {0}: {1} / {2} / {3} / {4} / {5} / {6}", klasa, liczbyObiektow[klasa],
 					Import.PobierzLiczbeNowychObiektow(kontekst, Bufor, klasa, sesja), Import.PobierzLiczbeNowychWersjiObiektow(kontekst, Bufor, klasa, sesja),
 					Import.PobierzLiczbeObiektowKonczacychWersje(kontekst, Bufor, klasa, sesja), Import.PobierzLiczbeObiektowKonczacychCyklZycia(kontekst, Bufor, klasa, sesja),
 					Import.PobierzLiczbeObiektowKonczacychWersjeObiektowBezNowejWersji(kontekst, Bufor, klasa, sesja));
