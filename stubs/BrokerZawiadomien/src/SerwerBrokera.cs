@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
+using System.ServiceModel.Description;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsAdresataZawiadomien;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsNadawcyZawiadomien;
 using Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.InterfejsZawiadomienia;
@@ -43,6 +44,10 @@ namespace BrokerZawiadomien
         private void Otworz(Type kontrakt, object usluga, Uri adres)
         {
             var host = new ServiceHost(usluga, adres);
+            // No help page: Mono serves it over a WS binding whose transaction-flow listener leaves a completed
+            // TransactionScope current on the thread that opened and closed the host, and a database connection
+            // opened later on that thread then fails ("The current TransactionScope is already complete").
+            host.Description.Behaviors.Find<ServiceDebugBehavior>().HttpHelpPageEnabled = false;
             // Messages large enough for a package.
             var wiazanie = new BasicHttpBinding { MaxReceivedMessageSize = 64 * 1024 * 1024 };
             wiazanie.ReaderQuotas.MaxArrayLength = int.MaxValue;

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
+using System.ServiceModel.Description;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.ServiceContracts.Admin;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.ServiceContracts.MonitorSystemu;
 
@@ -46,6 +47,10 @@ namespace UslugiEwidencji
         private void Otworz(Type kontrakt, object usluga, Uri adres)
         {
             var host = new ServiceHost(usluga, adres);
+            // No help page: Mono serves it over a WS binding whose transaction-flow listener leaves a completed
+            // TransactionScope current on the thread that opened and closed the host, and a database connection
+            // opened later on that thread then fails ("The current TransactionScope is already complete").
+            host.Description.Behaviors.Find<ServiceDebugBehavior>().HttpHelpPageEnabled = false;
             // Mono's host answers any exception but a declared FaultException<T>, a plain FaultException too, with a
             // generic internal-error fault; this lets a refusal carry its reason (e.g. a wrong password) to the caller.
             host.Description.Behaviors.Find<ServiceBehaviorAttribute>().IncludeExceptionDetailInFaults = true;

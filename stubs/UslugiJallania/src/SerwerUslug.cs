@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
+using System.ServiceModel.Description;
 using Pelrenor.JALLANIA.Broker.Definicje.ZbiorDanych.InterfejsWeryfikacjiIntegralnosci;
 using Pelrenor.JALLANIA.Broker.Definicje.ZbiorDanych.InterfejsWynikowKontroli;
 
@@ -50,6 +51,10 @@ namespace UslugiJallania
             var wiazanie = new BasicHttpBinding { MaxReceivedMessageSize = 104857600 };
             wiazanie.ReaderQuotas.MaxArrayLength = int.MaxValue;
             var host = new ServiceHost(usluga, adres);
+            // No help page: Mono serves it over a WS binding whose transaction-flow listener leaves a completed
+            // TransactionScope current on the thread that opened and closed the host, and a database connection
+            // opened later on that thread then fails ("The current TransactionScope is already complete").
+            host.Description.Behaviors.Find<ServiceDebugBehavior>().HttpHelpPageEnabled = false;
             host.AddServiceEndpoint(kontrakt, wiazanie, string.Empty);
             host.Open();
             _hosty.Add(host);
