@@ -22,18 +22,14 @@
     </EGB_ObrebEwidencyjny>
   </xsl:template>
   <xsl:template match="egb:EGB_DzialkaEwidencyjna">
-    <xsl:variable name="id"><xsl:call-template name="idObiektu"/></xsl:variable>
     <EGB_Dzialka><xsl:call-template name="id"/>
       <idDzialki><xsl:value-of select="egb:idDzialki"/></idDzialki>
       <xsl:if test="egb:numerKW"><numerKW><xsl:value-of select="egb:numerKW"/></numerKW></xsl:if>
       <powierzchniaEwidencyjna><xsl:value-of select="egb:powierzchniaEwidencyjna"/></powierzchniaEwidencyjna>
       <xsl:call-template name="ref"><xsl:with-param name="nazwa" select="'obreb'"/><xsl:with-param name="el" select="egb:lokalizacjaDzialki"/></xsl:call-template>
     </EGB_Dzialka>
-    <xsl:for-each select="egb:klasouzytekWGranicachDzialki">
-      <EGB_Dzialka_kluzWGrDzial><idObiektu><xsl:value-of select="$id"/></idObiektu>
-        <klasouzWGrDzial_idObiektu><xsl:value-of select="f:GetObjectIdFromHref(string(@xlink:href))"/></klasouzWGrDzial_idObiektu>
-      </EGB_Dzialka_kluzWGrDzial>
-    </xsl:for-each>
+    <xsl:for-each select="egb:klasouzytekWGranicachDzialki"><xsl:call-template name="wartosc"><xsl:with-param name="tabela" select="'EGB_Dzialka'"/>
+      <xsl:with-param name="atrybut" select="'kluzWGrDzial'"/><xsl:with-param name="kolumna" select="'klasouzWGrDzial_idObiektu'"/></xsl:call-template></xsl:for-each>
   </xsl:template>
   <xsl:template match="egb:EGB_Klasouzytek">
     <xsl:variable name="id"><xsl:call-template name="idObiektu"/></xsl:variable>

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using iTextSharp.text.pdf;
 using Xunit;
 
@@ -150,20 +151,50 @@ namespace JALLANIA.Tests.AplikacjaKontrolna
             Assert.DoesNotContain("Skrót MD5 pliku", niezgodnosci);
         }
 
+        /// <summary>
+        /// The example as EGiB data gives it: every object carries its version start after idIIP.
+        /// </summary>
+        private static string ZWersjamiObiektow(string tresc) =>
+            Regex.Replace(tresc, "</egb:idIIP>(?!<egb:startWersjaObiekt>)", "</egb:idIIP><egb:startWersjaObiekt>2024-01-15T10:00:00</egb:startWersjaObiekt>");
+
         [Fact]
-        public void PrzykladBezUsterekPieciuKontroliPozytywnyBezNiezgodnosciWPdf()
+        public void PrzykladZWersjamiObiektowKontrolujePrecyzjePowierzchniEwidencyjnejDzialki()
         {
-            var (csv, pdf) = UruchomPrzyklad(tresc => tresc
+            // Parcel D3's area has 5 decimals (precision 4); its land use K3 (of the same area) keeps it
+            // under the control's land-use threshold, so the control reads it through the link table.
+            var (csv, pdf) = UruchomPrzyklad(tresc => ZWersjamiObiektow(tresc.Replace("  <gml:featureMember><egb:EGB_Klasouzytek gml:id=\"K1\">",
+                "  <gml:featureMember><egb:EGB_DzialkaEwidencyjna gml:id=\"D3\"><egb:idIIP><bt:BT_Identyfikator><bt:lokalnyId>D3</bt:lokalnyId><bt:przestrzenNazw>PL.PZGiK.1465.EGIB</bt:przestrzenNazw></bt:BT_Identyfikator></egb:idIIP>" +
+                "<egb:idDzialki>146501_1.0001.3</egb:idDzialki><egb:numerKW>WA1M/00012347/0</egb:numerKW><egb:powierzchniaEwidencyjna>0.00785</egb:powierzchniaEwidencyjna>" +
+                "<egb:lokalizacjaDzialki xlink:href=\"urn:pzgik:id:PL.PZGiK.1465.EGIB:O1\"/><egb:klasouzytekWGranicachDzialki xlink:href=\"urn:pzgik:id:PL.PZGiK.1465.EGIB:K3\"/></egb:EGB_DzialkaEwidencyjna></gml:featureMember>\n" +
+                "  <gml:featureMember><egb:EGB_Klasouzytek gml:id=\"K3\"><egb:idIIP><bt:BT_Identyfikator><bt:lokalnyId>K3</bt:lokalnyId><bt:przestrzenNazw>PL.PZGiK.1465.EGIB</bt:przestrzenNazw></bt:BT_Identyfikator></egb:idIIP>" +
+                "<egb:OFU>B</egb:OFU><egb:powierzchniaEwidencyjnaKlasouzytku>0.00785</egb:powierzchniaEwidencyjnaKlasouzytku></egb:EGB_Klasouzytek></gml:featureMember>\n" +
+                "  <gml:featureMember><egb:EGB_Klasouzytek gml:id=\"K1\">")));
+
+            Assert.All(csv, linia => Assert.Contains(",Przeprowadzono,", linia));
+            Assert.Contains(",Przeprowadzono,Błąd krytyczny,PL.PZGiK.1465.EGIB;D3;", csv.Single(linia => linia.Contains(",Precyzja powierzchni ewidencyjnej działki,")));
+            foreach (var (kontrola, obiekt, wynik) in NiezgodnosciPrzykladu)
+            {
+                Assert.Contains(",Przeprowadzono," + wynik + ",PL.PZGiK.1465.EGIB;" + obiekt + ";", csv.Single(linia => linia.Contains("," + kontrola + ",")));
+            }
+            var precyzja = pdf.Substring(pdf.IndexOf("Niezgodności", StringComparison.Ordinal));
+            precyzja = precyzja.Substring(precyzja.IndexOf("Precyzja powierzchni ewidencyjnej działki", StringComparison.Ordinal));
+            Assert.StartsWith("Precyzja powierzchni ewidencyjnej działki Przeprowadzono: Błąd krytyczny", precyzja);
+            Assert.Contains("PL.PZGiK.1465.EGIB;D3;", precyzja.Substring(0, precyzja.IndexOf("Udziały we własności", StringComparison.Ordinal)));
+        }
+
+        [Fact]
+        public void PrzykladBezUsterekZWersjamiObiektowWszystkieKontrolePozytywneBezNiezgodnosciWPdf()
+        {
+            var (csv, pdf) = UruchomPrzyklad(tresc => ZWersjamiObiektow(tresc
                 .Replace("WA1M/123/4", "WA1M/00000123/4")
                 .Replace("<egb:numerKW>WA1M/00012346/3</egb:numerKW>", "")
                 .Replace("2024-03-01", "2023-12-01")
                 .Replace("</bt:BT_Identyfikator></egb:idIIP></egb:EGB_OsobaFizyczna>",
-                    "</bt:BT_Identyfikator></egb:idIIP><egb:status>osoba fizyczna</egb:status></egb:EGB_OsobaFizyczna>"));
+                    "</bt:BT_Identyfikator></egb:idIIP><egb:status>osoba fizyczna</egb:status></egb:EGB_OsobaFizyczna>")));
 
-            foreach (var (kontrola, _, _) in NiezgodnosciPrzykladu)
-            {
-                Assert.EndsWith(",Przeprowadzono,Pozytywny,,", csv.Single(linia => linia.Contains("," + kontrola + ",")));
-            }
+            // The template's MD5 digest (a warning with no result) and its 20 controls with a result, each positive.
+            Assert.Equal(21, csv.Length);
+            Assert.All(csv.Where(linia => !linia.Contains("Skrót MD5 pliku")), linia => Assert.Contains(",Przeprowadzono,Pozytywny,", linia));
             Assert.Contains("Udziały we władaniu", pdf);
             Assert.DoesNotContain("Niezgodności", pdf);
         }
