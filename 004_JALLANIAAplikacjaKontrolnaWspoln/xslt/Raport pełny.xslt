@@ -3,8 +3,8 @@
      rodzajObiektu, wynik - the CSV's result - and the CSV's objects as Obiekt children on each
      ControlData node) turned into iText's XML document format, which iTextWrapper renders to PDF
      (not indented: iText reads whitespace between table rows and cells as text). Fonts name the
-     Cp1250 code page for Polish letters, so only Polish texts are printed (not the engine's
-     result descriptions). "Niezgodności" lists the controls not carried out or not positive. -->
+     Cp1250 code page for Polish letters; the engine's phrases, in any script, are printed in
+     DejaVu Sans with Unicode encoding. "Niezgodności" lists the controls not carried out or not positive. -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="xml" indent="no" encoding="utf-8"/>
   <xsl:param name="nazwaPliku"/>
@@ -44,7 +44,7 @@
           <paragraph font="Helvetica" encoding="Cp1250" size="8"><xsl:call-template name="status"/>
             <xsl:if test="ControlData/@wynik != ''">: <xsl:value-of select="ControlData/@wynik"/></xsl:if></paragraph>
           <xsl:for-each select="Phrase">
-            <paragraph font="Helvetica" encoding="Cp1250" size="8" indentationleft="10"><xsl:value-of select="@text"/></paragraph>
+            <paragraph font="DejaVu Sans" encoding="Identity-H" embedded="true" size="8" indentationleft="10"><xsl:value-of select="@text"/></paragraph>
           </xsl:for-each>
           <xsl:for-each select="ControlData/Obiekt">
             <paragraph font="Helvetica" encoding="Cp1250" size="8" indentationleft="10"><xsl:value-of select="@id"/>

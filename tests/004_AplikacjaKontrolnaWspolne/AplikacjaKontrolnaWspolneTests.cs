@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Resources;
+using System.Xml;
+using GaltaLix.SKD.Common.BusinessLogic.Control;
 using Ionic.Zip;
 using JALLANIA.AplikacjaKontrolna.Wspolne;
 using JALLANIA.AplikacjaKontrolna.Wspolne.Metadane;
+using JALLANIA.AplikacjaKontrolna.Wspolne.Pdf;
 using JALLANIA.Kontrole;
 using Xunit;
 
@@ -56,6 +61,36 @@ namespace JALLANIA.Tests.AplikacjaKontrolnaWspolne
                 var tresc = new MemoryStream();
                 wpis.Extract(tresc);
                 Assert.Contains("<NazwaPliku>dane.gml</NazwaPliku>", System.Text.Encoding.UTF8.GetString(tresc.ToArray()));
+            }
+        }
+
+        /// <summary>
+        /// A control not carried out is listed under the PDF's "Niezgodności" with the engine's message
+        /// (027's texts are Cyrillic, outside the Cp1250 of the report's other fonts), every letter printed.
+        /// </summary>
+        [Fact]
+        public void RaportPdfDrukujeKomunikatSilnikaKazdaLitera()
+        {
+            var komunikat = string.Format(new ResourceManager("GaltaLix.SKD.Common.BusinessLogic.Properties.Resources",
+                typeof(ControlResult).Assembly).GetString("ExceptionOccurredFormat"), "Cannot find column [EGB_Dzialka_idObiektu].");
+            var raport = new XmlDocument();
+            var wynik = (XmlElement)raport.AppendChild(raport.CreateElement("ControlReport")).AppendChild(raport.CreateElement("ControlResult"));
+            wynik.SetAttribute("name", "Precyzja powierzchni ewidencyjnej działki");
+            wynik.SetAttribute("result", "UnableToPerform");
+            ((XmlElement)wynik.AppendChild(raport.CreateElement("Phrase"))).SetAttribute("text", komunikat);
+            var pdf = Path.GetTempFileName();
+            try
+            {
+                new PdfReportGenerator().GeneratePdfReport(raport, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "xslt", "Raport pełny.xslt"), pdf);
+                using (var dokument = UglyToad.PdfPig.PdfDocument.Open(pdf))
+                {
+                    var tekst = string.Concat(dokument.GetPages().SelectMany(strona => strona.GetWords()).Select(slowo => slowo.Text));
+                    Assert.Contains("NiezgodnościPrecyzjapowierzchniewidencyjnejdziałkiNiemożnabyłoprzeprowadzić" + komunikat.Replace(" ", ""), tekst);
+                }
+            }
+            finally
+            {
+                File.Delete(pdf);
             }
         }
     }

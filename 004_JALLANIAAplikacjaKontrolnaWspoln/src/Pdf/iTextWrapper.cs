@@ -77,6 +77,17 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne.Pdf
             footer.Border = 0;
             pdfDocument.Footer = footer;
 
+            // The engine's phrases are not all in Cp1250 (027's texts are Cyrillic): the report XSLT prints
+            // them in DejaVu Sans with Unicode glyphs, which iText takes from the system's font folders.
+            // The served port does not descend into subfolders, where Linux keeps its fonts.
+            if (!FontFactory.IsRegistered("DejaVu Sans"))
+            {
+                FontFactory.RegisterDirectories();
+                if (Directory.Exists("/usr/share/fonts"))
+                    foreach (var katalog in Directory.GetDirectories("/usr/share/fonts", "*", SearchOption.AllDirectories))
+                        FontFactory.RegisterDirectory(katalog);
+            }
+
             var ae = new TextHandler(pdfDocument);
             // Parse fills the document from the XML file. Close then flushes the PDF to FileName.
             ae.Parse(XmlFilePath);
