@@ -303,9 +303,10 @@ namespace RepozytoriumEgib
 				foreach (TypKontroliTopologii typ in Enum.GetValues(typeof(TypKontroliTopologii)))
 				{
 					var opcje = new OpcjeKontroliTopologii { IdSesji = sesja, Schemat = Bufor, Tabela = klasa, Kolumny = kolumny, Typ = typ, Tolerancja = 0.005m };
-					if (klasa == "EGB_DZIALKA")
+					if (klasa == "EGB_DZIALKA" && klasy.Contains("EGB_OBREB"))
 					{
-						// A parcel is reported with its precinct.
+						// A parcel is reported with its precinct (an inner join), where the load holds precincts; a
+						// change load without them checks its parcels alone.
 						opcje.TabelaPowiazana = "EGB_OBREB";
 						opcje.KolumnyTabeliPowiazanej = new[] { "IDOBREBU" };
 						opcje.KolumnyKluczaTabeliPowiazanej = new[] { "IDOBIEKTU" };
