@@ -214,7 +214,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                 string plikZawiadomienia = FunkcjePomocnicze.PrzygotujZawiadomienie(txtNumerZmiany.Text, numerKolejny, this.txtGml.Text, wypisy, wyrysy, certyfikat1);
                 // The temp package is built before the inner try so the inner finally can delete
                 // it whether registration succeeds or fails; anything that throws here skips that
-                // cleanup and lands in the outer catch, which only logs.
+                // cleanup and lands in the outer catch, which reports and logs it.
                 try
                 {
                     string tytuzZawiadomienia = string.Format("Zawiadomienie {0} o identyfikatorze zmiany {1}", numerKolejny, this.txtNumerZmiany.Text);
@@ -286,6 +286,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
             }
             catch (Exception ex)
             {
+                MessageBox.Show(this, "Wystąpił niespodziewany błąd przy rejestrowaniu zawiadomienia.\r\nSzczegóły błędu:\r\n" + ex.Message, "Proces rejestrowania zawiadomienia", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 logger.SledzWyjatek(ex);
             }
             finally
