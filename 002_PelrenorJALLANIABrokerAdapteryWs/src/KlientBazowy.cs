@@ -111,7 +111,7 @@ namespace Pelrenor.JALLANIA.Broker.Adaptery.Wspolne
                 if (ClientCredentials == null)
                     throw new Exception("Brak obiektu ClientCredentials.");
                 ClientCredentials.ServiceCertificate.SetDefaultCertificate(grupaUslug.CertyfikatUslugi.LokalizacjaKontenera, grupaUslug.CertyfikatUslugi.NazwaKontenera, grupaUslug.CertyfikatUslugi.MetodaWyszukania, grupaUslug.CertyfikatUslugi.Wartosc);
-                ClientCredentials.ServiceCertificate.Authentication.CertificateValidationMode = System.ServiceModel.Security.X509CertificateValidationMode.None;
+                ClientCredentials.ServiceCertificate.Authentication.CertificateValidationMode = System.ServiceModel.Security.X509CertificateValidationMode.PeerOrChainTrust;
             }
 
             string adresUslugi = string.Format("{0}{1}", grupaUslug.AdresyUslug.AdresBazowy, konfiguracjaAdresu.AdresUslugi);
