@@ -390,6 +390,15 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
                                             Plik <{0}>. Sczegółowy komunikat: {1}", System.IO.Path.GetFileName(_opcje.SciezkaDoPliku), processOutput);
 
                             OgrDbImportFailed();
+                            connection.Dispose();
+                            if (_dbProcess != null)
+                            {
+                                _dbProcess.StartInfo.Arguments = _databaseStopArg;
+                                _dbProcess.Start();
+                                _dbProcess.WaitForExit();
+                                _dbProcess.Dispose();
+                                _dbProcess = null;
+                            }
                             return new WynikiProcesuKontroli(null, null, _czyPoprawnaSkladnia);
                         }
                     }
@@ -427,10 +436,9 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
                     {
                         int sridLiczba;
                         // The SRID is placed directly into SQL text, so anything that is not a
-                        // plain unsigned integer becomes the SQL literal null. A null srid is
-                        // passed on unchanged, and String.Format then renders it as an empty
-                        // argument.
-                        var sridSql = srid != null && !int.TryParse(srid, NumberStyles.None, CultureInfo.InvariantCulture, out sridLiczba) ? "null" : srid;
+                        // plain unsigned integer becomes the SQL literal null. A null srid also
+                        // becomes the SQL literal null.
+                        var sridSql = srid == null || !int.TryParse(srid, NumberStyles.None, CultureInfo.InvariantCulture, out sridLiczba) ? "null" : srid;
                         var sql1 = String.Format("select konfiguracja.f_1_przygotuj_dane({0})", sridSql);
                         try
                         {
