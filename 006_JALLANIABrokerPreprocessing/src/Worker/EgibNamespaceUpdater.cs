@@ -33,9 +33,9 @@ namespace JALLANIA.Broker.Preprocessing.Worker
                     string line;
                     while ((line = reader.ReadLine()) != null)
                     {
-                        // Write, not WriteLine: line breaks are dropped, so the copy is one
-                        // continuous line; Replace is case-sensitive.
-                        writer.Write(line.Replace(_params.OldNamespace.Namespace, _params.NewNamespace.Namespace));
+                        // WriteLine keeps a line break after each source line; Replace is
+                        // case-sensitive.
+                        writer.WriteLine(line.Replace(_params.OldNamespace.Namespace, _params.NewNamespace.Namespace));
                         Lines++;
                     }
                 }
