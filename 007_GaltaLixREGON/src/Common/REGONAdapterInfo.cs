@@ -65,5 +65,20 @@ namespace GaltaLix.REGON.Common
 				m_assemblyPath = value;
 			}
 		}
+
+		public override bool Equals(object obj)
+		{
+			REGONAdapterInfo other = obj as REGONAdapterInfo;
+			if (other == null)
+			{
+				return false;
+			}
+			return string.Equals(m_className, other.m_className);
+		}
+
+		public override int GetHashCode()
+		{
+			return m_className == null ? 0 : m_className.GetHashCode();
+		}
 	}
 }
