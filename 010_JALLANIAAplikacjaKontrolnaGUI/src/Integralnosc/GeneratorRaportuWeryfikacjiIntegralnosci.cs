@@ -50,7 +50,16 @@ namespace JALLANIA.AplikacjaKontrolnaGUI.Integralnosc
 
                 var raport = _adapter.DajRaport(zlecenie.Id);
 
-                akcja(raport, plikRaportu);
+                try
+                {
+                    akcja(raport, plikRaportu);
+                }
+                catch
+                {
+                    if (File.Exists(plikRaportu))
+                        File.Delete(plikRaportu);
+                    throw;
+                }
             }
             finally
             {
