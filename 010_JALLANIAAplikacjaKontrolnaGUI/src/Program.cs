@@ -18,7 +18,8 @@ namespace JALLANIA.AplikacjaKontrolnaGUI
             // Polish UI culture is set before any form is created, so resources load in Polish.
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("pl-PL");
             // Carries user settings over from an earlier install of the application.
-            Settings.Default.Upgrade();
+            if (!System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal).HasFile)
+                Settings.Default.Upgrade();
             // log4net reads its settings from the application config file.
             XmlConfigurator.Configure();
             Application.EnableVisualStyles();
