@@ -9,6 +9,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 	/// Map sheet. Clone is written out by hand through the full constructor, so any new field has
 	/// to be added to that constructor and to Clone, or copies will lose it.
 	/// </summary>
+	[DataContract]
 	public class DDGArkusz : DDGObiekt, IObiektGraficzny, IIdentyfikatorIIP
     {
         #region Pola prywatne
