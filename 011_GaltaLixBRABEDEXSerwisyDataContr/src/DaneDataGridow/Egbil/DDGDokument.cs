@@ -264,7 +264,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 				iipWersjaId: _iipWersjaId,
 				zmianaWerId: _zmianaWerId,
 				zmianaArchId:  _zmianaArchId
-			);
+			) { IdHistori = _idHistorii };
 		}
 		#endregion ICloneable<DDGDokument> Members
 
