@@ -81,6 +81,9 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
             _geometria = geometria;
             _systemZrodlowy = systemZrodlowy;
             _dataImportu = dataImportu;
+            _iipPrzestrzenNazw = iipPrzestrzenNazw;
+            _iipLokalnyId = iipLokalnyId;
+            _iipWersjaId = iipWersjaId;
             _nazwaGminy = pNazwaGminy;
             _kodTerytGminy = pKodTerytGminy;
             _nazwaObrebu = pNazwaObrebu;
