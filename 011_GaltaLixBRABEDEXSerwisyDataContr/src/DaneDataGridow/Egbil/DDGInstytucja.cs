@@ -321,7 +321,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 
         /// <summary>
         /// IdZarzadu and NazwaZarzadu are set only through their setters. Neither constructor takes
-        /// them and Clone does not pass them on.
+        /// them, so Clone copies them after construction.
         /// </summary>
         private Nullable<Int64> _idZarzadu;
 
@@ -417,7 +417,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
             // Strings and nullable values are passed by reference or value as they stand. The copy
             // can change its fields without touching the source, because strings are immutable and
             // nullables are value types.
-            return new DDGInstytucja(
+            DDGInstytucja kopia = new DDGInstytucja(
                 IdObiektu, 
                 _idInstancjiObiektu, _idPowiatu, Status, DataUtw, DataWer,
                 DataArch, DataStanNaDzien,
@@ -442,6 +442,10 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
                 _iipWersjaId,
                 _zmianaWerId,
                 _zmianaArchId);
+            kopia._KodStatusuOsoby = _KodStatusuOsoby;
+            kopia._idZarzadu = _idZarzadu;
+            kopia._nazwaZarzadu = _nazwaZarzadu;
+            return kopia;
         }
 
         #endregion
