@@ -41,12 +41,13 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 
 
         /// <summary>
-        /// This property has only a getter, so its value can only be set through the constructor.
+        /// This property has no public setter, so its value can only be set through the constructor.
         /// </summary>
         [DataMember]
         public string KodObwoduSpis
         {
             get { return _KodObwoduSpis; }
+            private set { _KodObwoduSpis = value; }
         }
 
         [DataMember]
