@@ -112,9 +112,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 			}
 		}
 		/// <summary>
-		/// Reverse of RodzajpodmiotuString for F, I, M and P only. "S" and null throw, so a
-		/// Skorowidz code written out by RodzajpodmiotuString cannot be read back through this
-		/// method.
+		/// Reverse of RodzajpodmiotuString for F, I, M, P and S. Null throws.
 		/// </summary>
 		public void UstawRodzajPodmiotu(string rodzaj) {
 			switch (rodzaj) {
@@ -129,6 +127,9 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 					break;
 				case "P":
 					this.Rodzajpodmiotu = EKlasaObiektu.PodmiotGrupowy;
+					break;
+				case "S":
+					this.Rodzajpodmiotu = EKlasaObiektu.Skorowidz;
 					break;
 				default:
 					throw new NotImplementedException("Nieobslugiwany rodzaj podmiotu.");
@@ -154,8 +155,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 		}
 
 		/// <summary>
-		/// These three members are not passed to the constructor, so Clone does not carry them
-		/// over. _is_leaf is false on the copy.
+		/// These three members are not passed to the constructor; Clone copies them separately.
 		/// </summary>
 		[DataMember]
 		public Guid? _id {
@@ -199,12 +199,19 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 		}
 
         /// <summary>
-        /// Copies only the constructor arguments. NazwaGminy, SystemZrodlowy, DataImportu, _id,
-        /// _parent and _is_leaf are left unset on the copy.
+        /// Copies the constructor arguments, then NazwaGminy, SystemZrodlowy, DataImportu, _id,
+        /// _parent and _is_leaf.
         /// </summary>
         public override object Clone()
         {
-			return new DDGPodmiotEwid(_idObiektu, _idInstancjiObiektu, _idPowiatu, _status, _dataUtw, _dataWer, _dataArch, _dataStanNaDzien, _nazwa, _adres, _rodzajpodmiotu, _KodStatusuOsoby, _iipPrzestrzenNazw, _iipLokalnyId, _iipWersjaId, _zmianaWerId, _zmianaArchId);
+			DDGPodmiotEwid kopia = new DDGPodmiotEwid(_idObiektu, _idInstancjiObiektu, _idPowiatu, _status, _dataUtw, _dataWer, _dataArch, _dataStanNaDzien, _nazwa, _adres, _rodzajpodmiotu, _KodStatusuOsoby, _iipPrzestrzenNazw, _iipLokalnyId, _iipWersjaId, _zmianaWerId, _zmianaArchId);
+			kopia._nazwaGminy = _nazwaGminy;
+			kopia._systemZrodlowy = _systemZrodlowy;
+			kopia._dataImportu = _dataImportu;
+			kopia._id = _id;
+			kopia._parent = _parent;
+			kopia._is_leaf = _is_leaf;
+			return kopia;
 		}
 
 		#endregion
