@@ -83,9 +83,12 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
                 NrDzialki = this.NrDzialki, 
                 NumerPorzadkowy = this.NumerPorzadkowy, 
                 Status = this.Status, 
+                StatusPunktu = this.StatusPunktu, 
                 SystemZrodlowy = this.SystemZrodlowy, 
                 DataImportu = this.DataImportu, 
-                UkladWspolrzednychZrodlowy = this.UkladWspolrzednychZrodlowy
+                UkladWspolrzednychZrodlowy = this.UkladWspolrzednychZrodlowy,
+                ZmianaWerId = this.ZmianaWerId,
+                ZmianaArchId = this.ZmianaArchId
             };
         }
 
