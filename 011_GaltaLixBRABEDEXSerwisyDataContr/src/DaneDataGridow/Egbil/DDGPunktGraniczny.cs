@@ -51,9 +51,10 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
         [DataMember]
         public String ZrodloPolozenia { get { return _ZrodloPolozenia; } set { _ZrodloPolozenia = value; } }
         /// <summary>
-        /// This member has no DataMember attribute, so the serializer neither sends nor receives
-        /// it. Only Clone carries it between instances.
+        /// This member is serialized like the other "Nieokreslonosc" texts, and Clone carries it
+        /// between instances.
         /// </summary>
+        [DataMember]
         public String ZrodloPolozeniaNieokreslonosc { get; set; }
         [DataMember]
         public String BladPolozenia { get { return _BladPolozenia; } set { _BladPolozenia = value; } }
