@@ -6,6 +6,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Mrciwn
     /// <summary>
     /// Common base for the grid rows that carry an IdObiektuRC.
     /// </summary>
+    [DataContract]
     public class DDGObiektRC
     {
         #region // ------------------ Fields ----------------
