@@ -7,6 +7,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Osrodek
     /// Precinct extended with the ids of its link to a survey job. Both ids are nullable and stay
     /// null when the precinct is not linked.
     /// </summary>
+    [DataContract]
     public class DDGObrebZZakresuRobotyGeodezyjnej : DDGObreb
     {
         private long? _idObiektuRobotyGeodObiekty;
