@@ -36,16 +36,17 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.Raporty.Parametry
         }
 
         /// <summary>
-        /// Returns an empty string when the selection is not below the entry count.
+        /// Returns an empty string when the selection is not a key of the list.
         /// </summary>
         public override object WartoscDlaRaportu
         {
             get
             {
                 // WybranaWartosc is used as a dictionary key here, not as a position. A missing
-                // key makes the indexer throw KeyNotFoundException.
-                if( WartosciListy.Count > _wybranaWartosc )
-                    return WartosciListy[_wybranaWartosc];
+                // key yields an empty string.
+                string tekst;
+                if( WartosciListy.TryGetValue( _wybranaWartosc, out tekst ) )
+                    return tekst;
                 else
                     return string.Empty;
             }
