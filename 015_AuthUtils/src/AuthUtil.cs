@@ -22,7 +22,7 @@ namespace AuthUtils
             IClaimsIdentity claimsIdentity = HttpContext.Current.User.Identity as IClaimsIdentity;
             if (claimsIdentity == null)
                 throw new AuthenticationException("Missing proper user identity");
-            logger.DebugFormat("Token: {0}", HttpContext.Current.Cache[HttpContext.Current.User.Identity.Name]);
+            logger.DebugFormat("Token cached: {0}", HttpContext.Current.Cache[HttpContext.Current.User.Identity.Name] != null);
 
             ClaimCollection claims = claimsIdentity.Claims;
             for (Int32 i = 0; i < claims.Count; i++)
