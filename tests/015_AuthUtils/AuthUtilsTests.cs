@@ -80,7 +80,7 @@ namespace JALLANIA.Tests.AuthUtils
                 Conditions = new Saml2Conditions { NotOnOrAfter = DateTime.UtcNow.AddHours(1) }
             };
             asercja.Subject.SubjectConfirmations.Add(new Saml2SubjectConfirmation(new Uri("urn:oasis:names:tc:SAML:2.0:cm:bearer")));
-            asercja.Conditions.Audiences.Add(odbiorca);
+            asercja.Conditions.AudienceRestrictions.Add(new Saml2AudienceRestriction(new[] { odbiorca }));
             var atrybuty = new Saml2AttributeStatement();
             atrybuty.Attributes.Add(new Saml2Attribute("Rola", role));
             atrybuty.Attributes.Add(new Saml2Attribute("Teryt", new[] { teryt }));

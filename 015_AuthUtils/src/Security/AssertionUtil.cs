@@ -38,6 +38,8 @@ namespace AuthUtils.Security
             dest.Conditions.NotOnOrAfter = source.Conditions.NotOnOrAfter;
             dest.Conditions.OneTimeUse = source.Conditions.OneTimeUse;
             dest.Conditions.ProxyRestriction = source.Conditions.ProxyRestriction;
+            foreach (var ar in source.Conditions.AudienceRestrictions)
+                dest.Conditions.AudienceRestrictions.Add(ar);
         }
 
         private static void CopySubject(Saml2Assertion source, Saml2Assertion dest)

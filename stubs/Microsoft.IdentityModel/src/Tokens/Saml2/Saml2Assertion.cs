@@ -68,14 +68,23 @@ namespace Microsoft.IdentityModel.Tokens.Saml2
     {
         public Saml2Conditions()
         {
-            Audiences = new Collection<Uri>();
+            AudienceRestrictions = new Collection<Saml2AudienceRestriction>();
         }
 
         public DateTime? NotBefore { get; set; }
         public DateTime? NotOnOrAfter { get; set; }
         public bool OneTimeUse { get; set; }
         public Saml2ProxyRestriction ProxyRestriction { get; set; }
-        /// <summary>The audiences of the assertion's audience restriction.</summary>
+        public Collection<Saml2AudienceRestriction> AudienceRestrictions { get; private set; }
+    }
+
+    public class Saml2AudienceRestriction
+    {
+        public Saml2AudienceRestriction(IEnumerable<Uri> audiences)
+        {
+            Audiences = new Collection<Uri>(new List<Uri>(audiences));
+        }
+
         public Collection<Uri> Audiences { get; private set; }
     }
 

@@ -66,7 +66,7 @@ namespace Microsoft.IdentityModel.Tokens.Saml2
             if (!enforceAudienceRestriction)
                 return;
             var allowed = Configuration.AudienceRestriction.AllowedAudienceUris;
-            if (conditions == null || !conditions.Audiences.Any(a => allowed.Contains(a)))
+            if (conditions == null || !conditions.AudienceRestrictions.SelectMany(r => r.Audiences).Any(a => allowed.Contains(a)))
                 throw new SecurityTokenException("The assertion is not meant for this site's audience.");
         }
 
@@ -157,8 +157,8 @@ namespace Microsoft.IdentityModel.Tokens.Saml2
                     NotOnOrAfter = Time(conditions, "NotOnOrAfter"),
                     OneTimeUse = conditions.SelectSingleNode("saml:OneTimeUse", ns) != null
                 };
-                foreach (XmlNode audience in conditions.SelectNodes("saml:AudienceRestriction/saml:Audience", ns))
-                    assertion.Conditions.Audiences.Add(new Uri(audience.InnerText));
+                foreach (XmlNode restriction in conditions.SelectNodes("saml:AudienceRestriction", ns))
+                    assertion.Conditions.AudienceRestrictions.Add(new Saml2AudienceRestriction(restriction.SelectNodes("saml:Audience", ns).Cast<XmlNode>().Select(a => new Uri(a.InnerText))));
                 var proxy = (XmlElement)conditions.SelectSingleNode("saml:ProxyRestriction", ns);
                 if (proxy != null)
                 {
@@ -208,10 +208,10 @@ namespace Microsoft.IdentityModel.Tokens.Saml2
             {
                 var conditions = Append(element, "Conditions");
                 SetTimes(conditions, assertion.Conditions.NotBefore, assertion.Conditions.NotOnOrAfter);
-                if (assertion.Conditions.Audiences.Count > 0)
+                foreach (var audiences in assertion.Conditions.AudienceRestrictions)
                 {
                     var restriction = Append(conditions, "AudienceRestriction");
-                    foreach (var audience in assertion.Conditions.Audiences)
+                    foreach (var audience in audiences.Audiences)
                         Append(restriction, "Audience").InnerText = audience.OriginalString;
                 }
                 if (assertion.Conditions.OneTimeUse)
