@@ -44,7 +44,7 @@ namespace Pelrenor.JALLANIA.Broker.Emulatory.Narzedzia
 
                 // FileMode.Open throws when the file is absent; that case, like a malformed XML
                 // file, ends in the catch block below.
-                using (FileStream fs = new FileStream(nowaScieraka, FileMode.Open))
+                using (FileStream fs = new FileStream(nowaScieraka, FileMode.Open, FileAccess.Read, FileShare.Read))
                 using (XmlReader xr = XmlReader.Create(fs, ustawienia))
                     return (T) xml.Deserialize(xr);
             }
