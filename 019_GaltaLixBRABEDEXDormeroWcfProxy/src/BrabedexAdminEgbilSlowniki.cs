@@ -51,8 +51,16 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
             }
             finally
             {
-                // Runs on success and on failure alike, closing the channel after each call.
-                client?.Close();
+                // Runs on success and on failure alike, closing the channel after each call, or
+                // aborting it when it cannot be closed.
+                try
+                {
+                    client?.Close();
+                }
+                catch (Exception)
+                {
+                    client?.Abort();
+                }
             }
         }
     }
