@@ -42,6 +42,7 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
             }
             catch (Exception ex)
             {
+                client.Abort();
                 LogError(ex);
                 // A bare throw keeps the original stack trace; throw ex would reset it to this
                 // line.
@@ -50,8 +51,8 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
             finally
             {
                 // The client is built by a constructor call, so it is not null here; Close runs
-                // after both success and failure, and an exception from Close replaces any
-                // exception being rethrown.
+                // after both success and failure, and after a failure the client has already been
+                // aborted, so Close does nothing.
                 if(client != null)
                     client.Close();
             }
@@ -70,6 +71,7 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
             }
             catch (Exception ex)
             {
+                client.Abort();
                 LogError(ex);
                 throw;
             }
@@ -94,6 +96,7 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
             }
             catch (Exception ex)
             {
+                client.Abort();
                 LogError(ex);
                 throw;
             }
@@ -117,6 +120,7 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
             }
             catch (Exception ex)
             {
+                client.Abort();
                 LogError(ex);
                 throw;
             }
@@ -141,6 +145,7 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
                 }
                 catch (Exception ex)
                 {
+                    client.Abort();
                     LogError(ex);
                     throw;
                 }
@@ -160,6 +165,7 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
                 }
                 catch (Exception ex)
                 {
+                    client.Abort();
                     LogError(ex);
                     throw;
                 }
@@ -179,6 +185,7 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
                 }
                 catch (Exception ex)
                 {
+                    client.Abort();
                     LogError(ex);
                     throw;
                 }
