@@ -218,11 +218,11 @@ select {0},PPRAWUTWWEROBIEKTU_IDOBIEKTU PPRAW
         {
           // RELATE returns 'FALSE' when the two shapes are not equal within a tolerance of 0.005,
           // so smaller differences do not count as a change.
-          zapytanie.AppendFormat("SDO_GEOM.RELATE(t2.{0}, 'EQUAL', t1.{0}, 0.005)='FALSE'", atrybut);
+          zapytanie.AppendFormat("(t2.{0} is null or t1.{0} is null or SDO_GEOM.RELATE(t2.{0}, 'EQUAL', t1.{0}, 0.005)='FALSE')", atrybut);
         }
         else
         {
-          zapytanie.AppendFormat("t2.{0} != t1.{0}", atrybut);
+          zapytanie.AppendFormat("(t2.{0} is null or t1.{0} is null or t2.{0} != t1.{0})", atrybut);
         }
 
       }
