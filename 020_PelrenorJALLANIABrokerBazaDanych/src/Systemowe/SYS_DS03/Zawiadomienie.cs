@@ -145,7 +145,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 
         private static string OdczytajParametry(OracleDataReader dr)
         {
-            return dr.GetString(dr.GetOrdinal("PARAMETRY"));
+            return dr.IsDBNull(dr.GetOrdinal("PARAMETRY")) ? string.Empty : dr.GetString(dr.GetOrdinal("PARAMETRY"));
         }
 
         #endregion Metody prywatne
