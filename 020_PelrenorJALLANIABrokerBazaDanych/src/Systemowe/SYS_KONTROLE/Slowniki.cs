@@ -19,10 +19,10 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
 
         #region Wynik kontroli
         /// <summary>
-        /// BLAD_KRYTYCZNY is BLAD | 2, and BLAD is 2, so both equal 2. Parsing "BLAD_KRYTYCZNY"
-        /// gives the same value as BLAD.
+        /// BLAD_KRYTYCZNY is BLAD | 8, so it carries the BLAD bit but has its own value.
+        /// Parsing "BLAD_KRYTYCZNY" gives a value distinct from BLAD.
         /// </summary>
-        public enum EWynikKontroli { POZYTYWNY = 1, BLAD_KRYTYCZNY = (BLAD | 2), BLAD = 2, OSTRZEZENIE = 4 };
+        public enum EWynikKontroli { POZYTYWNY = 1, BLAD_KRYTYCZNY = (BLAD | 8), BLAD = 2, OSTRZEZENIE = 4 };
         #endregion
     }
 }

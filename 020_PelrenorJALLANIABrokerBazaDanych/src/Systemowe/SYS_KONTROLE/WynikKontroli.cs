@@ -43,8 +43,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
             _status = status;
         }
         /// <summary>
-        /// Same rules as UstawStatus. Since BLAD and BLAD_KRYTYCZNY share the value 2, ToString may
-        /// print either name for it.
+        /// Same rules as UstawStatus.
         /// </summary>
         public void UstawWynik(string wynik)
         {
