@@ -12,11 +12,14 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
                                            VALUES (KON_WYNIKI_KONTROLI_SEQ.nextval, :P0, :P1, :P2, :P3, :P4, :P5)";
 
         /// <summary>
-        /// This statement has no LICZBA_OBIEKTOW column, so LiczbaObiektow is not saved by
-        /// ZarejestrujWynikKontroli.
+        /// This statement has no LICZBA_OBIEKTOW column. ZarejestrujWynikKontroli uses
+        /// SQL_INSERT_MANUAL_LICZBA, which also saves LiczbaObiektow.
         /// </summary>
         public const string SQL_INSERT_MANUAL = @"INSERT INTO KON_WYNIKI_KONTROLI(ID, KONTROLA_ID, KOD_KONTROLI, NAZWA_KONTROLI, STATUS_KONTROLI_KOD, WYNIK_KONTROLI_KOD)
                                                   VALUES (:P0, :P1, :P2, :P3, :P4, :P5)";
+
+        private const string SQL_INSERT_MANUAL_LICZBA = @"INSERT INTO KON_WYNIKI_KONTROLI(ID, KONTROLA_ID, KOD_KONTROLI, NAZWA_KONTROLI, STATUS_KONTROLI_KOD, WYNIK_KONTROLI_KOD, LICZBA_OBIEKTOW)
+                                                  VALUES (:P0, :P1, :P2, :P3, :P4, :P5, :P6)";
 
         private Slowniki.EStatusKontroli _status;
         private Slowniki.EWynikKontroli _wynik;
@@ -79,13 +82,14 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_KONTROLE
             kontekst.Wykonaj(new DaneWykonania
                 {
                     TypZapytania = TypZapytania.Tekst,
-                    Zapytanie = SQL_INSERT_MANUAL,
+                    Zapytanie = SQL_INSERT_MANUAL_LICZBA,
                     TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(ID,
                                                                                         KontrolaID,
                                                                                         Kod,
                                                                                         Nazwa,
                                                                                         Status.ToString(),
-                                                                                        Wynik.ToString())
+                                                                                        Wynik.ToString(),
+                                                                                        LiczbaObiektow)
                 });
             
             return ID;
