@@ -43,12 +43,18 @@ namespace JALLANIA.Kontrole
 					}
 				}
 			}
-			return _elementy[sciezkaKanoniczna].Obiekt;
+			lock (_sync)
+			{
+				return _elementy[sciezkaKanoniczna].Obiekt;
+			}
 		}
 
 		private bool CzyTrzebaCzytacPlik(string sciezkaKanoniczna, DateTime dataModyfikacji)
 		{
-			return (!_elementy.ContainsKey(sciezkaKanoniczna)) || (dataModyfikacji > _elementy[sciezkaKanoniczna].DataModyfikacji);			
+			lock (_sync)
+			{
+				return (!_elementy.ContainsKey(sciezkaKanoniczna)) || (dataModyfikacji > _elementy[sciezkaKanoniczna].DataModyfikacji);
+			}
 		}
 
 		/// <summary>
