@@ -122,7 +122,7 @@ namespace JALLANIA.Kontrole.Kontrole
         protected void UstawTolerancje()
         {
             if (!string.IsNullOrEmpty(_strTolerancja))
-                Tolerancja = double.Parse(_strTolerancja);
+                Tolerancja = double.Parse(_strTolerancja, System.Globalization.CultureInfo.InvariantCulture);
         }
 	}
 }
