@@ -247,7 +247,8 @@ namespace JALLANIA.Kontrole.Kontrole
 			// column with this name, or Add throws.
 			tabelaKontrolowana.Columns.Add(NazwaKolumnyZWartosciaOczekiwana, this.TypWartosci,
 				this.WyrazenieWartosciOczekiwanej);
-
+			try
+			{
 			DataTable tabelaPowiazana = this.DajTabelePowiazana();
 			if (tabelaPowiazana == null)
 			{
@@ -263,7 +264,8 @@ namespace JALLANIA.Kontrole.Kontrole
 				tabelaPowiazana.Columns.Add(NazwaKolumnyZWartosciaAgregowana, this.TypWartosci,
 					this.WyrazenieWartosciAgregowanej);
 			}
-
+			try
+			{
 			DataTable tabelaPosrednicząca = DajTabelePosredniczaca();
 
 			IDostawcaWierszyTabeliPowiazanej dostawcaWierszyTabeliPowiazanejDlaKluczaObcego =
@@ -305,6 +307,17 @@ namespace JALLANIA.Kontrole.Kontrole
 			}
 
 			this.ZapiszWynik(controlResult, tabelaZBledami);
+			}
+			finally
+			{
+				if (!string.IsNullOrEmpty(this.WyrazenieWartosciAgregowanej))
+					tabelaPowiazana.Columns.Remove(NazwaKolumnyZWartosciaAgregowana);
+			}
+			}
+			finally
+			{
+				tabelaKontrolowana.Columns.Remove(NazwaKolumnyZWartosciaOczekiwana);
+			}
 		}
 
 		bool DajWartoscZagregowana(IEnumerable<DataRow> wierszeTabeliPowiazanej, out object wartosc)
