@@ -203,7 +203,7 @@ namespace JALLANIA.Kontrole.Kontrole
             {
                 // The pattern is anchored, so the whole value must match. For example, "[0-9]+"
                 // fails "12a" instead of matching its "12".
-                wzorce[i] = new Regex("^" + _wzorce[i].Wzorzec + "$");
+                wzorce[i] = new Regex("^(?:" + _wzorce[i].Wzorzec + ")$");
                 wiersze[i] = new List<DataRow>();
                 szczegolyRaportu[i] = new SzczegolyRaportuTabelarycznego();
             }
