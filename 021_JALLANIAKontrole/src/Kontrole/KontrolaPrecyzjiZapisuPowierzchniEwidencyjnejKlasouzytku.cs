@@ -150,19 +150,23 @@ namespace JALLANIA.Kontrole.Kontrole
 
             using (var czytnik = XmlReader.Create(sciezka))
             {
-                while (czytnik.Read())
+                czytnik.Read();
+                while (!czytnik.EOF)
                 {
                     if (czytnik.NodeType == XmlNodeType.Element && czytnik.NamespaceURI == Egb.NamespaceName)
                     {
                         if (czytnik.LocalName == "EGB_DzialkaEwidencyjna")
                         {
                             CzytajDzialke(slownik, czytnik);
+                            continue;
                         }
                         else if (czytnik.LocalName == "EGB_Klasouzytek")
                         {
                             CzytajKlasouzytek(slownik, czytnik);
+                            continue;
                         }
                     }
+                    czytnik.Read();
                 }
             }
 
