@@ -194,10 +194,13 @@ namespace JALLANIA.Kontrole.Kontrole
 			try
 			{
 				var dataAdpt = new NpgsqlDataAdapter(requestText, Connection);
-				// The shared DataSet is cleared before it is filled, so rows left by a previous
+				// The target table is cleared before it is filled, so rows left by a previous
 				// run do not mix into this report. A failed Fill is only logged, and the missing
 				// table is then handled below.
-				DataSet.Clear();
+				if (DataSet.Tables.Contains(NazwaTabeli))
+				{
+					DataSet.Tables[NazwaTabeli].Clear();
+				}
 				dataAdpt.Fill(DataSet, NazwaTabeli);
 			}
 			catch(Exception ex)
@@ -307,13 +310,16 @@ namespace JALLANIA.Kontrole.Kontrole
 		private Obiekt OdczytajObiekt(XmlReader czytnik)
 		{
 			var obiekt = new Obiekt();
-			while (czytnik.Read())
+			bool przesuniety = false;
+			while (przesuniety || czytnik.Read())
 			{
+				przesuniety = false;
 				if (czytnik.NodeType == XmlNodeType.Element)
 				{
 					if (CzyIdentyfikator(czytnik))
 					{
 						obiekt.Id = czytnik.ReadElementContentAsString();
+						przesuniety = true;
 					}
 					else if (CzyGeometria(czytnik))
 					{
@@ -322,6 +328,7 @@ namespace JALLANIA.Kontrole.Kontrole
 					else
 					{
 						czytnik.Skip();
+						przesuniety = true;
 					}
 				}
 				else if (czytnik.NodeType == XmlNodeType.EndElement)
