@@ -202,7 +202,7 @@ namespace JALLANIA.Kontrole.Kontrole
             {
                 // Under Suma this column must exist on every linked table; it is only created when
                 // the link has an aggregate expression, so a link without one fails here.
-                var wartoscAgregowana = wiersz[wyrazenieAgregowane];
+                var wartoscAgregowana = wiersz[NazwaKolumnyZWartosciaAgregowana];
                 // Null values add 0 to the sum but still raise the row count.
                 wynik.SumaWartosci += wartoscAgregowana is DBNull ? 0 : Convert.ToDouble(wartoscAgregowana);
             }
