@@ -594,7 +594,20 @@ namespace JALLANIA.Kontrole
                 XmlReader czytnik, int liczbaWymiarow)
         {
             AktualizujLiczbeWymiarow(czytnik, ref liczbaWymiarow);
-            var tablica = czytnik.ReadElementContentAsString().Split(new[] { ' ' },
+            var tresc = new System.Text.StringBuilder();
+            if (!czytnik.IsEmptyElement)
+            {
+                while (czytnik.Read() && czytnik.NodeType != XmlNodeType.EndElement)
+                {
+                    if (czytnik.NodeType != XmlNodeType.Comment &&
+                        czytnik.NodeType != XmlNodeType.ProcessingInstruction)
+                    {
+                        tresc.Append(czytnik.Value);
+                    }
+                }
+            }
+
+            var tablica = tresc.ToString().Split(new[] { ' ' },
                                  StringSplitOptions.RemoveEmptyEntries);
             var liczby = new List<double>();
 
@@ -684,7 +697,13 @@ namespace JALLANIA.Kontrole
         private static void PominElement(XmlReader czytnik)
         {
             Log.WarnFormat("Niewspierany element {0}", czytnik.Name);
-            czytnik.Skip();
+            if (!czytnik.IsEmptyElement)
+            {
+                int glebia = czytnik.Depth;
+                while (czytnik.Read() && czytnik.Depth > glebia)
+                {
+                }
+            }
         }
     }
 }
