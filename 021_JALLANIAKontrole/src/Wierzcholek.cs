@@ -39,12 +39,12 @@ namespace JALLANIA.Kontrole
 		}
 
 		/// <summary>
-		/// Points that are equal within tolerance can still get different hash codes, so hash-based
-		/// lookups may miss them.
+		/// Equality within tolerance is not transitive, so the hash code depends only on the
+		/// number of coordinates.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return Wspolrzedne.Aggregate(17, (h, w) => h + 23 * w.GetHashCode());
+			return 17 + 23 * Wspolrzedne.Count;
 		}
 	}
 }
