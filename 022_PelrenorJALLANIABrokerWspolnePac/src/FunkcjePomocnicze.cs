@@ -175,7 +175,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
                 var element = chainElementEnumerator.Current;
                 if (element.ChainElementStatus.Length == 1 && element.ChainElementStatus[0].Status == X509ChainStatusFlags.UntrustedRoot)
                 {
-                    return Tuple.Create(true, status);
+                    return Tuple.Create(status == null, status);
                 }
 
                 if (element.ChainElementStatus.Length > 0)
