@@ -24,7 +24,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
 
         public string GenerujFragmentXml()
         {
-            return string.Format("<PozycjaWykazuPlikow><NazwaPliku>{0}</NazwaPliku><SkrotPliku>{1}</SkrotPliku><RodzajPliku>{2}</RodzajPliku></PozycjaWykazuPlikow>", this.NazwaPliku, this.SkrotPliku, this.RodzajPliku);
+            return string.Format("<PozycjaWykazuPlikow><NazwaPliku>{0}</NazwaPliku><SkrotPliku>{1}</SkrotPliku><RodzajPliku>{2}</RodzajPliku></PozycjaWykazuPlikow>", System.Security.SecurityElement.Escape(this.NazwaPliku), this.SkrotPliku, this.RodzajPliku);
         }
     }
 }
