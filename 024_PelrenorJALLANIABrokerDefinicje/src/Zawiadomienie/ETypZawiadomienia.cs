@@ -89,6 +89,7 @@ namespace Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie
         [EnumMember]
         Cbdoz2Egib = 14,
 
+        [EnumMember]
         Crfop2Jallania = 15,
 
         /// <summary>
