@@ -149,6 +149,19 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy
             }
         }
 
+        /// <summary>An enum stored under its member's name, as IProcesModyfikacji's codes are.</summary>
+        private class PoleWyliczeniowe<TWyliczenie> : PoleBaza<TWyliczenie> where TWyliczenie : struct, Enum
+        {
+            public PoleWyliczeniowe(Tuple<string, Func<TObj, TWyliczenie>, Action<TObj, TWyliczenie>> wlasciwosc)
+                : base(wlasciwosc)
+            {
+            }
+            public override void ZachowajWartosc(TObj obj, Oracle.DataAccess.Client.OracleDataReader dr, int i)
+            {
+                WlasciwoscSet(obj, (TWyliczenie)Enum.Parse(typeof(TWyliczenie), dr.GetString(i)));
+            }
+        }
+
         private static Func<TObj, T> GetPropertyGet<T>(string name)
         {
             var param = System.Linq.Expressions.Expression.Parameter(typeof(TObj), "value");
@@ -202,6 +215,9 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy
 
         public void Mapuj(System.Linq.Expressions.Expression<Func<TObj, string>> exp)
         { var prop = GetProperty(exp); _slownik.Add(prop.Item1, new PoleTekstowe(prop)); }
+
+        public void Mapuj<TWyliczenie>(System.Linq.Expressions.Expression<Func<TObj, TWyliczenie>> exp) where TWyliczenie : struct, Enum
+        { var prop = GetProperty(exp); _slownik.Add(prop.Item1, new PoleWyliczeniowe<TWyliczenie>(prop)); }
 
 
 

@@ -39,13 +39,14 @@ namespace JALLANIA.Wspolne.BazaDanych.Schematy.Systemowe.SYS_DS50.Pojemniki
         }
 
         /// <summary>
-        /// Only members passed to Mapuj are part of the SELECT mapping; TYP and STATUS are not
-        /// listed here.
+        /// Only members passed to Mapuj are part of the SELECT mapping.
         /// </summary>
         private static System.Lazy<PolaObiektu<ProcesModyfikacji>> pola = ObiektRozszerzenia.UtworzPola<ProcesModyfikacji>(pola =>
         {
             /* ProcesModyfikacji */
             pola.Mapuj(x => x.ID);
+            pola.Mapuj(x => x.TYP);
+            pola.Mapuj(x => x.STATUS);
             pola.Mapuj(x => x.UZYTKOWNIK_ID);
             pola.Mapuj(x => x.POWIAT_ID);
             pola.Mapuj(x => x.IDENTYFIKATOR_ZEWN);
