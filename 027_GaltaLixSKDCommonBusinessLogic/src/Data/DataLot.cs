@@ -599,6 +599,11 @@ namespace GaltaLix.SKD.Common.BusinessLogic.Data
                 return null;
             }
 
+            if (element.Key != PathFragment2Key(pathElements[depth]))
+            {
+                return null;
+            }
+
             foreach (DataLotElement childElement in element.DataLotElements)
             {
                 DataLotElementBase result = GetDataLotElement(childElement, pathElements, depth + 1);
