@@ -55,9 +55,10 @@ namespace GaltaLix.SKD.Common.BusinessLogic.Data
             settings.ValidationFlags = System.Xml.Schema.XmlSchemaValidationFlags.ProcessSchemaLocation;
             settings.ValidationType = ValidationType.Schema;
             settings.ValidationEventHandler += ValidationEventHandler;
-            XmlReader reader = XmlReader.Create(path, settings);
             XmlDocument xmlDocument = new XmlDocument();
-            xmlDocument.Load(reader);
+            using (XmlReader reader = XmlReader.Create(path, settings)) {
+                xmlDocument.Load(reader);
+            }
             DataLotDefinition dataLotDefinition = new DataLotDefinition(xmlDocument.DocumentElement);
             return dataLotDefinition;
         }
