@@ -32,6 +32,19 @@ namespace GaltaLix.SKD.Common.BusinessLogic.Data {
             base.OnInsertComplete(index, value);
         }
 
+        protected override void OnSetComplete(int index, object oldValue, object newValue) {
+            string oldKey = ((MultifileValidationResult)oldValue).FilePath.ToLower();
+            MultifileValidationResult result = (MultifileValidationResult)newValue;
+            string newKey = result.FilePath.ToLower();
+            if (newKey != oldKey) {
+                results.Add(newKey, result);
+                results.Remove(oldKey);
+            } else {
+                results[newKey] = result;
+            }
+            base.OnSetComplete(index, oldValue, newValue);
+        }
+
         protected override void OnRemoveComplete(int index, object value) {
             MultifileValidationResult validationResult = (MultifileValidationResult)value;
             results.Remove(validationResult.FilePath.ToLower());
