@@ -255,8 +255,12 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
             catch (Exception ex)
             {
                 // Exceptions thrown before the package exists (certificate lookup, file
-                // validation, packaging) reach only this handler, which logs them without showing
-                // any message to the user.
+                // validation, packaging) reach only this handler, which reports and logs them.
+                MessageBox.Show(this, 
+                                "Wystąpił niespodziewany błąd przy rejestrowaniu zawiadomienia.\r\nSzczegóły błędu:\r\n" + ex.Message, 
+                                "Proces rejestrowania zawiadomienia", 
+                                MessageBoxButtons.OK, 
+                                MessageBoxIcon.Error);
                 logger.SledzWyjatek(ex);
             }
             finally

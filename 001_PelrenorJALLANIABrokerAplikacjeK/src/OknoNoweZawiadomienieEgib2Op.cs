@@ -78,7 +78,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
     private void btnZaloguj_Click( object sender, EventArgs e )
     {
       // The outer try makes sure Zakoncz runs on every path, including the early returns after a
-      // failed check. Exceptions that reach its catch are only logged and never shown to the user.
+      // failed check. Exceptions that reach its catch are shown to the user and logged.
       try
       {
         // kroki do wykonania
@@ -342,6 +342,12 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
       }
       catch ( Exception exc )
       {
+        MessageBox.Show(
+          this,
+          "Wystąpił niespodziewany błąd przy rejestrowaniu zawiadomienia.\r\nSzczegóły błędu:\r\n" + exc.Message,
+          "Proces rejestrowania zawiadomienia",
+          MessageBoxButtons.OK,
+          MessageBoxIcon.Error );
         logger.SledzWyjatek( exc );
       }
       finally
