@@ -66,6 +66,21 @@ namespace GaltaLix.PESEL.Common
 
 		#endregion
 
+		public override bool Equals(object obj)
+		{
+			PESELAdapterInfo other = obj as PESELAdapterInfo;
+			if (other == null)
+			{
+				return false;
+			}
+			return string.Equals(m_className, other.m_className);
+		}
+
+		public override int GetHashCode()
+		{
+			return m_className == null ? 0 : m_className.GetHashCode();
+		}
+
 		private string m_name;
 		private uint m_id;
 		private string m_className;

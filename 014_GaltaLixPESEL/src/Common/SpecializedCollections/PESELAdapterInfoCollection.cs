@@ -41,7 +41,7 @@ namespace GaltaLix.PESEL.Common.SpecializedCollections
 		public bool Contains(IPESELAdapterInfo item)
 		{
 			// This uses the items' own Equals, not the manager's class-name matching.
-			// PESELAdapterInfo does not override Equals, so only the same instance matches.
+			// PESELAdapterInfo compares ClassName, so a key with only ClassName set matches.
 			return List.Contains(item);
 		}
 
