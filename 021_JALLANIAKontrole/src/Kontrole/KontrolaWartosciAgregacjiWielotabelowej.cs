@@ -122,8 +122,9 @@ namespace JALLANIA.Kontrole.Kontrole
                 //rozszerzamy tabelę podrzędną o kolumnę wyliczoną z wyrażenia tego danych wiszu podrzędnego używanego do obliczenia wartości agregowanej.
                 if (!string.IsNullOrEmpty(powiazanie.WyrazenieWartosciAgregowanej) && this.TypAgregacji==TypAgregacji.Suma)
                 {
-                    // Adding a column with the same name twice throws, so this assumes each linked
-                    // table appears in only one link and the control runs once per DataSet.
+                    // The column is added to a copy, so the shared table stays as it was for the next
+                    // link or run.
+                    tabelaPowiazana = tabelaPowiazana.Copy();
                     tabelaPowiazana.Columns.Add(NazwaKolumnyZWartosciaAgregowana, TypWartosci, powiazanie.WyrazenieWartosciAgregowanej);   
                 }
 
