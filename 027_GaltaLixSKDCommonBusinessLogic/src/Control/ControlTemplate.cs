@@ -169,12 +169,10 @@ namespace GaltaLix.SKD.Common.BusinessLogic.Control
       // exception, and no template is built.
       settings.ValidationEventHandler += ValidationEventHandler;
 
-      XmlReader reader = XmlReader.Create(path, settings);
       XmlDocument xmlDocument = new XmlDocument();
-      xmlDocument.Load(reader);
-      // The reader is closed only on success. If Load throws, the file handle stays open until the
-      // reader is collected.
-      reader.Close();
+      using (XmlReader reader = XmlReader.Create(path, settings)) {
+        xmlDocument.Load(reader);
+      }
 
       ControlTemplate controlTemplate = new ControlTemplate(xmlDocument.DocumentElement);
       // Set after construction because the XML constructor cannot know where the element came
