@@ -15,7 +15,7 @@ namespace Pelrenor.JALLANIA.Broker.Wspolne.PaczkaZawiadomienia
     {
         public static string ObliczSkrotPliku(string pelnaSciezkaDostepuDoPliku)
         {
-            using (var strumienPlikuDoOdczytu = new FileStream(pelnaSciezkaDostepuDoPliku, FileMode.Open))
+            using (var strumienPlikuDoOdczytu = new FileStream(pelnaSciezkaDostepuDoPliku, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 var sha256 = new SHA256Managed();
                 var zawartoscPlikuWBajtach = sha256.ComputeHash(strumienPlikuDoOdczytu);

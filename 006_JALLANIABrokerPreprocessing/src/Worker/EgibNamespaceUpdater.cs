@@ -27,7 +27,7 @@ namespace JALLANIA.Broker.Preprocessing.Worker
             using (var fs = new FileStream(newFileName, FileMode.CreateNew))
             {
                 using (var writer = new StreamWriter(fs))
-                using (FileStream fs2 = new FileStream(_params.GmlFilePath, FileMode.Open))
+                using (FileStream fs2 = new FileStream(_params.GmlFilePath, FileMode.Open, FileAccess.Read, FileShare.Read))
                 using (var reader = new StreamReader(fs2))
                 {
                     string line;
