@@ -30,6 +30,15 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
       {
       }
 
+      /// <summary>Closes the channel, or aborts it when a failed call left it faulted.</summary>
+      public new void Close()
+      {
+        if (State == CommunicationState.Faulted)
+          Abort();
+        else
+          base.Close();
+      }
+
       /// <summary>
       /// serviceBaseUrl must be non-empty, because its last character is read before any check.
       /// </summary>
