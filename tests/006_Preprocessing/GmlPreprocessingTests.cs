@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using JALLANIA.Broker.Preprocessing;
 using Xunit;
 
@@ -47,6 +48,7 @@ namespace JALLANIA.Tests.Preprocessing
             var tresc = File.ReadAllText(wynik);
             Assert.Contains("<bt:przestrzenNazw>PL.PZGiK.2.EGiB</bt:przestrzenNazw>", tresc);
             Assert.DoesNotContain("PL.PZGiK.1.EGiB", tresc);
+            Assert.Equal(string.Format(Gml, "PL.PZGiK.2.EGiB").Split('\n').Select(linia => linia.TrimEnd('\r')), File.ReadAllLines(wynik));
             preprocessing.Dispose();
             Assert.False(File.Exists(_plik));
         }

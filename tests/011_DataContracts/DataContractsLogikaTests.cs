@@ -1,6 +1,9 @@
 using System;
+using System.IO;
+using System.Runtime.Serialization;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil;
+using GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Mrciwn;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.Raporty.Parametry;
 using GaltaLix.BRABEDEX.Serwisy.DataContracts.UserRights;
 using Xunit;
@@ -28,13 +31,34 @@ namespace JALLANIA.Tests.DataContracts
         public void RodzajPodmiotu_KodWracaTakiSam_NieznanyKodOdrzucony()
         {
             var podmiot = new DDGPodmiotEwid();
-            foreach (var kod in new[] { "F", "I", "M", "P" })
+            foreach (var kod in new[] { "F", "I", "M", "S", "P" })
             {
                 podmiot.UstawRodzajPodmiotu(kod);
                 Assert.Equal(kod, podmiot.RodzajpodmiotuString);
             }
             Assert.Throws<NotImplementedException>(() => podmiot.UstawRodzajPodmiotu("X"));
             Assert.Equal("P", podmiot.RodzajpodmiotuString);
+        }
+
+        private static T KopiaPrzezKontrakt<T>(T obiekt)
+        {
+            var serializator = new DataContractSerializer(typeof(T));
+            using (var strumien = new MemoryStream())
+            {
+                serializator.WriteObject(strumien, obiekt);
+                strumien.Position = 0;
+                return (T)serializator.ReadObject(strumien);
+            }
+        }
+
+        [Fact]
+        public void WierszRCIObwodSpisowy_PrzechodzaPrzezSerializatorKontraktu()
+        {
+            var obciazenie = KopiaPrzezKontrakt(new DDGObciazenieNieruchomosci { IdObiektuRC = 5, Rodzaj = "H" });
+            Assert.Equal(5, obciazenie.IdObiektuRC);
+            Assert.Equal("H", obciazenie.Rodzaj);
+            var obwod = KopiaPrzezKontrakt(new DDGObwodSpisowy(1, null, null, null, null, null, null, null, "0201", null, null, null, null, null, null));
+            Assert.Equal("0201", obwod.KodObwoduSpis);
         }
 
         [Fact]

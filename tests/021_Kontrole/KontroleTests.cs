@@ -144,6 +144,8 @@ namespace JALLANIA.Tests.Kontrole
         public void KontrolaPoprawnosciTekstuZnajdujeNumerKwNiezgodnyZeWzorcem()
         {
             Assert.Equal(new[] { "D3" }, BledneObiekty("numerKW"));
+            // Each alternative of a pattern must match the whole value, not only its start or end.
+            Assert.Equal(new[] { "D1", "D3" }, BledneObiekty("numerKWAlternatywy"));
         }
 
         [Fact]

@@ -22,12 +22,12 @@ namespace JALLANIA.Tests.PaczkaZawiadomienia
         }
 
         /// <summary>
-        /// A signed package of the GML text as dzialka.gml, made in the folder.
+        /// A signed package of the GML text as dzialka.gml or the name given, made in the folder.
         /// </summary>
-        private static string Spakuj(string katalog, string tekstGml)
+        private static string Spakuj(string katalog, string tekstGml, string nazwaPliku = "dzialka.gml")
         {
             Directory.CreateDirectory(katalog);
-            var gml = Path.Combine(katalog, "dzialka.gml");
+            var gml = Path.Combine(katalog, nazwaPliku);
             File.WriteAllText(gml, tekstGml);
             var paczka = Path.Combine(katalog, "paczka.zip");
 
@@ -72,6 +72,14 @@ namespace JALLANIA.Tests.PaczkaZawiadomienia
             }
 
             Assert.True(MaBlad(Adapter.SprawdzPaczkeZawiadomienia(_paczka, ETypZawiadomienia.Egib2Jallania), "weryfikacji podpisu"));
+        }
+
+        [Fact]
+        public void PlikZeZnakiemAmpersandWNazwiePakujeSieIPrzechodziSprawdzenie()
+        {
+            var paczka = Spakuj(Path.Combine(_katalog, "ampersand"), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "022_PaczkaZawiadomienia", "dzialka.gml")), "dzialka & mapa.gml");
+
+            Assert.Null(Adapter.SprawdzPaczkeZawiadomienia(paczka, ETypZawiadomienia.Egib2Jallania));
         }
 
         [Fact]
