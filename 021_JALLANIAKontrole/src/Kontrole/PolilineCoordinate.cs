@@ -1,3 +1,0 @@
-namespace JALLANIA.Kontrole.Kontrole
-{
-}
