@@ -24,7 +24,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
     /// </summary>
     public class Zawiadomienie
     {
-        private const int JenorazowaLiczbaZawiadomien = 100;
+        private const int JednorazowaLiczbaZawiadomien = 100;
 
         private const bool PobierzNajstarsze = true;
 
@@ -152,7 +152,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
 
         #region Metody publiczne
 
-        public static List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia> PobierzListeIdentyfikatorowZawiadomienWgAdresata(KontekstPolaczenia kontekst, string kodAdresata, int liczbaZawiadomien = 100, bool czyNajstarsze = true)
+        public static List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia> PobierzListeIdentyfikatorowZawiadomienWgAdresata(KontekstPolaczenia kontekst, string kodAdresata, int liczbaZawiadomien = JednorazowaLiczbaZawiadomien, bool czyNajstarsze = PobierzNajstarsze)
         {
             return kontekst.Pobierz(new DanePobrania<List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia>>
                 {
@@ -164,7 +164,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                 });
         }
 
-        public static List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia> PobierzListeIdentyfikatorowZawiadomienWgNadawcy(KontekstPolaczenia kontekst, string kodNadawcy, int liczbaZawiadomien = 100, bool czyNajstarsze = true)
+        public static List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia> PobierzListeIdentyfikatorowZawiadomienWgNadawcy(KontekstPolaczenia kontekst, string kodNadawcy, int liczbaZawiadomien = JednorazowaLiczbaZawiadomien, bool czyNajstarsze = PobierzNajstarsze)
         {
             return kontekst.Pobierz(new DanePobrania<List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia>>
             {
@@ -176,7 +176,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             });
         }
 
-        public static List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia> PobierzListeIdentyfikatorowZawiadomienWgStatusu(KontekstPolaczenia kontekst, Definicje.Zawiadomienie.EStatusZawiadomienia statusZawiadomienia, int liczbaZawiadomien = 100, bool czyNajstarsze = true)
+        public static List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia> PobierzListeIdentyfikatorowZawiadomienWgStatusu(KontekstPolaczenia kontekst, Definicje.Zawiadomienie.EStatusZawiadomienia statusZawiadomienia, int liczbaZawiadomien = JednorazowaLiczbaZawiadomien, bool czyNajstarsze = PobierzNajstarsze)
         {
             return kontekst.Pobierz(new DanePobrania<List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia>>
             {
@@ -188,7 +188,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             });
         }
 
-        public static List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia> PobierzListeIdentyfikatorowZawiadomienWgAdresataIStatusu(KontekstPolaczenia kontekst, string kodAdresata, Definicje.Zawiadomienie.EStatusZawiadomienia statusZawiadomienia, int liczbaZawiadomien = 100, bool czyNajstarsze = true)
+        public static List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia> PobierzListeIdentyfikatorowZawiadomienWgAdresataIStatusu(KontekstPolaczenia kontekst, string kodAdresata, Definicje.Zawiadomienie.EStatusZawiadomienia statusZawiadomienia, int liczbaZawiadomien = JednorazowaLiczbaZawiadomien, bool czyNajstarsze = PobierzNajstarsze)
         {
             return kontekst.Pobierz(new DanePobrania<List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia>>
             {
@@ -242,7 +242,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             });
         }
 
-        public static List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia> PobierzListeIdentyfikatorowZawiadomienWgNadawcyIStatusu(KontekstPolaczenia kontekst, string kodNadawcy, Definicje.Zawiadomienie.EStatusZawiadomienia statusZawiadomienia, int liczbaZawiadomien = 100, bool czyNajstarsze = true)
+        public static List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia> PobierzListeIdentyfikatorowZawiadomienWgNadawcyIStatusu(KontekstPolaczenia kontekst, string kodNadawcy, Definicje.Zawiadomienie.EStatusZawiadomienia statusZawiadomienia, int liczbaZawiadomien = JednorazowaLiczbaZawiadomien, bool czyNajstarsze = PobierzNajstarsze)
         {
             return kontekst.Pobierz(new DanePobrania<List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia>>
             {
@@ -254,7 +254,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             });
         }
 
-        public static List<InforamcjaOZawiadomieniu> PobierzListeIdentyfikatorowZawiadomienWgNiepobranegoStatusu2(KontekstPolaczenia kontekst, string kodNadawcy, int liczbaZawiadomien = 100, bool czyNajstarsze = true)
+        public static List<InforamcjaOZawiadomieniu> PobierzListeIdentyfikatorowZawiadomienWgNiepobranegoStatusu2(KontekstPolaczenia kontekst, string kodNadawcy, int liczbaZawiadomien = JednorazowaLiczbaZawiadomien, bool czyNajstarsze = PobierzNajstarsze)
         {
             return kontekst.Pobierz(new DanePobrania<List<InforamcjaOZawiadomieniu>>
                 {
@@ -268,7 +268,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
                 });
         }
 
-        public static List<InforamcjaOZawiadomieniu> PobierzListeIdentyfikatorowZawiadomienWgNiepobranegoStatusu3(KontekstPolaczenia kontekst, string kodNadawcy, int liczbaZawiadomien = 100, bool czyNajstarsze = true)
+        public static List<InforamcjaOZawiadomieniu> PobierzListeIdentyfikatorowZawiadomienWgNiepobranegoStatusu3(KontekstPolaczenia kontekst, string kodNadawcy, int liczbaZawiadomien = JednorazowaLiczbaZawiadomien, bool czyNajstarsze = PobierzNajstarsze)
         {
             return kontekst.Pobierz(new DanePobrania<List<InforamcjaOZawiadomieniu>>
             {

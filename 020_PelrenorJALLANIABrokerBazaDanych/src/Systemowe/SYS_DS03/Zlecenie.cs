@@ -16,7 +16,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         /// <summary>
         /// Default batch size for reading orders by status.
         /// </summary>
-        private const int JenorazowaLiczbaZlecen = 100;
+        private const int JednorazowaLiczbaZlecen = 100;
         /// <summary>
         /// By default, orders are taken in ascending order of status date, i.e. the oldest first.
         /// </summary>
@@ -126,7 +126,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
         }
         
         //Pobranie grupy zleceń o danym statusie
-        public static List<IdentyfikatorZlecenia> PobierzListeIdentyfikatorowZlecenWgStatusu(KontekstPolaczenia kontekst, EStatusZlecenia statusZlecenia, int liczbaZlecen = JenorazowaLiczbaZlecen, bool czyNajstarsze = PobierzNajstarsze)
+        public static List<IdentyfikatorZlecenia> PobierzListeIdentyfikatorowZlecenWgStatusu(KontekstPolaczenia kontekst, EStatusZlecenia statusZlecenia, int liczbaZlecen = JednorazowaLiczbaZlecen, bool czyNajstarsze = PobierzNajstarsze)
         {
             return Polaczenie.Pobierz(kontekst, new DanePobrania<List<IdentyfikatorZlecenia>>
             {
