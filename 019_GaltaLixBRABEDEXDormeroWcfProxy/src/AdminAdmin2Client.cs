@@ -18,14 +18,10 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
     public class AdminAdmin2Client
            : WcfClientBase<IAdmin2>, IAdmin2
     {
-        /// <summary>
-        /// Relative service path, repeated as a literal in both constructors; changing only this
-        /// constant leaves the constructors on the old path.
-        /// </summary>
         public const string ServiceRelativeAddress = "Admin/Admin2.svc";
 
         public AdminAdmin2Client() :
-            base("Admin/Admin2.svc")
+            base(ServiceRelativeAddress)
         {
         }
 
@@ -33,7 +29,7 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
         /// Combines the given base URL with the relative service path.
         /// </summary>
         public AdminAdmin2Client(String serviceBaseUrl)
-            : base(serviceBaseUrl, "Admin/Admin2.svc")
+            : base(serviceBaseUrl, ServiceRelativeAddress)
         {
         }
 
