@@ -102,7 +102,7 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                     return;
                 }
 
-                string identyfikatorAdresata1 = null;
+                string identyfikatorAdresata = null;
                  // The same Count > 1 test decides in the Load handler whether the combo or the
                  // read-only text box is shown, so both places must stay in step or the key is
                  // read from a hidden control.
@@ -116,13 +116,13 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                         return;
                     }
 
-                    identyfikatorAdresata1 = ((ElementListy) cboAdresat.SelectedItem).Klucz;
+                    identyfikatorAdresata = ((ElementListy) cboAdresat.SelectedItem).Klucz;
                 }
                 else
                 {
                     // With a single department, Load stored its key in Tag; with none, Load
                     // already threw on First(), so this branch assumes exactly one entry.
-                    identyfikatorAdresata1 = this.txtAdresat.Tag as string;
+                    identyfikatorAdresata = this.txtAdresat.Tag as string;
                 }
 
                 string numerSeryjnyCertyfikatu = null;
@@ -147,8 +147,8 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
 
                 // Looked up by serial number at click time, so a certificate removed from the
                 // store after the dialog opened is caught here rather than during signing.
-                X509Certificate2 certyfikat1 = FunkcjePomocnicze.PobierzCertyfikatPoNumerzeSeryjnym(numerSeryjnyCertyfikatu);
-                if (certyfikat1 == null)
+                X509Certificate2 certyfikat = FunkcjePomocnicze.PobierzCertyfikatPoNumerzeSeryjnym(numerSeryjnyCertyfikatu);
+                if (certyfikat == null)
                 {
                     MessageBox.Show(this, "Certyfikat określony w polu 'Certyfikat' nie istnieje.",
                         "Proces rejestrowania zawiadomienia", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -211,13 +211,13 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                 string[] wypisy = lbWypisy.Items.Cast<string>().Select(wypis => wypis).ToArray();
                 string[] wyrysy = lbWyrysy.Items.Cast<string>().Select(wyrys => wyrys).ToArray();
 
-                string plikZawiadomienia = FunkcjePomocnicze.PrzygotujZawiadomienie(txtNumerZmiany.Text, numerKolejny, this.txtGml.Text, wypisy, wyrysy, certyfikat1);
+                string plikZawiadomienia = FunkcjePomocnicze.PrzygotujZawiadomienie(txtNumerZmiany.Text, numerKolejny, this.txtGml.Text, wypisy, wyrysy, certyfikat);
                 // The temp package is built before the inner try so the inner finally can delete
                 // it whether registration succeeds or fails; anything that throws here skips that
                 // cleanup and lands in the outer catch, which reports and logs it.
                 try
                 {
-                    string tytuzZawiadomienia = string.Format("Zawiadomienie {0} o identyfikatorze zmiany {1}", numerKolejny, this.txtNumerZmiany.Text);
+                    string tytulZawiadomienia = string.Format("Zawiadomienie {0} o identyfikatorze zmiany {1}", numerKolejny, this.txtNumerZmiany.Text);
 
                     string idZawiadomienia = null;
                     MetadaneZawiadomienia metaDane;
@@ -229,14 +229,14 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                         this._kontrolaPaskaPostepu.UstawKrok("Umieszczenie zawiadomienia na serwerze FTP");
                         string nazwaPlikuFtp = FunkcjePomocnicze.UmiescZawiadomieniaNaSerwerzeFtp(plikZawiadomienia, _rodzajKonfiguracji);
                         this._kontrolaPaskaPostepu.UstawKrok("Rejestracja zawiadomienia w systemie JALLANIA");
-                        idZawiadomienia = OknoGlowne.KlientInterfejsuNadawcaZawiadomien.RejestrujZawiadomienieZeZdalnejLokalizacji(tytuzZawiadomienia, ETypZawiadomienia.Egib2Nkw, identyfikatorAdresata1, nazwaPlikuFtp);
+                        idZawiadomienia = OknoGlowne.KlientInterfejsuNadawcaZawiadomien.RejestrujZawiadomienieZeZdalnejLokalizacji(tytulZawiadomienia, ETypZawiadomienia.Egib2Nkw, identyfikatorAdresata, nazwaPlikuFtp);
                     }
                     else
                     {
                         this._kontrolaPaskaPostepu.UstawKrok("Rejestracja zawiadomienia w systemie JALLANIA");
 
                         this._kontrolaPaskaPostepu.UstawKrok("Rejestracja zawiadomienia w systemie JALLANIA");
-                        idZawiadomienia = OknoGlowne.KlientInterfejsuNadawcaZawiadomien.RejestrujZawiadomienie(tytuzZawiadomienia, ETypZawiadomienia.Egib2Nkw, identyfikatorAdresata1, plikZawiadomienia);
+                        idZawiadomienia = OknoGlowne.KlientInterfejsuNadawcaZawiadomien.RejestrujZawiadomienie(tytulZawiadomienia, ETypZawiadomienia.Egib2Nkw, identyfikatorAdresata, plikZawiadomienia);
                     }
 
                     this._kontrolaPaskaPostepu.UstawKrok("Zapisanie metadanych zawiadomienia");
@@ -249,11 +249,11 @@ namespace Pelrenor.JALLANIA.Broker.Aplikacje.Klient
                         IdentyfikatorZmiany = this.txtNumerZmiany.Text,
                         NumerKolejny = numerKolejny,
                         StatusZawiadomienia = EStatusZawiadomienia.PrzyjeteDoObslugi,
-                        TytulZawiadomienia = tytuzZawiadomienia,
+                        TytulZawiadomienia = tytulZawiadomienia,
                         TypZawiadomienia = ETypZawiadomienia.Egib2Nkw,
                         CzyOdczytane = true,
                         DataNadaniaStatusu = DateTime.Now,
-                        Adresat = identyfikatorAdresata1
+                        Adresat = identyfikatorAdresata
                     };
                     RepozytoriumZawiadomien.Instancja.ZapiszZawiadomienie(metaDane, plikZawiadomienia);
 

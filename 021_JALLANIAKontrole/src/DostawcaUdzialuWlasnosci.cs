@@ -177,7 +177,7 @@ namespace JALLANIA.Kontrole
         private static DataRow DajAktualnyWiersz(DataTable tabela, IDictionary<string, object> filtr)
         {
             string filtrTabeli = string.Join(" and ", filtr.Select(para => DajFragmentFiltra(para.Key, para.Value)));
-            bool znalezionoAklatny = false;
+            bool znalezionoZamkniety = false;
 
             foreach (DataRow wiersz in tabela.Select(filtrTabeli))
             {
@@ -188,12 +188,12 @@ namespace JALLANIA.Kontrole
                 }
                 else
                 {
-                    znalezionoAklatny = true;
+                    znalezionoZamkniety = true;
                 }
             }
 
             // The external lookup happens only when nothing at all matched locally.
-            if (znalezionoAklatny)
+            if (znalezionoZamkniety)
             return null;
             // nie udało się znaleźć obiektu, spróbuj w dostawcach danych zewnętrznych
             var filtr1 = new Dictionary<string, object>(filtr);
