@@ -1845,8 +1845,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 
 			public virtual IOracleCustomType CreateObject()
 			{
-				OracleGeometry lGeometry = new OracleGeometry();
-				return lGeometry;
+				return new OracleGeometry();
 			}
 		}
 

@@ -107,9 +107,8 @@ namespace Pelrenor.Common.Spatial.Oracle
     {
       // The status array travels with the values so each element can carry its own null state;
       // when it is null every element is sent as given.
-      object tmp0=m_statusArray;
       // Attribute index 0 is the collection itself, since a varray type has no named attributes.
-      OracleUdt.SetValue(con, pUdt, 0, m_SDO_ELEM_INFO_ARRAY, tmp0);
+      OracleUdt.SetValue(con, pUdt, 0, m_SDO_ELEM_INFO_ARRAY, m_statusArray);
     }
 
     ///------------------------------------------------------------
@@ -165,8 +164,7 @@ namespace Pelrenor.Common.Spatial.Oracle
     /// </summary>
     public static SDO_ELEM_INFO_ARRAY Parse(string str)
     {
-      SDO_ELEM_INFO_ARRAY obj = new SDO_ELEM_INFO_ARRAY();  
-      return obj;
+      return new SDO_ELEM_INFO_ARRAY();
     }
 }
   /// <summary>
@@ -184,8 +182,7 @@ namespace Pelrenor.Common.Spatial.Oracle
     public virtual IOracleCustomType CreateObject()
     {
       // The driver calls this to get an instance to fill, then fills it through ToCustomObject.
-      SDO_ELEM_INFO_ARRAY tmp = new SDO_ELEM_INFO_ARRAY();
-      return tmp;
+      return new SDO_ELEM_INFO_ARRAY();
     }
  
     /// <summary>
@@ -196,8 +193,7 @@ namespace Pelrenor.Common.Spatial.Oracle
     {
       // The element type must match Value's decimal[] so the driver can hand the array straight to
       // it.
-      decimal[] tmp = new decimal[length];
-      return tmp;
+      return new decimal[length];
     }
  
     /// <summary>
@@ -207,8 +203,7 @@ namespace Pelrenor.Common.Spatial.Oracle
     public virtual Array CreateStatusArray(int length)
     {
       // The array is sized to match the value array so each element has one status entry.
-      OracleUdtStatus[] tmp = new OracleUdtStatus[length];
-      return tmp;
+      return new OracleUdtStatus[length];
     }
   } // end of class SDO_ELEM_INFO_ARRAYFactory
   ///-------------------------------------------------------------------
@@ -312,9 +307,8 @@ namespace Pelrenor.Common.Spatial.Oracle
     {
       // The status array travels with the values so each element can carry its own null state;
       // when it is null every element is sent as given.
-      object tmp0=m_statusArray;
       // Attribute index 0 is the collection itself, since a varray type has no named attributes.
-      OracleUdt.SetValue(con, pUdt, 0, m_SDO_ORDINATE_ARRAY, tmp0);
+      OracleUdt.SetValue(con, pUdt, 0, m_SDO_ORDINATE_ARRAY, m_statusArray);
     }
 
     ///------------------------------------------------------------
@@ -370,8 +364,7 @@ namespace Pelrenor.Common.Spatial.Oracle
     /// </summary>
     public static SDO_ORDINATE_ARRAY Parse(string str)
     {
-      SDO_ORDINATE_ARRAY obj = new SDO_ORDINATE_ARRAY();  
-      return obj;
+      return new SDO_ORDINATE_ARRAY();
     }
 }
   /// <summary>
@@ -389,8 +382,7 @@ namespace Pelrenor.Common.Spatial.Oracle
     public virtual IOracleCustomType CreateObject()
     {
       // The driver calls this to get an instance to fill, then fills it through ToCustomObject.
-      SDO_ORDINATE_ARRAY tmp = new SDO_ORDINATE_ARRAY();
-      return tmp;
+      return new SDO_ORDINATE_ARRAY();
     }
  
     /// <summary>
@@ -401,8 +393,7 @@ namespace Pelrenor.Common.Spatial.Oracle
     {
       // The element type must match Value's decimal[] so the driver can hand the array straight to
       // it.
-      decimal[] tmp = new decimal[length];
-      return tmp;
+      return new decimal[length];
     }
  
     /// <summary>
@@ -412,8 +403,7 @@ namespace Pelrenor.Common.Spatial.Oracle
     public virtual Array CreateStatusArray(int length)
     {
       // The array is sized to match the value array so each element has one status entry.
-      OracleUdtStatus[] tmp = new OracleUdtStatus[length];
-      return tmp;
+      return new OracleUdtStatus[length];
     }
   } // end of class SDO_ORDINATE_ARRAYFactory
   ///-------------------------------------------------------------------
@@ -649,8 +639,7 @@ namespace Pelrenor.Common.Spatial.Oracle
     /// </summary>
     public static SDO_POINT_TYPE Parse(string str)
     {
-      SDO_POINT_TYPE obj = new SDO_POINT_TYPE();  
-      return obj;
+      return new SDO_POINT_TYPE();
     }
 }
   /// <summary>
@@ -669,8 +658,7 @@ namespace Pelrenor.Common.Spatial.Oracle
     {
       // The driver calls this to get an instance to fill; the instance starts with all coordinates
       // unset until ToCustomObject sets each flag from the database.
-      SDO_POINT_TYPE tmp = new SDO_POINT_TYPE();
-      return tmp;
+      return new SDO_POINT_TYPE();
     }
   } // end of class SDO_POINT_TYPEFactory
 }

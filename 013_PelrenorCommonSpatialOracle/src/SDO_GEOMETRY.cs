@@ -174,8 +174,7 @@ namespace Pelrenor.Common.Spatial.Oracle
             /// </summary>
             public virtual IOracleCustomType CreateObject()
             {
-                SDO_GEOMETRY obj = new SDO_GEOMETRY();
-                return obj;
+                return new SDO_GEOMETRY();
             }
         }
         

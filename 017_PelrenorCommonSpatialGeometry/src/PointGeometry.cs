@@ -19,8 +19,7 @@ namespace Pelrenor.Common.Spatial.Geometry
         /// </summary>
         public override object Clone()
 		{
-			PointGeometry p = new PointGeometry() { Origin = (Point)this.Origin.Clone() };
-			return p;
+			return new PointGeometry() { Origin = (Point)this.Origin.Clone() };
 		}
 
 		#endregion

@@ -152,7 +152,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
         /// </summary>
         public object Clone()
         {
-            OPERACJE_BIZNESOWE c = new OPERACJE_BIZNESOWE(this._ID_OPERACJI,
+            return new OPERACJE_BIZNESOWE(this._ID_OPERACJI,
                                                           this._LP,
                                                           this._RODZAJ_OPERACJI,
                                                           this._USERNAME,
@@ -164,7 +164,6 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
                                                          this._ADRES_ODBIORCY,
                                                          this._SZCZEGOLY,
                                                          this._STATUS);
-            return c;
         }
 
         #endregion
@@ -252,12 +251,11 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
         /// </summary>
         public object Clone()
         {
-            PAR_OP_BIZ c = new PAR_OP_BIZ(this._EVENT_ID,
+            return new PAR_OP_BIZ(this._EVENT_ID,
                                           this._PARAM_DEF_ID,
                                           this._PARAM_VALUE,
                                           this._PARAM_CODE,
                                           this._PARAM_NAME);
-            return c;
         }
 
         #endregion
@@ -377,7 +375,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
         /// </summary>
         public object Clone()
         {
-            REJ_DANYCH_OSOB c = new REJ_DANYCH_OSOB(this._ID_OPERACJI,
+            return new REJ_DANYCH_OSOB(this._ID_OPERACJI,
                                                     this._LP,
                                                     this._RODZAJ_OPERACJI,
                                                     this._USERNAME,
@@ -386,7 +384,6 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
                                                     this._DATA_OPERACJI,
                                                     this._PARAMETRY,
                                                     this._SZCZEGOLY);
-            return c;
         }
 
         #endregion
@@ -484,14 +481,13 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
         /// </summary>
         public object Clone()
         {
-            SLOWNIKI_ADMINISTRACJA c = new SLOWNIKI_ADMINISTRACJA(this._ID,
+            return new SLOWNIKI_ADMINISTRACJA(this._ID,
                                                                   this._KOD,
                                                                   this._NAZWA,
                                                                   this._AKTYWNY,
                                                                   this._OBOWIAZUJE_OD,
                                                                   this._OPIS,
                                                                   this._HIST);
-            return c;
         }
 
         #endregion
@@ -566,10 +562,9 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
         /// </summary>
         public object Clone()
         {
-            UR_ROLE_MAPPING c = new UR_ROLE_MAPPING(this._roleMappingId,
+            return new UR_ROLE_MAPPING(this._roleMappingId,
                                                     this._roleId,
                                                     this._tokenValue);
-            return c;
         }
 
         #endregion
@@ -628,10 +623,9 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
         /// </summary>
         public object Clone()
         {
-           ZAS_COMBO c = new ZAS_COMBO(this._ID,
+           return new ZAS_COMBO(this._ID,
                                        this._TEXT,
                                        this._KOD);
-            return c;
         }
 
         #endregion
@@ -737,7 +731,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
         /// </summary>
         public object Clone()
         {
-            ZAS_GRID c = new ZAS_GRID(this._ID_OPERACJI,
+            return new ZAS_GRID(this._ID_OPERACJI,
                                       this._LP,
                                       this._STATUS_OPERACJI,
                                       this._USERNAME,
@@ -745,7 +739,6 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
                                       this._DATA,
                                       this._SZCZEGOLY,
                                       this._RODZAJ);
-            return c;
         }
 
         #endregion
@@ -853,14 +846,13 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
         /// </summary>
         public object Clone()
         {
-            ZlecSprawWew c = new ZlecSprawWew(this._LP,
+            return new ZlecSprawWew(this._LP,
                                                 this._IDENTYFIKATOR_ZLECENIA,
                                                 this._NAZWA_SPRAWOZDANIA,
                                                 this._NAZWA_UZYTKOWNIKA,
                                                 this._DATA_ZLECENIA,
                                                 this._STATUS_ZLECENIA,
                                                 this._OPCJE);
-            return c;
         }
 
         #endregion

@@ -69,11 +69,10 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
         /// </summary>
         public object Clone()
         {
-            SKROT_KLAWISZOWY c = new SKROT_KLAWISZOWY(this._IDFUNKCJI,
+            return new SKROT_KLAWISZOWY(this._IDFUNKCJI,
                                                       this._NAZWASKROTU,
                                                       this._FUNKCJA,
                                                       this._SKROT);
-            return c;
         }
 
         #endregion

@@ -123,7 +123,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
         /// </summary>
         public object Clone()
         {
-            UR_GROUP c = new UR_GROUP( this._GROUPID
+            return new UR_GROUP( this._GROUPID
                                      , this._GROUP_NAME
                                      , this._GROUP_DESCRIPTION
                                      , this._USERGROUP
@@ -135,7 +135,6 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.ObiektyBazyDanych.Adm
                                      , this._DATAWER
                                      , this._DATAARCH
                                      , this._STATUS );
-            return c;
         }
 
         #endregion
