@@ -509,7 +509,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
                             WykonanoKrokDodatkowy();
                         });
 
-                        var sql3 = String.Format("select konfiguracja.f_3_tlumaczenia()");
+                        var sql3 = "select konfiguracja.f_3_tlumaczenia()";
                         try
                         {
                             using (var command = connection.CreateCommand())

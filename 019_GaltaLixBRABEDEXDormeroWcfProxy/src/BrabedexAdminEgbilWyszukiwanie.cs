@@ -794,7 +794,7 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
             BrabedexAdminEgbilWyszukiwanieClient client = CreateClient();
             try
             {
-                Log.Instance.Debug(string.Format("PodajZapytanie invoked"));
+                Log.Instance.Debug("PodajZapytanie invoked");
                 return client.PodajZapytanie(pUserSession, pId);
             }
             catch (Exception ex)
@@ -817,7 +817,7 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
             BrabedexAdminEgbilWyszukiwanieClient client = CreateClient();
             try
             {
-                Log.Instance.Debug(string.Format("UsunZapytanie invoked"));
+                Log.Instance.Debug("UsunZapytanie invoked");
                 client.UsunZapytanie(pUserSession, pId);
             }
             catch (Exception ex)
@@ -1064,7 +1064,7 @@ namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
             BrabedexAdminEgbilWyszukiwanieClient client = CreateClient();
             try
             {
-                Log.Instance.Debug(string.Format("PodajListeWyszukiwania invoked"));
+                Log.Instance.Debug("PodajListeWyszukiwania invoked");
                 return client.PodajListeWyszukiwania(pUserSession);
             }
             catch (Exception ex)
