@@ -11,8 +11,10 @@ using GaltaLix.BRABEDEX.Serwisy.DataContracts.ParametryZapytan.Egbil;
 namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
 {
     /// <summary>
-    /// The IWyszukiwanie operations the first half lacks, with the same pattern: one client per
-    /// call, errors logged and rethrown, the client closed in finally.
+    /// The IWyszukiwanie operations for sheets, related classes, precincts, communes, counties,
+    /// survey assortments, documents, attachments, the journal's change range and objects by
+    /// register id or transaction, each through Wywolaj: one client per call, errors logged and
+    /// rethrown, the client closed in finally.
     /// </summary>
     public partial class BrabedexAdminEgbilWyszukiwanie
     {

@@ -11,8 +11,9 @@ using GaltaLix.BRABEDEX.Serwisy.DataContracts.ParametryZapytan.Egbil;
 namespace GaltaLix.BRABEDEX.Dormero.WcfProxy
 {
     /// <summary>
-    /// The other half of the client: the IWyszukiwanie operations the first half lacks, forwarded
-    /// unchanged to the channel.
+    /// The client's IWyszukiwanie operations for sheets, related classes, precincts, communes,
+    /// counties, survey assortments, documents, attachments, the journal's change range and objects
+    /// by register id or transaction, forwarded unchanged to the channel.
     /// </summary>
     public partial class BrabedexAdminEgbilWyszukiwanieClient
     {

@@ -7,8 +7,8 @@ using GaltaLix.BRABEDEX.Serwisy.DataContracts.UserRights;
 namespace GaltaLix.BRABEDEX.Dormero.WcfProxy.WcfClients
 {
     /// <summary>
-    /// The other half of the client: the IWyszukiwanieDzialek operations the first half lacks,
-    /// forwarded unchanged to the channel.
+    /// The client's IWyszukiwanieDzialek searches of plain criteria and of a survey job, forwarded
+    /// unchanged to the channel.
     /// </summary>
     public partial class WyszukiwanieDzialekClient
     {
