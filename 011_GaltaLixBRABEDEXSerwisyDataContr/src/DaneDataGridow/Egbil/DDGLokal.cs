@@ -10,8 +10,8 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil {
   [DataContract]
   public class DDGLokal : DDGObiektZProstymKlonowaniem, IIdentyfikatorIIP {
     /// <summary>
-    /// A get-only property marked as a data member is still written out, so clients always receive
-    /// the Lokal class value.
+    /// Marked as a data member, but the serializer skips a get-only override, so the value is not
+    /// written out.
     /// </summary>
     [DataMember]
     public override EKlasaObiektu KlasaObiektu {

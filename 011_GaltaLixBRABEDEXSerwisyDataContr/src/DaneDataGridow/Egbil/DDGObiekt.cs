@@ -68,8 +68,8 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil {
 
 		#region W³aœciwoœci
 
-		// Not a data member here. Subclasses that want the value on the wire must mark their
-		// override themselves, as DDGLokal does and DDGObreb does not.
+		// Not a data member here. The serializer also skips a subclass's get-only override marked
+		// as a data member (DDGLokal, DDGDzialka), so the value is not on the wire.
 		public abstract EKlasaObiektu KlasaObiektu {get;}
 
 		[DataMember]
