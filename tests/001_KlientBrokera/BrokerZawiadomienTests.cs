@@ -23,6 +23,17 @@ namespace JALLANIA.Tests.KlientBrokera
     /// loopback port; the wrappers run in an AppDomain whose configuration (AdapteryUslug, client endpoints) names
     /// that port, as 001's App.config names the stand-in's.
     /// </summary>
+    /// <summary>
+    /// The test classes that open WCF hosts in the runner's domain (the broker's, the land-register services', the
+    /// JALLANIA services') run one after another: Mono keeps its HTTP listeners in a static list that hosts opened at
+    /// once can corrupt ("Collection was modified" in HttpListenerManagerTable).
+    /// </summary>
+    [CollectionDefinition("Hosty WCF")]
+    public class HostyWcf
+    {
+    }
+
+    [Collection("Hosty WCF")]
     public sealed class BrokerZawiadomienTests : IDisposable
     {
         private const string Konfiguracja = @"<configuration>

@@ -156,6 +156,7 @@ namespace JALLANIA.Tests.UslugiJallania
         public void RejestrujPowodNieprzekazania(string opis) => _prezenter.RejestrujNiepowodzenieKontroliAsync(opis).Wait();
     }
 
+    [Collection("Hosty WCF")]
     public class UslugiJallaniaTests : IClassFixture<UslugiJallaniaWDomenie>, IDisposable
     {
         private const string Przyklad = "008_AplikacjaKontrolna/dzialki_egib.gml";

@@ -79,6 +79,7 @@ namespace JALLANIA.Tests.RejestrOperacjiBiznesowych
         }
     }
 
+    [Collection("Hosty WCF")]
     public class KlientInterfejsuTests : IClassFixture<UslugiEwidencjiWDomenie>
     {
         private readonly UslugiEwidencjiWDomenie _uslugi;
