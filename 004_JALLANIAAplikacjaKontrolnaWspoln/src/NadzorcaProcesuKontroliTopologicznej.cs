@@ -391,14 +391,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
 
                             OgrDbImportFailed();
                             connection.Dispose();
-                            if (_dbProcess != null)
-                            {
-                                _dbProcess.StartInfo.Arguments = _databaseStopArg;
-                                _dbProcess.Start();
-                                _dbProcess.WaitForExit();
-                                _dbProcess.Dispose();
-                                _dbProcess = null;
-                            }
+                            ZatrzymajBazeDanych();
                             return new WynikiProcesuKontroli(null, null, _czyPoprawnaSkladnia);
                         }
                     }
@@ -583,16 +576,7 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
 
                 connection.Dispose();
 
-                if (_dbProcess != null)
-                {
-                    // The same Process object is reused to run the stop command with the
-                    // DatabaseStopArg arguments.
-                    _dbProcess.StartInfo.Arguments = _databaseStopArg;
-                    _dbProcess.Start();
-                    _dbProcess.WaitForExit();
-                    _dbProcess.Dispose();
-                    _dbProcess = null;
-                }
+                ZatrzymajBazeDanych();
 
                 return new WynikiProcesuKontroli(nazwaPlikuBledow, nazwaPlikuCsvBledow, _czyPoprawnaSkladnia);
             }
@@ -765,6 +749,22 @@ namespace JALLANIA.AplikacjaKontrolna.Wspolne
                 {
                     Log.Warn("Błąd przy kasowaniu katalogu partii danych", ex);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Stops the database started for the run, if any: the same Process object is reused to run
+        /// the stop command with the DatabaseStopArg arguments.
+        /// </summary>
+        private void ZatrzymajBazeDanych()
+        {
+            if (_dbProcess != null)
+            {
+                _dbProcess.StartInfo.Arguments = _databaseStopArg;
+                _dbProcess.Start();
+                _dbProcess.WaitForExit();
+                _dbProcess.Dispose();
+                _dbProcess = null;
             }
         }
 
