@@ -48,6 +48,12 @@ namespace JALLANIA.Tests.PESEL
             wzor.PESEL = "85031412347";
             PESELDataCollection znalezione = adapter.Find(wzor);
             Assert.Equal("Nowak", ((PESELData)Assert.Single(znalezione)).LastName);
+            // The same pattern searched again by a single last name after a double-barrelled one.
+            wzor.PESEL = "";
+            wzor.LastName = "Nowak-Kowalska";
+            Assert.Empty(adapter.Find(wzor));
+            wzor.LastName = "Nowak";
+            Assert.Single(adapter.Find(wzor));
             Assert.Null(menedzer.GetAdapterAndInitialize("Brak.Adaptera " + parametry.ExportToString()));
         }
 

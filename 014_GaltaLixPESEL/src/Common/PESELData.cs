@@ -61,8 +61,7 @@ namespace GaltaLix.PESEL.Common
 				return concatenateName(LastName1,LastName2);
 			}
 			// The value is split at the first hyphen only: "A-B-C" gives LastName1 "A" and
-			// LastName2 "B-C". Without a hyphen, LastName2 keeps its previous value. A null value
-			// throws.
+			// LastName2 "B-C". Without a hyphen, LastName2 is emptied. A null value throws.
 			set 
 			{
 				string[] names = value.Split("-".ToCharArray(),2);
@@ -70,6 +69,10 @@ namespace GaltaLix.PESEL.Common
 				if (names.Length > 1)
 				{
 					LastName2 = names[1];
+				}
+				else
+				{
+					LastName2 = "";
 				}
 			}
 		}
@@ -131,13 +134,17 @@ namespace GaltaLix.PESEL.Common
 			}
 			set 
 			{
-				// Same split rule as LastName, including the kept second part when there is no
+				// Same split rule as LastName, including the emptied second part when there is no
 				// hyphen.
 				string[] names = value.Split("-".ToCharArray(),2);
 				FamilyName1 = names[0];
 				if (names.Length > 1)
 				{
 					FamilyName2 = names[1];
+				}
+				else
+				{
+					FamilyName2 = "";
 				}
 
 			}
@@ -199,13 +206,17 @@ namespace GaltaLix.PESEL.Common
 			}
 			set 
 			{
-				// Same split rule as LastName, including the kept second part when there is no
+				// Same split rule as LastName, including the emptied second part when there is no
 				// hyphen.
 				string[] names = value.Split("-".ToCharArray(),2);
 				MothersMaidenName1 = names[0];
 				if (names.Length > 1)
 				{
 					MothersMaidenName2 = names[1];
+				}
+				else
+				{
+					MothersMaidenName2 = "";
 				}
 			}
 		}
