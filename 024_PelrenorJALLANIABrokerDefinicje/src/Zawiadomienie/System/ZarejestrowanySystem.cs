@@ -18,6 +18,11 @@ namespace Pelrenor.JALLANIA.Broker.Definicje.Zawiadomienie.System
     [KnownType(typeof(SystemRegon))]
     [KnownType(typeof(SystemTeryt))]
     [KnownType(typeof(SystemSrp))]
+    [KnownType(typeof(SystemEmuia))]
+    [KnownType(typeof(SystemCrfop))]
+    [KnownType(typeof(SystemCbdoz))]
+    [KnownType(typeof(SystemUs))]
+    [KnownType(typeof(SystemNot))]
     public abstract class ZarejestrowanySystem
     {
         /// <summary>
