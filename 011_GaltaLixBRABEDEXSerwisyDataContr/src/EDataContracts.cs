@@ -1396,7 +1396,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts
         /// Zlecenie przekroczyło czas przetwarzania (Timeout)
         /// </summary>
         [EnumMember]
-        AnulowanePrzezSystem,
+        AnulowanePrzezSystem = 8,
         /// <summary>
         /// Zlecenie wstrzymane
         /// </summary>

@@ -62,6 +62,38 @@ namespace JALLANIA.Tests.DataContracts
         }
 
         [Fact]
+        public void ZlecenieAnulowanePrzezSystem_NieWracaJakoWstrzymane()
+        {
+            Assert.NotEqual(EPStatusZlecenia.Wstrzymane, KopiaPrzezKontrakt(EPStatusZlecenia.AnulowanePrzezSystem));
+        }
+
+        [Fact]
+        public void PunktGraniczny_WspolrzedneUkladu2000ZachowujaCentymetry()
+        {
+            var serializator = new DataContractSerializer(typeof(DDGPunktGraniczny));
+            var xml = "<DDGPunktGraniczny xmlns='http://schemas.datacontract.org/2004/07/GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil'>"
+                + "<WspX>5512345.67</WspX><WspY>7456789.01</WspY></DDGPunktGraniczny>";
+            var punkt = serializator.ReadObject(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml)));
+            var strumien = new MemoryStream();
+            serializator.WriteObject(strumien, punkt);
+            var wynik = System.Text.Encoding.UTF8.GetString(strumien.ToArray());
+            Assert.Contains("<WspX>5512345.67</WspX>", wynik);
+            Assert.Contains("<WspY>7456789.01</WspY>", wynik);
+        }
+
+        [Fact]
+        public void Udzial_KopiaZachowujePolaWladaniaIKlaseWlasnosci()
+        {
+            var udzial = new DDGUdzial { RodzajWladania = "1", WaznyOd = new DateTime(2020, 1, 2), OpisWaznosci = "2", IdentyfikatorJednostki = "G12",
+                RodzJednRej = 1, PodgrupaRejestrowa = "1.1", IdHistorii = 7, IdDzierzawy = 8 };
+            var kopia = (DDGUdzial)udzial.Clone();
+            Assert.Equal(new object[] { "1", new DateTime(2020, 1, 2), "2", "G12", 1L, "1.1", 7L, 8L },
+                new object[] { kopia.RodzajWladania, kopia.WaznyOd, kopia.OpisWaznosci, kopia.IdentyfikatorJednostki, kopia.RodzJednRej, kopia.PodgrupaRejestrowa, kopia.IdHistorii, kopia.IdDzierzawy });
+            Assert.Equal(EKlasaObiektu.UdzialWlasnosci, kopia.KlasaObiektu);
+            Assert.Equal(EKlasaObiektu.UdzialDzierzawy, new DDGUdzialDzierz().KlasaObiektu);
+        }
+
+        [Fact]
         public void ParametrTekstowy_PrzyjmujeTylkoTypyTekstowe()
         {
             var parametr = new ParametrTekstowy(ETypParametruRaportu.ETPRTekstowyListaPozycji);

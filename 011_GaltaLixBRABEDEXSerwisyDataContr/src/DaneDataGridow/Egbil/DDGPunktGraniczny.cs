@@ -61,13 +61,12 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
         [DataMember]
         public String BladPolozeniaNieokreslonosc { get; set; }
         /// <summary>
-        /// The coordinates are single-precision floats. Values with many significant digits keep
-        /// only about 7 of them.
+        /// The coordinates are doubles, so grid values in the millions keep their centimetres.
         /// </summary>
         [DataMember]
-        public float? WspX { get { return _WspX; } set { _WspX = value; } }
+        public double? WspX { get { return _WspX; } set { _WspX = value; } }
         [DataMember]
-        public float? WspY { get { return _WspY; } set { _WspY = value; } }
+        public double? WspY { get { return _WspY; } set { _WspY = value; } }
         [DataMember]
         public String RzadGranicy { get { return _RzadGranicy; } set { _RzadGranicy = value; } }
         [DataMember]
@@ -95,8 +94,8 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
         private string _Stabilizacja;
         private string _ZrodloPolozenia;
         private string _BladPolozenia;
-        private float? _WspX;
-        private float? _WspY;
+        private double? _WspX;
+        private double? _WspY;
         private string _RzadGranicy;
         private Int64? _Lp;
 
@@ -109,7 +108,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
         /// </summary>
         public DDGPunktGraniczny(Int64? idObiektu, Int64? idInstancji, Int64? idPowiatu,
             EStatusObiektu? status, DateTime? dataUtw, DateTime? datawer, DateTime? dataArch, DateTime? dataStanuNaDzien,
-            Int64? nrEwidPunktu, string identyfikator, string oznaczenieWMatZrodl, string stabilizacja, string zrodloPolozenia, string bladPolozenia, float? wspX, float? wspY, string rzadGranicy, string dodatkoweInfo,
+            Int64? nrEwidPunktu, string identyfikator, string oznaczenieWMatZrodl, string stabilizacja, string zrodloPolozenia, string bladPolozenia, double? wspX, double? wspY, string rzadGranicy, string dodatkoweInfo,
             string iipPrzestrzenNazw, string iipLokalnyId, DateTimeOffset? iipWersjaId,
             Int64? zmianaWerId, Int64? zmianaArchId, Int64? Lp)
             : base(idObiektu, idInstancji, idPowiatu, status, dataUtw, datawer, dataArch, dataStanuNaDzien, 

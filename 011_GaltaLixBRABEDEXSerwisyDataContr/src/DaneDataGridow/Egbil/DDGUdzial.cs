@@ -6,7 +6,7 @@ using GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Wspolne;
 namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 {
 	/// <summary>
-	/// Ownership share of a registration unit. KlasaObiektu is fixed at UdzialDzierzawy whatever
+	/// Ownership share of a registration unit. KlasaObiektu is fixed at UdzialWlasnosci whatever
 	/// the data holds.
 	/// </summary>
 	[DataContract]
@@ -48,7 +48,7 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 
 		public override EKlasaObiektu KlasaObiektu
 		{
-			get { return EKlasaObiektu.UdzialDzierzawy; }
+			get { return EKlasaObiektu.UdzialWlasnosci; }
 		}
 		
 		[DataMember]
@@ -394,8 +394,8 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 		public DDGUdzial() : base() { }
 
 		/// <summary>
-		/// The copy is built through the shorter constructor. Only the values that constructor
-		/// takes are passed on.
+		/// The copy is built through the longer constructor; the three values it leaves null are
+		/// set after it. A subclass is copied as this base type.
 		/// </summary>
 		public override object Clone()
 		{
@@ -427,7 +427,17 @@ namespace GaltaLix.BRABEDEX.Serwisy.DataContracts.DaneDataGridow.Egbil
 				_iipLokalnyId,
 				_iipWersjaId,
 				ZmianaWerId,
-				ZmianaArchId);
+				ZmianaArchId,
+				_rodzajWladania,
+				_waznyOd,
+				_opisWaznosci,
+				_identyfikatorJednostki,
+				_rodzJednRej)
+			{
+				PodgrupaRejestrowa = _podgrupaRejestrowa,
+				IdHistorii = _idHistorii,
+				IdDzierzawy = _idDzierzawy
+			};
 		}
 	}
 }
