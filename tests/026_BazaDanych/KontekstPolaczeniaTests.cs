@@ -26,6 +26,21 @@ namespace JALLANIA.Tests.BazaDanych
         }
 
         [Fact]
+        public void PobierzHandsTheParametersBackAfterTheQueryRan()
+        {
+            var odczytano = false;
+            var poZapytaniu = false;
+            using (var kontekst = Nazwy.APL_BROKER.UtworzKontekst())
+                kontekst.Pobierz(new DanePobrania<bool>
+                {
+                    Zapytanie = "SELECT DUMMY FROM DUAL",
+                    ObslugaWynikowZapytania = dr => odczytano = dr.Read(),
+                    ObslugaParametrowZapytania = parametry => poZapytaniu = odczytano
+                });
+            Assert.True(poZapytaniu);
+        }
+
+        [Fact]
         public void DisposeRollsBackWhatWasNotCommitted()
         {
             var zatwierdzony = "TEST_" + Guid.NewGuid().ToString("N");

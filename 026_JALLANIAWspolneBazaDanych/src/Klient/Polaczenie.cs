@@ -202,15 +202,14 @@ namespace JALLANIA.Wspolne.BazaDanych.Klient {
                             pomiarZapytania.Start();
                             try {
                                 try {
-                                    // Unlike Wykonaj, the parameter callback runs before the
-                                    // reader opens. Output parameters are therefore not filled yet
-                                    // at this point.
-                                    daneElement.ObsluzParametry(paramteryZapytania);
                                     // The reader is disposed right after ObsluzWyniki returns, so
                                     // the handler must consume it fully and must not keep it.
                                     using (var odczyt = komenda.ExecuteReader()) {
                                         wynik.Add(daneElement.ObsluzWyniki(odczyt));
                                     }
+                                    // As in Wykonaj, the parameter callback runs after execution,
+                                    // once the reader is closed, so output parameters are filled.
+                                    daneElement.ObsluzParametry(paramteryZapytania);
                                 }
                                 catch (Exception e) {
                                     throw new Exception($"Wystąpił błąd wykonania zapytania: {komenda.CommandText}, parametry: {PobierzParametryZapytania(paramteryZapytania)}", e);
