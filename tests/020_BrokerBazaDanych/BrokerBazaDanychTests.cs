@@ -78,6 +78,20 @@ namespace JALLANIA.Tests.BrokerBazaDanych
         }
 
         [Fact]
+        public void NotificationsAreListedByAddresseeCodeAndStatus()
+        {
+            var adresat = "T" + Guid.NewGuid().ToString("N");
+            var id = new Zawiadomienie
+            {
+                KOD_NADAWCY = "0201", KOD_ADRESATA = adresat, TYTUL = "Zmiana w EGiB", TYP = ETypZawiadomienia.Egib2Jallania,
+                STATUS = EStatusZawiadomienia.PrzyjeteDoObslugi, URI = "{ID_ZAWIADOMIENIA}.zip"
+            }.ZarejestrujZawiadomienie(_polaczenie.Kontekst);
+
+            var lista = Zawiadomienie.PobierzListeIdentyfikatorowZawiadomienWgAdresataIStatusu(_polaczenie.Kontekst, adresat, EStatusZawiadomienia.PrzyjeteDoObslugi);
+            Assert.Equal(id.ToString(), Assert.Single(lista).IdentyfikatorSystemowyZawiadomienia);
+        }
+
+        [Fact]
         public void SystemIsLookedUpByCode()
         {
             Wykonaj("INSERT INTO SYSTEMY(ID, KOD_SYSTEMU, NAZWA, TYP_ID, TOZSAMOSC_G2, NAZWA_LOKALIZACJI) VALUES (:P0, :P1, :P2, :P3, :P4, :P5)",

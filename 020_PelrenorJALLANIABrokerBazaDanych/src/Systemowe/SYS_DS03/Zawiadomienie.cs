@@ -193,7 +193,7 @@ namespace Pelrenor.JALLANIA.Broker.BazaDanych.Schematy.Systemowe.SYS_DS03
             return kontekst.Pobierz(new DanePobrania<List<Definicje.Zawiadomienie.IdentyfikatorZawiadomienia>>
             {
                 TypZapytania = TypZapytania.Tekst,
-                Zapytanie = "SELECT T.ID FROM (SELECT ID FROM ZAWIADOMIENIA WHERE KOD_SYSTEMU_ADRESATA = :P0 AND STATUS = :P1 ORDER BY DATA_AKTUALNEGO_STATUSU " +
+                Zapytanie = "SELECT T.ID FROM (SELECT ID FROM ZAWIADOMIENIA WHERE KOD_ADRESATA = :P0 AND STATUS = :P1 ORDER BY DATA_AKTUALNEGO_STATUSU " +
                            (czyNajstarsze ? "ASC" : "DESC") + ") T WHERE ROWNUM<=:P2",
                 TworzenieParametrowZapytania = () => DaneWykonania.UtworzParametry<object>(kodAdresata, statusZawiadomienia.ToString(), liczbaZawiadomien),
                 ObslugaWynikowZapytania = dr => dr.OdczytajListeRekordowBazy(OdczytajIdentyfikatorZawiadomienia)
