@@ -1209,6 +1209,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					lGtype = lGtype + "01";
 					break;
 				case (EGeometryType.PolygonGeometry):
+				case (EGeometryType.RectangleGeometry):
 					lGtype = lGtype + "03";
 					break;
 				case(EGeometryType.PolylineGeometry):
