@@ -1141,6 +1141,7 @@ namespace Pelrenor.Common.Spatial.Oracle
                         case(EGeometryType.PolygonGeometry):
                         case (EGeometryType.BoundaryGeometry):
                         case (EGeometryType.CompositePolygonGeometry):
+                        case (EGeometryType.RectangleGeometry):
                             lMultiPolygon++;
                             break;
 
