@@ -1669,16 +1669,14 @@ namespace Pelrenor.Common.Spatial.Oracle
 					{
                         Array.Resize(ref lArray, lArray.Length + 6);
 
-                        this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1), this.SDO_ELEM_INFO.Value.Length - 6);
-                        this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1 + 3), this.SDO_ELEM_INFO.Value.Length - 3);
+                        this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1), this.SDO_ELEM_INFO.Value.Length - 3);
 					}
 						// RECTANGLE 2D
 					else
 					{
                         Array.Resize(ref lArray, lArray.Length + 4);
 
-                        this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1), this.SDO_ELEM_INFO.Value.Length - 6);
-                        this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1 + 2), this.SDO_ELEM_INFO.Value.Length - 3);
+                        this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1), this.SDO_ELEM_INFO.Value.Length - 3);
 					}
 
                     lArray.SetValue((decimal)lRectangleWcf.BottomLeft.X.Value, lSDO_ORDINAESCounter++);

@@ -25,14 +25,19 @@ namespace JALLANIA.Tests.SpatialOracle
             line.Points.Add(new Point(1, 1));
             line.Points.Add(new Point(5, 2.5));
             line.Points.Add(new Point(9, 1));
-            return new TheoryData<Geometry> { polygon, point, line };
+            var rectangle = new RectangleGeometry(new Point(1, 2), new Point(6, 8));
+            var collection = new GeometryCollection();
+            collection.Geometries.Add(line);
+            collection.Geometries.Add(rectangle);
+            return new TheoryData<Geometry> { polygon, point, line, rectangle, collection };
         }
 
         private static string Xml(Geometry geometry)
         {
             var writer = new StringWriter();
+            // 017's Geometry does not list RectangleGeometry among its known types.
             using (var xml = System.Xml.XmlWriter.Create(writer))
-                new DataContractSerializer(typeof(Geometry)).WriteObject(xml, geometry);
+                new DataContractSerializer(typeof(Geometry), new[] { typeof(RectangleGeometry) }).WriteObject(xml, geometry);
             return writer.ToString();
         }
 
