@@ -1248,12 +1248,17 @@ namespace Pelrenor.Common.Spatial.Oracle
 			else if (pGeometryWcf.GeometryType == EGeometryType.CompositePolygonGeometry)
 			{
 				// The compound header records the current ordinate count + 1 as its start and the
-				// number of parts. Its parts are then appended after it.
+				// number of parts. Its parts are then appended after it; every part after the first
+				// is a composite component that shares its first vertex with the part before it.
 				this.FillElemetInfoArrayOra(pGeometryWcf);
 				CompositePolygonGeometry lGeometry = (CompositePolygonGeometry) pGeometryWcf;
 				
                 for (int i = 0; i < lGeometry.Geometries.Count; i++)
+                {
+                    this._isCompositeComponent = i > 0;
                     this.CreateOracleGeometry(lGeometry.Geometries[i]);
+                }
+                this._isCompositeComponent = false;
  			}
 			else if (pGeometryWcf.GeometryType == EGeometryType.CompositePolylineGeometry)
 			{
@@ -1261,7 +1266,11 @@ namespace Pelrenor.Common.Spatial.Oracle
                 CompositePolylineGeometry lGeometry = (CompositePolylineGeometry)pGeometryWcf;
 
                 for (int i = 0; i < lGeometry.Geometries.Count; i++)
+                {
+                    this._isCompositeComponent = i > 0;
                     this.CreateOracleGeometry(lGeometry.Geometries[i]);
+                }
+                this._isCompositeComponent = false;
 			}
 			else
 			{
@@ -1532,8 +1541,8 @@ namespace Pelrenor.Common.Spatial.Oracle
                     SDO_ORDINATES.Value = lArray;
 
                     // The arc's triplet is the last one appended, and it now gets its 1-based
-                    // start offset.
-                    this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1), this.SDO_ELEM_INFO.Value.Length - 3);
+                    // start offset. A composite component starts on the shared vertex, one point back.
+                    this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1 - (this._isCompositeComponent ? (_is3D ? 3 : 2) : 0)), this.SDO_ELEM_INFO.Value.Length - 3);
 
 					if (!this._isCompositeComponent)
 					{
@@ -1732,7 +1741,8 @@ namespace Pelrenor.Common.Spatial.Oracle
 		
 					lSDO_ORDINAESCounter = this.SDO_ORDINATES.Value.Length;
 
-                    this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1), this.SDO_ELEM_INFO.Value.Length - 3);
+                    // A composite component starts on the shared vertex, one point back.
+                    this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1 - (this._isCompositeComponent ? (_is3D ? 3 : 2) : 0)), this.SDO_ELEM_INFO.Value.Length - 3);
 
 					if (_is3D)
 					{

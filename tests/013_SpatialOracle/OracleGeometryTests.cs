@@ -29,7 +29,14 @@ namespace JALLANIA.Tests.SpatialOracle
             var collection = new GeometryCollection();
             collection.Geometries.Add(line);
             collection.Geometries.Add(rectangle);
-            return new TheoryData<Geometry> { polygon, point, line, rectangle, collection };
+            // Two segments sharing the vertex (4, 0), which is stored once.
+            var compound = new CompositePolylineGeometry();
+            var first = new PolyLineGeometry();
+            first.Points.Add(new Point(0, 0));
+            first.Points.Add(new Point(4, 0));
+            compound.Geometries.Add(first);
+            compound.Geometries.Add(new ArcGeometry { StartPoint = new Point(4, 0), MidPoint = new Point(5, 1), EndPoint = new Point(4, 2) });
+            return new TheoryData<Geometry> { polygon, point, line, rectangle, collection, compound };
         }
 
         private static string Xml(Geometry geometry)
