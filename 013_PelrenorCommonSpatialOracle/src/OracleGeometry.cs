@@ -834,9 +834,9 @@ namespace Pelrenor.Common.Spatial.Oracle
 					break;
 			}
 				
-			// RichText format is not supported by Oracle spatial
+			// RichText format is not supported by Oracle spatial, so the plain text gets the decoded text too
 			if (lTextPoint.Format == TextPointGeometry.EFormat.RichText)
-				lTextPoint.RichText = lTextPoint.Text; 
+				lTextPoint.Text = lTextPoint.RichText; 
 							
 			// text origin point
 

@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Runtime.Serialization;
+using System.Text;
 using Pelrenor.Common.Spatial.Geometry;
 using Pelrenor.Common.Spatial.Oracle;
 using Xunit;
@@ -56,6 +58,19 @@ namespace JALLANIA.Tests.SpatialOracle
             sdo.CreateOracleGeometry(geometry);
 
             Assert.Equal(Xml(geometry), Xml(sdo.CreateGeometry()));
+        }
+
+        [Fact]
+        public void Utf8TextLabelIsReadIntoRichText()
+        {
+            // Format word 0 is the Utf8 format; the 6 bytes of "Lot 12" are packed four to an
+            // ordinate, and the origin (5, 7, 0) starts at ordinate 9.
+            var sdo = new OracleGeometry { SDO_GTYPE = 3001m, SDO_GTYPEIsNull = false };
+            sdo.SDO_ELEM_INFO = new SDO_ELEM_INFO_ARRAY { Value = new decimal[] { 1, 0, 6001, 9, 1, 1 } };
+            sdo.SDO_ORDINATES = new SDO_ORDINATE_ARRAY { Value = new decimal[] { 0, 0, 0, 1, 0, 6,
+                BitConverter.ToInt32(Encoding.ASCII.GetBytes("Lot "), 0), BitConverter.ToInt32(Encoding.ASCII.GetBytes("12\0\0"), 0), 5, 7, 0 } };
+
+            Assert.Equal("Lot 12", ((TextPointGeometry) sdo.CreateGeometry()).RichText);
         }
     }
 }
