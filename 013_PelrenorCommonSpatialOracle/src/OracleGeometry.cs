@@ -834,9 +834,9 @@ namespace Pelrenor.Common.Spatial.Oracle
 					break;
 			}
 				
-			// RichText format is not supported by Oracle spatial
+			// RichText format is not supported by Oracle spatial, so the plain text gets the decoded text too
 			if (lTextPoint.Format == TextPointGeometry.EFormat.RichText)
-				lTextPoint.RichText = lTextPoint.Text; 
+				lTextPoint.Text = lTextPoint.RichText; 
 							
 			// text origin point
 
@@ -1141,6 +1141,7 @@ namespace Pelrenor.Common.Spatial.Oracle
                         case(EGeometryType.PolygonGeometry):
                         case (EGeometryType.BoundaryGeometry):
                         case (EGeometryType.CompositePolygonGeometry):
+                        case (EGeometryType.RectangleGeometry):
                             lMultiPolygon++;
                             break;
 
@@ -1209,6 +1210,7 @@ namespace Pelrenor.Common.Spatial.Oracle
 					lGtype = lGtype + "01";
 					break;
 				case (EGeometryType.PolygonGeometry):
+				case (EGeometryType.RectangleGeometry):
 					lGtype = lGtype + "03";
 					break;
 				case(EGeometryType.PolylineGeometry):
@@ -1246,12 +1248,17 @@ namespace Pelrenor.Common.Spatial.Oracle
 			else if (pGeometryWcf.GeometryType == EGeometryType.CompositePolygonGeometry)
 			{
 				// The compound header records the current ordinate count + 1 as its start and the
-				// number of parts. Its parts are then appended after it.
+				// number of parts. Its parts are then appended after it; every part after the first
+				// is a composite component that shares its first vertex with the part before it.
 				this.FillElemetInfoArrayOra(pGeometryWcf);
 				CompositePolygonGeometry lGeometry = (CompositePolygonGeometry) pGeometryWcf;
 				
                 for (int i = 0; i < lGeometry.Geometries.Count; i++)
+                {
+                    this._isCompositeComponent = i > 0;
                     this.CreateOracleGeometry(lGeometry.Geometries[i]);
+                }
+                this._isCompositeComponent = false;
  			}
 			else if (pGeometryWcf.GeometryType == EGeometryType.CompositePolylineGeometry)
 			{
@@ -1259,7 +1266,11 @@ namespace Pelrenor.Common.Spatial.Oracle
                 CompositePolylineGeometry lGeometry = (CompositePolylineGeometry)pGeometryWcf;
 
                 for (int i = 0; i < lGeometry.Geometries.Count; i++)
+                {
+                    this._isCompositeComponent = i > 0;
                     this.CreateOracleGeometry(lGeometry.Geometries[i]);
+                }
+                this._isCompositeComponent = false;
 			}
 			else
 			{
@@ -1530,8 +1541,8 @@ namespace Pelrenor.Common.Spatial.Oracle
                     SDO_ORDINATES.Value = lArray;
 
                     // The arc's triplet is the last one appended, and it now gets its 1-based
-                    // start offset.
-                    this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1), this.SDO_ELEM_INFO.Value.Length - 3);
+                    // start offset. A composite component starts on the shared vertex, one point back.
+                    this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1 - (this._isCompositeComponent ? (_is3D ? 3 : 2) : 0)), this.SDO_ELEM_INFO.Value.Length - 3);
 
 					if (!this._isCompositeComponent)
 					{
@@ -1667,16 +1678,14 @@ namespace Pelrenor.Common.Spatial.Oracle
 					{
                         Array.Resize(ref lArray, lArray.Length + 6);
 
-                        this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1), this.SDO_ELEM_INFO.Value.Length - 6);
-                        this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1 + 3), this.SDO_ELEM_INFO.Value.Length - 3);
+                        this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1), this.SDO_ELEM_INFO.Value.Length - 3);
 					}
 						// RECTANGLE 2D
 					else
 					{
                         Array.Resize(ref lArray, lArray.Length + 4);
 
-                        this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1), this.SDO_ELEM_INFO.Value.Length - 6);
-                        this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1 + 2), this.SDO_ELEM_INFO.Value.Length - 3);
+                        this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1), this.SDO_ELEM_INFO.Value.Length - 3);
 					}
 
                     lArray.SetValue((decimal)lRectangleWcf.BottomLeft.X.Value, lSDO_ORDINAESCounter++);
@@ -1732,7 +1741,8 @@ namespace Pelrenor.Common.Spatial.Oracle
 		
 					lSDO_ORDINAESCounter = this.SDO_ORDINATES.Value.Length;
 
-                    this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1), this.SDO_ELEM_INFO.Value.Length - 3);
+                    // A composite component starts on the shared vertex, one point back.
+                    this.SDO_ELEM_INFO.Value.SetValue((decimal)(lSDO_ORDINAESCounter + 1 - (this._isCompositeComponent ? (_is3D ? 3 : 2) : 0)), this.SDO_ELEM_INFO.Value.Length - 3);
 
 					if (_is3D)
 					{
